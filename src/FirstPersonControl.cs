@@ -1,0 +1,10 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty component; attaching it changes nothing on the object.
+/// </summary>
+[System.Serializable]
+public class FirstPersonControl : MonoBehaviour
+{
+
+}

@@ -1,0 +1,520 @@
+using UnityEngine;
+using System.Collections;
+
+public partial class mainScreenController : MonoBehaviour {
+
+	
+internal sealed partial class ay : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal sealed partial class az : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+
+/// <summary>
+/// Generator step for launching a match or drill. The default state is the first call, state 2
+/// resumes after the 7-second challenge hint, and state 1 means the generator has finished and
+/// returns false.
+/// </summary>
+public override bool MoveNext (){
+	switch(_state){
+	default:
+	{
+		ok.StartCoroutine_Auto( ok.stopPowerMeter () );
+		ok.enableServeTimer = false;
+		oe = false;
+		ok.assistedRun = false;
+		oi = 0;
+		oj = ok.tapPlaneTransform.position;
+		// Puts the tap plane at z = 0 while keeping its x and y.
+		oj.z = oi;
+		ok.tapPlaneTransform.position = oj;
+		ok.playerMovementIndex = 0;
+		ok.replayingMatch = false;
+		ok.playFromSelected = false;
+		ok.optionsSpriteHiRes.SetActiveRecursively( true );
+		ok.intermediateButton2HiRes.SetActiveRecursively( false );
+		// Must run before the swipe distance below, which divides by the resolution factor it
+		// produces.
+		ok.getScreenRes ();
+		// The swipe threshold scales inversely with resolution. A factor of 0.5 gives 35 / 0.5 =
+		// 70.
+		ok.minSwipeDist =  35/ok.resolutionFactorAverage;
+		ok.clearText ();
+		ok.musicOff ();
+		ok.updatePlayer ();
+		ok.updateTarget ();
+		ok.initializeAI ();
+		ok.initializePlayer ();
+		// Default skills and risks apply only outside deploy mode. In deploy mode they come from
+		// getAIaccuracy and getPlayerSkills below.
+		if ( !ok.isDeploying ) {
+			ok.playerPowerSkill = 1;
+			ok.aiPowerSkill = 1;
+			ok.playerSpinSkill = 1;
+			if ( ok.playerSpeedSkill == 0 ) {
+				ok.playerSpeed = 12.5f;
+			}
+			if ( ok.aiSpeedSkill == 0 ) {
+				ok.aiSpeed = 12.5f;
+			}
+			ok.aiSpinSkill = 0;
+			// aiSpinSkill was zeroed on the line above, so topspinAI is always reset here.
+			if ( ok.aiSpinSkill == 0 ) {
+				ok.topspinAI = 0;
+			}
+			ok.playerAccuracySkill = 0;
+			ok.aiAccuracySkill = 0;
+			ok.playerLobSkill = 0;
+			ok.aiLobSkill = 0;
+			ok.playerDropshotSkill = 0;
+			ok.aiDropshotSkill = 0;
+			// The three style weights add up to 1.0.
+			ok.isFlatHitter = 0.33f;
+			ok.isTopspinner = 0.33f;
+			ok.isSlicer = 0.34f;
+			ok.aiAgressiveRating = 0;
+			ok.spinRisk = 0.3f;
+			ok.flatRisk = 0.2f;
+			ok.serveVolleyRisk = 0.1f;
+			ok.chipChargeRisk = 0.1f;
+			ok.dropShotRisk = 0.1f;
+			ok.dropShotChargeRisk = 0.1f;
+			ok.riskChargeRisk = 0.1f;
+			ok.serveIndex = 1;
+			ok.playerPositionsIndex = 3;
+			ok.isPlayerServe = false;
+			ok.StartCoroutine_Auto( ok.intializeAIserveDuece () );
+			// isPlayerServe was set false just above, so this always stores true.
+			ok.isPlayerServeLast = ((!ok.isPlayerServe) ? true : false);
+		}
+		ok.resetScore ();
+		ok.levelLaunched = true;
+		if ( ok.isDeploying && ok.trainingIndex == 0 ) {
+			of = 0;
+			// checked makes an overflowing score sum throw instead of wrapping, which would flip
+			// the parity.
+			of = checked( ok.aiGameScore + ok.playerGameScore );
+			ok.getAIaccuracy ();
+			ok.getPlayerSkills ();
+			// The hint appears only while revealChallengesIndex is 0. State 2 sets it to 1 and
+			// saves, so once saved the hint is shown a single time.
+			if ( ok.playerRanking < 50 && ok.revealChallengesIndex == 0 ) {
+				ok.revealingChallenges = true;
+			}
+			// The server follows the parity of games played so far. An even total gives the player
+			// the serve, for example 2-2 gives 4. An odd total gives the AI the serve, for example
+			// 3-2 gives 5.
+			if ( of % 2 == 0 ) {
+				ok.serveIndex = 1;
+				ok.playerPositionsIndex = 0;
+				ok.isPlayerServe = true;
+				if ( !ok.revealingChallenges ) {
+					ok.StartCoroutine_Auto( ok.intializePlayerServeDuece () );
+				} else {
+					og = null;
+					og = ( GameObject )Instantiate( Resources.Load( "arrowPointingLeft" ), new Vector3( ( ok.screenAspectFactor * -0.3f * ok.screenWidth), ok.GUIcamera.transform.localPosition.y + (0.83f * ok.screenWidth), 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+					// Sprite scale tracks screen width. A width of 1000 gives 0.8 and a width of
+					// 2000 gives 1.6.
+					og.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+					ok.optionsSpriteHiRes.SetActiveRecursively( false );
+					ok.challengeDisabled = true;
+					ok.cameraSpriteHiRes.SetActiveRecursively( true );
+					ok.StartCoroutine_Auto( ok.intializePlayerServeDuece () );
+					if ( ok.languageIndex == 0 ) {
+						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / ok.resolutionFactorWidth), (100 / ok.resolutionFactorHeight));
+						ok.moreGUItext.guiText.text = "When you see the camera,\ntap to challenge call.\nYou have 3 challenges.".ToString ();
+					}
+					else if ( ok.languageIndex == 1 ) {
+						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
+						ok.moreGUItext.guiText.text = string.Empty.ToString ();
+						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextJapanese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBJapanese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+					}
+					else if ( ok.languageIndex == 2 ) {
+						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
+						ok.moreGUItext.guiText.text = string.Empty.ToString ();
+						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextKorean" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBKorean" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+					}
+					else if ( ok.languageIndex == 3 ) {
+						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / ok.resolutionFactorWidth), (100 / ok.resolutionFactorHeight));
+						ok.moreGUItext.guiText.text = "Lorsque vous voyez la camera, \nappuyez pour contester la decision. \nVous disposez de 3 challenges.".ToString ();
+					}
+					else if ( ok.languageIndex == 4 ) {
+						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
+						ok.moreGUItext.guiText.text = string.Empty.ToString ();
+						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextChinese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.68f*ok.screenWidth/1000), ( 0.68f*ok.screenWidth/1000 ), 1f );
+						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBChinese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.68f*ok.screenWidth/1000), ( 0.68f*ok.screenWidth/1000 ), 1f );
+					}
+					// Suspends for 7 seconds while the challenge hint stays on screen. On resume,
+					// state 2 removes the hint, and only then does execution fall through to the
+					// training checks, the flag resets and matchLaunch. On the hint path those
+					// steps are delayed by the same 7 seconds.
+					return Yield( 2, new WaitForSeconds( 7f ) );
+				}
+			} else {
+				ok.serveIndex = 1;
+				ok.playerPositionsIndex = 0;
+				ok.StartCoroutine_Auto( ok.intializeAIserveDuece () );
+			}
+		}
+		break;
+	}
+	case 1:
+		return false;
+	case 2:
+		ok.cameraSpriteHiRes.SetActiveRecursively( false );
+		ok.revealingChallenges = false;
+		// This must be set before saveGame so the stored value keeps the hint from appearing
+		// again.
+		ok.revealChallengesIndex = 1;
+		ok.saveGame ();
+		ok.clearText ();
+		ok.optionsSpriteHiRes.SetActiveRecursively( true );
+		oh = null;
+		if ( ok.languageIndex == 0 ) {
+			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatch" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		}
+		else if ( ok.languageIndex == 1 ) {
+			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchJapanese" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		}
+		else if ( ok.languageIndex == 2 ) {
+			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchKorean" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		}
+		else if ( ok.languageIndex == 3 ) {
+			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchFrench" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		}
+		else if ( ok.languageIndex == 4 ) {
+			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchChinese" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			oh.transform.localScale =  new Vector3 ( ( 1.2f*ok.screenWidth/1000), ( 1.2f*ok.screenWidth/1000 ), 1f );
+		}
+		// og is only created on the hint path, and state 2 is reached only from that path, so it
+		// exists here.
+		Destroy( og );
+		Destroy( ok.challengeCallText );
+		Destroy( ok.challengeCallTextB );
+		break;
+	}
+
+	// Every training index uses the same serve setup: the player serves from index 1, position 0.
+	// Only the drill initializer called differs.
+	if ( ok.isDeploying && ok.trainingIndex == 1 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerSpeedTraining ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 2 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerSpeed2Training ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 11 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerPowerTraining ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 12 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerPower2Training ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 21 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerServeTraining ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 22 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerServe2Training ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 31 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerTopspinTraining ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 32 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerTopspin2Training ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 41 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerAccuracyTraining ();
+	}
+	if ( ok.isDeploying && ok.trainingIndex == 42 ) {
+		ok.getPlayerSkills ();
+		ok.serveIndex = 1;
+		ok.playerPositionsIndex = 0;
+		ok.isPlayerServe = true;
+		ok.intializePlayerAccuracy2Training ();
+	}
+	ok.testRallySelected = false;
+	ok.loadMatchRequested = false;
+	ok.loadTraining = false;
+	ok.trainingRequested = false;
+	ok.matchLaunch = true;
+	// Applause plays only for index 0. The training indices get none.
+	if ( ok.trainingIndex == 0 ) {
+		ok.StartCoroutine_Auto( ok.applause () );
+	}
+	// Marks the generator finished, so any later MoveNext lands in state 1 and returns false.
+	YieldDefault( 1 );
+	return false;
+}
+
+}
+
+}
+
+/// <summary>
+/// Enumerable wrapper that hands out a new bf for each enumeration, so every run starts from the
+/// default state.
+/// </summary>
+[System.Serializable]
+internal sealed class be : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal mainScreenController  controller;
+
+public be (mainScreenController self_) {
+	controller = self_;
+}
+
+public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
+	return new bf(controller);
+}
+
+[System.Serializable]
+internal sealed class bf : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal bool  waiting;
+internal int  playerFacingAngle;
+internal Vector3  playerEulerAngles;
+internal int  aiFacingAngle;
+internal Vector3  aiEulerAngles;
+internal mainScreenController  controller;
+
+public bf (mainScreenController self_) {
+	controller = self_;
+}
+
+/// <summary>
+/// Generator step that resets the rally before each serve. In AI-vs-AI test mode it waits 1.5
+/// seconds and then auto-serves.
+/// </summary>
+public override bool MoveNext (){
+	switch(_state){
+	default:
+		controller.topspinOverride = false;
+		controller.resettingCamera = true;
+		controller.renderLineEnabled = false;
+		controller.StartCoroutine_Auto( controller.hideLine () );
+		controller.stopRunning = false;
+		controller.ace = false;
+		controller.smashIt = false;
+		controller.playerRacquet.renderer.enabled = true;
+		controller.aiRacquet.renderer.enabled = true;
+		controller.needAutoTap = false;
+		controller.sendToMidCourt = false;
+		controller.StartCoroutine_Auto( controller.stopPowerMeter () );
+		controller.faceOpponent = false;
+		waiting = false;
+		controller.assistedRun = false;
+		controller.aiReacting = false;
+		controller.aiGetintoNet = true;
+		controller.foostepsAudioAI.audio.Stop();
+		controller.foostepsAudio.audio.Stop();
+		controller.fadeApplauseEnabled = false;
+		controller.aiIdleAnimation = false;
+		controller.numHits = 0;
+		controller.aiDontReact = true;
+		controller.playerDontReact = true;
+		controller.playerLostPoint = false;
+		controller.playerIdleAnimation = false;
+		controller.playerOverhead = false;
+		controller.destroyBallTimer = 0;
+		controller.startDestroyBallTimer = false;
+		controller.forceDestroyBall = false;
+		controller.serveCalledOut = false;
+		controller.serveIn = false;
+		controller.needServeCall = true;
+		controller.playerLostPoint = false;
+		controller.doubleCheckedStroke = false;
+		controller.doubleCheckedStrokeAI = false;
+		controller.aiDidntReach = false;
+		controller.aiMovementOverride = false;
+		controller.aiStretched = false;
+		controller.playerDidntReach = false;
+		controller.playerMovementOverride = false;
+		controller.playerStretched = false;
+		controller.aiHaveStrategy = false;
+		controller.is2Fingers = false;
+		controller.isSlice = false;
+		controller.isLob = false;
+		controller.isDropshot = false;
+		controller.isSliceAI = false;
+		controller.isTopspinAI = false;
+		controller.isLobAI = false;
+		controller.isDropshotAI = false;
+		controller.playerPositionsIndex = 0;
+		controller.windingUp = false;
+		controller.netCord = false;
+		controller.netHit = false;
+		controller.served = false;
+		controller.animationTarget.CrossFade (  "serveIdle", 0.2f , PlayMode.StopAll);
+		// The nested draws pick the AI's spot. The chances are about 25% for (+x, +z), 37.5% for
+		// (-x, +z), 28% for (+x, -z) and 9% for (-x, -z). x lands in 30..38 and z lands in 6..12.
+		if ( !(Random.value < 0.25f) ) {
+			if ( !(Random.value < 0.5f) ) {
+				if ( !(Random.value < 0.75f) ) {
+					controller.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( 9 - ( Random.value * 3 ) ) );
+				} else {
+					controller.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( 9 - ( Random.value * 3 ) ) );
+				}
+			} else {
+				controller.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( 9 + ( Random.value * 3 ) ) );
+			}
+		} else {
+			controller.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( 9 + ( Random.value * 3 ) ) );
+		}
+		// The player and the tap plane share x and z, and the plane sits 0.4 higher.
+		controller.playerCharacterTransform.position = new Vector3 ( -34.6f , 0.1f, controller.playerDeucePositionZ.z);
+		controller.tapPlaneTransform.position = new Vector3 ( -34.6f , 0.5f, controller.playerDeucePositionZ.z);
+		controller.serveMode = true;
+		// Facing angles of 90 and 270 turn the two players toward each other across the net.
+		playerFacingAngle = 90;
+		playerEulerAngles = controller.playerCharacterTransform.localEulerAngles;
+		playerEulerAngles.y = playerFacingAngle;
+		controller.playerCharacterTransform.localEulerAngles = playerEulerAngles;
+		aiFacingAngle = 270;
+		aiEulerAngles = controller.simpleAItransform.localEulerAngles;
+		aiEulerAngles.y = aiFacingAngle;
+		controller.simpleAItransform.localEulerAngles = aiEulerAngles;
+		controller.tossed = false;
+		controller.aiReturning = true;
+		controller.ballBounced = false;
+		controller.playerBallBounced = false;
+		controller.aiBallBounced = false;
+		controller.playerRacquetTransform.localPosition = new Vector3 ( 0.282f , -0.286f, 0.141f);
+		controller.playerRacquetTransform.localEulerAngles = new Vector3 ( 2.72f , 169.7f, 99.5f);
+		controller.aiRacquetTransform.localPosition = new Vector3 ( 0.194f , -0.191f, 0.07f);
+		// A distance of 1000 acts as "far from the ball" until the next rally measures it.
+		controller.aiDistanceFromBall = 1000;
+		controller.playerDistanceFromBall = 1000;
+		controller.aiMovementIndex = 0;
+		controller.aiIdleAfterStroke ();
+		// The stop has to be checked before the flag is cleared on the next line. Reversing the
+		// order would skip the stop.
+		if ( controller.aiRacquetPrepped ) {
+			controller.animationTargetAI.Stop ();
+		}
+		controller.aiRacquetPrepped = false;
+		controller.aiWalk.layer = 0;
+		controller.aiStrutWalk.layer = 0;
+		controller.animationTargetAI.CrossFade (  "runPrep", 0.7f , PlayMode.StopSameLayer);
+		// checked makes the counter throw OverflowException instead of wrapping.
+		controller.countQueues = checked(controller.countQueues + 1);
+		controller.aiRunPrep.speed = 0.885f;
+		controller.resetAIstrokes ();
+		controller.resetPlayerStrokes ();
+		controller.aiStrokeComplete = false;
+		controller.playerStrokeComplete = false;
+		// Each landing target and move target is set to the character's own position, raised 0.5
+		// for the landings. Neither side starts moving toward a stale target. This must come after
+		// the positions above are assigned.
+		controller.playerBallLandingTransform.position = controller.playerCharacterTransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		controller.playerCoarseMoveTarget = controller.playerBallLandingTransform.position;
+		controller.ballLandingTransform.position = controller.simpleAItransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		controller.aiCoarseMoveTarget = controller.ballLandingTransform.position;
+		controller.displayScore ();
+		controller.matchLaunch = false;
+		controller.isLet = false;
+		controller.hitNetWinner = false;
+		// The controls are re-shown per scheme. Index 0 also clears the d-pad vector so no
+		// direction carries over.
+		if ( controller.controlsIndex == 0 ) {
+			controller.flatShotButton.SetActiveRecursively( true );
+			controller.preventDpad = false;
+			controller.dPadDirVector = Vector2.zero;
+		}
+		if ( controller.controlsIndex == 1 || controller.controlsIndex == 2 ) {
+			controller.moveRightButtonHiRes.SetActiveRecursively( true );
+			controller.moveLeftButtonHiRes.SetActiveRecursively( true );
+		}
+		if ( controller.isTestAIvsAI ) {
+			// State 2 resumes here, starts autoServe and then falls through to the ad check.
+			return Yield( 2, new WaitForSeconds( 1.5f ) );
+		}
+		break;
+	case 2:
+		controller.StartCoroutine_Auto( controller.autoServe () );
+		break;
+	case 1:
+		return false;
+	}
+
+	// The ad is hidden unless players are changing sides.
+	if ( !controller.changingSides ) {
+		controller.hideAd ();
+	}
+	YieldDefault( 1 );
+	return false;
+}
+
+}
+
+}
+
+[System.Serializable]
+internal sealed partial class bg : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal mainScreenController  oz;
+
+public bg (mainScreenController self_) {
+	oz = self_;
+}
+
+public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
+	return new bh(oz);
+}
+
+[System.Serializable]
+internal sealed partial class bh : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal bool  pa;
+internal int  pb;
+internal Vector3  pc;
+internal int  pd;
+internal Vector3  pe;
+internal mainScreenController  pf;
+
+public bh (mainScreenController self_) {
+	pf = self_;
+}
+
+}
+
+}
+}

@@ -1,0 +1,146 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class mainScreenController : MonoBehaviour {
+    internal sealed partial class jv : Boo.Lang.GenericGenerator<object> {
+        internal sealed partial class jw : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
+            public override bool MoveNext() {
+                switch (_state) {
+                    default:
+                        return false;
+                    case 0:
+                        break;
+                    // After the single yield, the next MoveNext moves to state 1 and ends the
+                    // sequence, so the body below runs only once per enumeration.
+                    case 2:
+                        YieldDefault(1);
+                        return false;
+                }
+                adk.hiResFontMaterial.color = new Color(1, 1, 1);
+                // Each language has a pair of font materials: the first is set to white and the
+                // second to a fixed blue, for all four pairs.
+                adk.hiResFontMaterial2.color = new Color(0f, 0.149f, 0.345f);
+                adk.hiResFontMaterialJapan.color = new Color(1, 1, 1);
+                adk.hiResFontMaterialJapan2.color = new Color(0f, 0.149f, 0.345f);
+                adk.hiResFontMaterialKorean.color = new Color(1, 1, 1);
+                adk.hiResFontMaterialKorean2.color = new Color(0f, 0.149f, 0.345f);
+                adk.hiResFontMaterialChinese.color = new Color(1, 1, 1);
+                adk.hiResFontMaterialChinese2.color = new Color(0f, 0.149f, 0.345f);
+                // Old text is cleared before the settings screen's background and title are
+                // created.
+                adk.clearText();
+                adk.backgroundSprite = (GameObject)Instantiate(Resources.Load("blueGradientBackground"), new Vector3(adk.screenAspectFactor * -1.1f * adk.screenWidth, adk.GUIcamera.transform.localPosition.y + 1.75f * adk.screenWidth, 210), Quaternion.Euler(0, 0, 0));
+                adk.backgroundSprite.transform.position = new Vector3(adk.screenAspectFactor * -1.1f * adk.screenWidth, adk.GUIcamera.transform.localPosition.y + 1.75f * adk.screenWidth, 210);
+                // The scale follows screen width; at a screenWidth of 1000 the background is 133
+                // by 90.
+                adk.backgroundSprite.transform.localScale = new Vector3(133 * adk.screenWidth / 1000, 90 * adk.screenWidth / 1000, 1);
+                // A languageIndex outside 0 to 4 creates no title and leaves gamePrefsText holding
+                // its earlier value.
+                if (adk.languageIndex == 0) {
+                    // English and French titles sit 0.9 screen widths above the camera, while
+                    // Japanese, Korean and Chinese sit at 0.8.
+                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsText"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.9f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                } else if (adk.languageIndex == 1) {
+                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextJapanese"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                } else if (adk.languageIndex == 2) {
+                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextKorean"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                } else if (adk.languageIndex == 3) {
+                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextFrench"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.9f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                } else if (adk.languageIndex == 4) {
+                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextChinese"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                }
+                // launchGamePrefs runs as its own coroutine, and this one finishes after one more
+                // yield.
+                adk.StartCoroutine_Auto(adk.launchGamePrefs());
+                return YieldDefault(2);
+            }
+        }
+    }
+
+    [Serializable]
+    internal sealed class jx : Boo.Lang.GenericGenerator<object> {
+        internal mainScreenController controller;
+
+        [Serializable]
+        internal sealed class jy : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
+            internal mainScreenController controller;
+
+            public jy(mainScreenController self_) {
+                controller = self_;
+            }
+
+            public override bool MoveNext() {
+                switch (_state) {
+                    default:
+                        return false;
+                    case 0:
+                        break;
+                    case 2:
+                        YieldDefault(1);
+                        return false;
+                }
+                // Both flags are cleared first so that nothing else treats the settings screen as
+                // open while it is being torn down.
+                controller.gamePrefsSelected = false;
+                controller.isGamePrefs = false;
+                controller.clearText();
+                // The buttons are only deactivated, so they stay in memory for the next opening;
+                // the texts and background are destroyed.
+                controller.goBackSpriteHiRes.SetActiveRecursively(false);
+                controller.runModeButtonHiRes.SetActiveRecursively(false);
+                controller.bounceMarkerButtonHiRes.SetActiveRecursively(false);
+                controller.difficultySettingButton.SetActiveRecursively(false);
+                controller.cameraAngleButton.SetActiveRecursively(false);
+                Destroy(controller.backgroundSprite);
+                Destroy(controller.gamePrefsText);
+                Destroy(controller.bounceMarkerText);
+                Destroy(controller.runModeText);
+                Destroy(controller.difficultyText);
+                Destroy(controller.cameraAngleText);
+                // Assets are unloaded only after the screen's objects are destroyed, and the
+                // transition handoff is started last.
+                Resources.UnloadUnusedAssets();
+                controller.StartCoroutine_Auto(controller.transitionManagerHandoff());
+                return YieldDefault(2);
+            }
+        }
+
+        public jx(mainScreenController self_) {
+            controller = self_;
+        }
+
+        public override IEnumerator<object> GetEnumerator() {
+            // Each enumeration gets a fresh enumerator bound to the same controller.
+            return new mainScreenController.jx.jy(controller);
+        }
+    }
+
+    [Serializable]
+    internal sealed partial class jz : Boo.Lang.GenericGenerator<WaitForSeconds> {
+        internal mainScreenController adn;
+
+        [Serializable]
+        internal sealed partial class ka : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+            internal mainScreenController ado;
+
+            public ka(mainScreenController self_) {
+                ado = self_;
+            }
+        }
+
+        public jz(mainScreenController self_) {
+            adn = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator() {
+            return new mainScreenController.jz.ka(adn);
+        }
+    }
+}

@@ -1,0 +1,551 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using Object = UnityEngine.Object;
+using Boo.Lang;
+
+public partial class mainScreenController : MonoBehaviour
+{
+	internal sealed partial class kt : GenericGenerator<WaitForSeconds>
+	{
+		internal sealed partial class ku : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			/// <summary>
+			/// ku's MoveNext follows the generator state scheme. State 0 is the first call, 2
+			/// resumes after the wait, and 1 means finished, so every later call returns false.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+					{
+						return false;
+					}
+					case 2:
+					{
+						break;
+					}
+					default:
+					{
+						// The pro shop list appears only after a 5 second wait. When isProShop is
+						// false at the start there is no wait: control falls through, the body
+						// below is skipped, and the routine ends.
+						if (this.afe.isProShop)
+						{
+							return this.Yield(2, new WaitForSeconds(5f));
+						}
+						break;
+					}
+				}
+				// isProShop is checked again after the wait. If the shop was left during those 5
+				// seconds, nothing is drawn.
+				if (this.afe.isProShop)
+				{
+					// Index 0 writes the list into textBoxText and index 3 does the same in
+					// French. Indexes 1, 2 and 4 draw the list from prefabs instead. Any other
+					// index leaves the text box and the sprites as they were.
+					if (this.afe.languageIndex == 0)
+					{
+						this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
+						this.afe.textBoxText.guiText.text = "Features:\n-Unlock Career\n-Instant Replay\n-More Training\n-35 Opponents\n-No Ads\n-More Tournaments!".ToString();
+					}
+					else
+					{
+						if (this.afe.languageIndex == 1)
+						{
+							this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
+							// For sprite languages the text box is blanked so its old contents do
+							// not show under the seven prefabs.
+							this.afe.textBoxText.guiText.text = string.Empty.ToString();
+							this.afe.clearProShopSpriteText();
+							// Every position and scale here is a fraction of screenWidth, so the
+							// layout keeps its proportions across widths. At width 1000 the rows
+							// sit 650, 530, 400, 280, 160 and 40 units above the camera's y and 80
+							// below it, with a scale of 0.5.
+							this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							// Row G is the only one placed below the camera's y, because its
+							// offset is subtracted.
+							this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+						}
+						else
+						{
+							if (this.afe.languageIndex == 2)
+							{
+								this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
+								this.afe.textBoxText.guiText.text = string.Empty.ToString();
+								this.afe.clearProShopSpriteText();
+								this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							}
+							else
+							{
+								if (this.afe.languageIndex == 3)
+								{
+									// Only the French list sets lineSpacing. The other branches
+									// keep whatever spacing the text box already has.
+									this.afe.textBoxText.guiText.lineSpacing = 0.45f;
+									// The French list is split over 13 lines, so it starts higher
+									// than the others: 120 instead of 80 before the resolution
+									// factor.
+									this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 120 / this.afe.resolutionFactorHeight);
+									this.afe.textBoxText.guiText.text = "Fonctionnalites: \n-deverrouillage \n de la \n competition, \n-relecture \n instantanee, \n-entrainements \n supplementaires, \n-35 adversaires, \n-pas de \n publicites \n-et plus \n de tournois!".ToString();
+								}
+								else
+								{
+									if (this.afe.languageIndex == 4)
+									{
+										this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
+										this.afe.textBoxText.guiText.text = string.Empty.ToString();
+										this.afe.clearProShopSpriteText();
+										this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										// The Chinese prefabs use a scale of 0.55 instead of 0.5,
+										// which is 550/1000 at width 1000. The restore hint below
+										// uses the same scale.
+										this.afe.featuresText.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextB.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextC.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextD.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextE.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextF.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.featuresTextG.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+									}
+								}
+							}
+						}
+					}
+					// The "already purchased" hint uses its own language chain with the same index
+					// meanings. As above, indexes outside 0–4 set nothing.
+					if (this.afe.languageIndex == 0)
+					{
+						this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
+						this.afe.messageToUser.guiText.text = "Purchased Already?  Press Restore.".ToString();
+					}
+					else
+					{
+						if (this.afe.languageIndex == 1)
+						{
+							this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
+							this.afe.messageToUser.guiText.text = string.Empty.ToString();
+							// The hint sits just left of the camera's x and 0.22 screen widths
+							// below its y. At width 1000 and an aspect factor of 1 that is 10
+							// units left and 220 units down.
+							this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+						}
+						else
+						{
+							if (this.afe.languageIndex == 2)
+							{
+								this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
+								this.afe.messageToUser.guiText.text = string.Empty.ToString();
+								this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							}
+							else
+							{
+								if (this.afe.languageIndex == 3)
+								{
+									this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
+									this.afe.messageToUser.guiText.text = "Deja achete? Appuyez sur Restaurer.".ToString();
+								}
+								else
+								{
+									if (this.afe.languageIndex == 4)
+									{
+										this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
+										this.afe.messageToUser.guiText.text = string.Empty.ToString();
+										this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+									}
+								}
+							}
+						}
+					}
+				}
+				// State 1 marks the routine as finished. It yields nothing here, so the routine
+				// ends after drawing.
+				this.YieldDefault(1);
+				return false;
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class kv : GenericGenerator<object>
+	{
+		internal mainScreenController controller;
+		
+		public kv(mainScreenController self_)
+		{
+			this.controller = self_;
+		}
+		
+		/// <summary>
+		/// Each enumeration creates a fresh enumerator at state 0, so starting it again repeats the
+		/// one-frame wait.
+		/// </summary>
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new mainScreenController.kv.dPadUpdateEnumerator(this.controller);
+		}
+		
+		[Serializable]
+		internal sealed class dPadUpdateEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		{
+			internal float dPadOffsetX;
+			
+			internal float dPadOffsetY;
+			
+			internal int clampedX;
+			
+			internal Vector3 clampedPosition;
+			
+			internal mainScreenController controller;
+			
+			public dPadUpdateEnumerator(mainScreenController self_)
+			{
+				this.controller = self_;
+			}
+			
+			/// <summary>
+			/// The first call yields null, which holds the update for one frame. The second call
+			/// runs the body once and the routine ends.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+					{
+						return false;
+					}
+					case 2:
+					{
+						break;
+					}
+					default:
+					{
+						return this.YieldDefault(2);
+					}
+				}
+				this.dPadOffsetX = this.controller.dPadTransform.localPosition.x - this.controller.dPadBaseTransform.localPosition.x;
+				this.dPadOffsetY = this.controller.dPadTransform.localPosition.y - this.controller.dPadBaseTransform.localPosition.y;
+				// The pad offset is normalised by screen width. At width 1000, a knob 80 px right
+				// of its base gives x 0.08.
+				this.controller.dPadDirVector = new Vector2(this.dPadOffsetX / (float)this.controller.screenWidth, this.dPadOffsetY / (float)this.controller.screenWidth);
+				if (this.controller.playerPositionsIndex == 0 || this.controller.playerPositionsIndex == 1)
+				{
+					// Sideways stepping works only before a rally: when no point is in play, no
+					// ball has been tossed, no training mode is active, and the pad is not
+					// blocked.
+					if (this.controller.trainingIndex == 0 && !this.controller.pointOn && !this.controller.tossed && !this.controller.preventDpad)
+					{
+						// A dead zone of 5% of screen width: at width 1000 the player moves only
+						// once the knob is more than 50 px left or right of its base.
+						if (!(this.dPadOffsetX <= 0.05f * (float)this.controller.screenWidth))
+						{
+							this.controller.moveRight();
+						}
+						else
+						{
+							if (!(this.dPadOffsetX >= -0.05f * (float)this.controller.screenWidth))
+							{
+								this.controller.moveLeft();
+							}
+						}
+					}
+				}
+				if (this.controller.pointOn)
+				{
+					// The tap plane follows the pad unless an assisted run is underway on the
+					// player's turn. It also needs the previous stroke to be finished and
+					// stopRunning to be unset.
+					if (!this.controller.assistedRun || !this.controller.isPlayerTurn)
+					{
+						if (this.controller.playerStrokeComplete && !this.controller.stopRunning)
+						{
+							// The pad axes map to the court turned by 90 degrees. Pad y moves the
+							// target along world x and pad x moves it along negative z. At width
+							// 1000 that is 30 units per full screen width, so 0.08 moves the
+							// target 2.4 in z.
+							this.controller.tapPlaneTransform.position = new Vector3(this.controller.playerCharacterTransform.position.x + this.controller.dPadDirVector.y * 30f, 0.5f, this.controller.playerCharacterTransform.position.z - this.controller.dPadDirVector.x * 30f);
+						}
+					}
+					if (this.controller.runModeIndex == 1 || this.controller.trainingIndex == 1 || this.controller.trainingIndex == 2)
+					{
+						// In the assisted modes, once the target is within assistedRunThresh of
+						// the ball marker along z, assistedRun is switched on. Nothing here clears
+						// it again.
+						if (!(Mathf.Abs(this.controller.ballMarkerPosition.z - this.controller.tapPlaneTransform.position.z) >= this.controller.assistedRunThresh))
+						{
+							this.controller.assistedRun = true;
+						}
+					}
+					else
+					{
+						// runModeIndex 1000 moves the target on every pass, without the
+						// stroke-complete and stopRunning checks above.
+						if (this.controller.runModeIndex == 1000)
+						{
+							this.controller.tapPlaneTransform.position = new Vector3(this.controller.playerCharacterTransform.position.x + this.controller.dPadDirVector.y * 30f, 0.5f, this.controller.playerCharacterTransform.position.z - this.controller.dPadDirVector.x * 30f);
+						}
+					}
+					// The tap location and the distance are taken before the clamp below. They can
+					// therefore hold an x above 0 while the plane itself sits at 0.
+					this.controller.courtTapLocation = this.controller.tapPlaneTransform.position;
+					this.controller.distanceFromTap = Vector3.Distance(this.controller.courtTapLocation, this.controller.playerCharacterTransform.position);
+					// The target is kept at x ≤ 0. Any positive x is set to exactly 0.
+					if (!(this.controller.tapPlaneTransform.position.x <= 0f))
+					{
+						this.clampedX = 0;
+						this.clampedPosition = this.controller.tapPlaneTransform.position;
+						this.clampedPosition.x = this.clampedX;
+						this.controller.tapPlaneTransform.position = this.clampedPosition;
+					}
+				}
+				// setAim runs on every pass, in or out of a point.
+				this.controller.setAim();
+				this.YieldDefault(1);
+				return false;
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class kx : GenericGenerator<object>
+	{
+		internal mainScreenController controller;
+		
+		public kx(mainScreenController self_)
+		{
+			this.controller = self_;
+		}
+		
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new mainScreenController.kx.swingInputEnumerator(this.controller);
+		}
+		
+		[Serializable]
+		internal sealed class swingInputEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		{
+			internal mainScreenController controller;
+			
+			public swingInputEnumerator(mainScreenController self_)
+			{
+				this.controller = self_;
+			}
+			
+			/// <summary>
+			/// As with the pad routine, the first call waits one frame and the second call handles
+			/// the swing once.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+					{
+						return false;
+					}
+					case 2:
+					{
+						break;
+					}
+					default:
+					{
+						return this.YieldDefault(2);
+					}
+				}
+				// A swing after the toss serves the ball. Because served is set here, the toss
+				// check below is skipped on the same pass, so one swing never both tosses and
+				// serves.
+				if (this.controller.serveMode && this.controller.tossed)
+				{
+					if (this.controller.playerPositionsIndex == 0 || this.controller.playerPositionsIndex == 1)
+					{
+						this.controller.served = true;
+						this.controller.serveSwipe = false;
+						this.controller.StartCoroutine_Auto(this.controller.pauseServeMeter());
+						this.controller.setAim();
+					}
+				}
+				// A swing with no point in play and no serve yet tosses the ball. It is ignored
+				// while a challenge is over or its results are being revealed.
+				if (!this.controller.pointOn && !this.controller.served)
+				{
+					if (this.controller.playerPositionsIndex == 0 || this.controller.playerPositionsIndex == 1)
+					{
+						if (this.controller.serveMode && !this.controller.challengeOver && !this.controller.revealingChallenges)
+						{
+							this.controller.ballToss();
+						}
+					}
+				}
+				if (this.controller.pointOn && this.controller.isPlayerTurn)
+				{
+					this.controller.setAim();
+					this.controller.hasSwiped = true;
+					// The power meter runs only for rally strokes, not in serve mode.
+					if (!this.controller.serveMode && this.controller.pointOn && this.controller.isPlayerTurn)
+					{
+						this.controller.StartCoroutine_Auto(this.controller.playPowerMeter());
+					}
+					// Whenever an assisted-run check here passes, stopRunning is set. This stops
+					// the pad routine from moving the tap plane again.
+					if (this.controller.runModeIndex == 1 || this.controller.trainingIndex == 1 || this.controller.trainingIndex == 2)
+					{
+						if (!(Mathf.Abs(this.controller.ballMarkerPosition.z - this.controller.tapPlaneTransform.position.z) >= this.controller.assistedRunThresh))
+						{
+							this.controller.assistedRun = true;
+							this.controller.stopRunning = true;
+						}
+						if (!(Mathf.Abs(this.controller.ballMarkerPosition.z - this.controller.playerCharacterTransform.position.x) >= this.controller.assistedRunThresh))
+						{
+							this.controller.assistedRun = true;
+							this.controller.stopRunning = true;
+						}
+					}
+				}
+				this.YieldDefault(1);
+				return false;
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class kz : GenericGenerator<object>
+	{
+		internal mainScreenController controller;
+		
+		public kz(mainScreenController self_)
+		{
+			this.controller = self_;
+		}
+		
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new mainScreenController.kz.languageSelectEnumerator(this.controller);
+		}
+		
+		[Serializable]
+		internal sealed class languageSelectEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		{
+			internal mainScreenController controller;
+			
+			public languageSelectEnumerator(mainScreenController self_)
+			{
+				this.controller = self_;
+			}
+			
+			/// <summary>
+			/// Unlike the other routines, this one builds the screen on the first call. It then
+			/// yields once, and the next call ends it.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+					{
+						return false;
+					}
+					case 2:
+					{
+						this.YieldDefault(1);
+						return false;
+					}
+				}
+				// Clearing selectedOneLanguage lets a new choice be made. The font materials are
+				// reset to white for the main face and to the shared dark colour for the second
+				// material, for every script.
+				this.controller.selectedOneLanguage = false;
+				this.controller.hiResFontMaterial.color = new Color(1f, 1f, 1f);
+				this.controller.hiResFontMaterial2.color = new Color(0f, 0.149f, 0.345f);
+				this.controller.hiResFontMaterialJapan.color = new Color(1f, 1f, 1f);
+				this.controller.hiResFontMaterialJapan2.color = new Color(0f, 0.149f, 0.345f);
+				this.controller.hiResFontMaterialKorean.color = new Color(1f, 1f, 1f);
+				this.controller.hiResFontMaterialKorean2.color = new Color(0f, 0.149f, 0.345f);
+				this.controller.hiResFontMaterialChinese.color = new Color(1f, 1f, 1f);
+				this.controller.hiResFontMaterialChinese2.color = new Color(0f, 0.149f, 0.345f);
+				// Existing text is cleared before the background and title are created, so only
+				// the selection screen shows.
+				this.controller.clearText();
+				this.controller.backgroundSprite = (GameObject)Object.Instantiate(Resources.Load("blueGradientBackground"), new Vector3(this.controller.screenAspectFactor * -1.1f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * (float)this.controller.screenWidth, 210f), Quaternion.Euler(0f, 0f, 0f));
+				this.controller.backgroundSprite.transform.position = new Vector3(this.controller.screenAspectFactor * -1.1f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * (float)this.controller.screenWidth, 210f);
+				// Because screenWidth is integral, this scale is computed in integers and
+				// truncates. At width 1080, 133 × 1080 / 1000 gives 143, not 143.64. Multiplying
+				// before dividing keeps the loss below one unit.
+				this.controller.backgroundSprite.transform.localScale = new Vector3(133 * this.controller.screenWidth / 1000, 90 * this.controller.screenWidth / 1000, 1f);
+				this.controller.languageSelectText = (GameObject)Object.Instantiate(Resources.Load("LanguageSelectText"), new Vector3(this.controller.GUIcamera.transform.localPosition.x, this.controller.GUIcamera.transform.localPosition.y + 0.9f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+				this.controller.languageSelectText.transform.localScale = new Vector3(1.01f * (float)this.controller.screenWidth / 1000f, 1.01f * (float)this.controller.screenWidth / 1000f, 1f);
+				// The selection logic starts only after the background and title exist.
+				this.controller.StartCoroutine_Auto(this.controller.launchLanguageSelect());
+				return this.YieldDefault(2);
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed partial class lb : GenericGenerator<object>
+	{
+		internal mainScreenController afp;
+		
+		public lb(mainScreenController self_)
+		{
+			this.afp = self_;
+		}
+		
+		/// <summary>
+		/// A new lc is created for each enumeration.
+		/// </summary>
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new mainScreenController.lb.lc(this.afp);
+		}
+		
+		[Serializable]
+		internal sealed partial class lc : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		{
+			internal bool afq;
+			
+			internal mainScreenController afr;
+			
+			public lc(mainScreenController self_)
+			{
+				this.afr = self_;
+			}
+		}
+	}
+}

@@ -1,0 +1,835 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+[Serializable]
+public partial class mainScreenController : MonoBehaviour
+{
+	public Animation animationTarget;
+	public Animation animationTargetAI;
+	public  int countQueues;
+	public  float playerDistanceFromBall;
+	public  float aiDistanceFromBall;
+	public  bool aiHaveStrategy;
+	public  bool isSliceAI;
+	public  bool isLobAI;
+	public  bool isDropshotAI;
+	public  bool isTopspinAI;
+	public  bool aiReturning;
+	public  bool serveMode;
+	public  bool served;
+	public  int playerMovementIndex;
+	public  int aiMovementIndex;
+	public  bool playerStrokeComplete;
+	public  bool aiStrokeComplete;
+	public  int playerPowerSkill;
+	public  int playerSpinSkill;
+	public  int playerSpeedSkill;
+	public  int playerServeSkill;
+	public  int playerAccuracySkill;
+	public  Transform simpleAItransform;
+	public  int transitionIndex;
+	public  Vector3 aiCoarseMoveTarget;
+	public  bool ballBounced;
+	public  Transform ballLandingTransform;
+	public  Transform playerCharacterTransform;
+	public  float resolutionFactorWidth;
+	public  float resolutionFactorHeight;
+	public  bool tossed;
+	public  Transform playerRacquetTransform;
+	public  Transform playerBallLandingTransform;
+	public  bool aiRacquetPrepped;
+	public  GameObject optionsSpriteHiRes;
+	public  Vector3 courtTapLocation;
+	public  Transform tapPlaneTransform;
+	public  AnimationState playerLevelUp;
+	public  AnimationState aiRunPrep;
+	public  AnimationState aiWalk;
+	public  AnimationState aiStrutWalk;
+	public  bool isSlice;
+	public  bool isLob;
+	public  bool isDropshot;
+	public  bool levelLaunched;
+	public  Vector3 playerCoarseMoveTarget;
+	public  bool netHit;
+	public  bool netCord;
+	public  bool pointEnded;
+	public  bool windingUp;
+	public  int playerPositionsIndex;
+	public  bool is2Fingers;
+	public  bool aiStretched;
+	public  bool aiMovementOverride;
+	public  bool aiDidntReach;
+	public  bool playerStretched;
+	public  bool playerMovementOverride;
+	public  bool playerDidntReach;
+	public  bool doubleCheckedStroke;
+	public  bool doubleCheckedStrokeAI;
+	public  bool playerLostPoint;
+	public  bool needServeCall;
+	public  bool serveIn;
+	public  bool serveCalledOut;
+	public  bool gameOver;
+	public  bool playerBallBounced;
+	public  bool aiBallBounced;
+	public  bool startDestroyBallTimer;
+	public  float destroyBallTimer;
+	public  bool forceDestroyBall;
+	public  bool playerOverhead;
+	public  GameObject messageToUser;
+	public  GameObject messageToUser2;
+	public  GameObject messageToUser3;
+	public  GameObject speedTrainingHiRes;
+	public  GameObject trainButtonHiRes;
+	public  GameObject powerTrainingHiRes;
+	public  bool isSpeedTraining;
+	public  bool isPowerTraining;
+	public  int trainingIndex;
+	public  bool loadTraining;
+	public  bool trainingOn;
+	public  bool countdownToStart;
+	public  float countdownTimer;
+	public  bool speedTimerEnabled;
+	public  float speedTimer;
+	public  int countdown;
+	public  int numTargets;
+	public  GameObject speedTarget1;
+	public  GameObject speedTarget2;
+	public  GameObject speedTarget3;
+	public  GameObject speedTarget4;
+	public  GameObject speedTarget5;
+	public  GameObject speedTarget6;
+	public  GameObject speedTarget7;
+	public  GameObject speedTarget8;
+	public  GameObject speedTarget9;
+	public  int currentTarget;
+	public  int lastTarget;
+	public  bool targetTriggerred;
+	public  int countdownTime;
+	public  bool trainingSuccess;
+	public  GameObject serveTrainingHiRes;
+	public  bool isTrainingPage;
+	public  bool isServeTraining;
+	public  int tiersIndex;
+	public  int trainingCredits;
+	public  int serveTrainingPaidFor;
+	public  int speedTrainingPaidFor;
+	public  int powerTrainingPaidFor;
+	public  int topspinTrainingPaidFor;
+	public  int accuracyTrainingPaidFor;
+	public  bool isTrainingPaidFor;
+	public  GameObject topspinTrainingHiRes;
+	public  bool isTopspinTraining;
+	public  GameObject accuracyTrainingHiRes;
+	public  bool isAccuracyTraining;
+	public  bool isSpeed2Training;
+	public  bool isServe2Training;
+	public  bool isPower2Training;
+	public  bool isTopspin2Training;
+	public  bool isAccuracy2Training;
+	public  GameObject GUIcamera;
+	public  float screenAspectFactor;
+	public  float screenWidth;
+	public  int languageIndex;
+	public  GameObject trainingCreditsText;
+	public  GameObject tapTheCourtText;
+	public  GameObject levelUpText;
+	public  GameObject trainingTipText;
+	public  GameObject trainingTipTextB;
+	public  GameObject swipeAtPinsText;
+	public  GameObject curvedSwipeText;
+	public  GameObject serveTrainingText;
+	public  GameObject keepBallInText;
+	public virtual IEnumerator trainNow1()
+	{
+		trainingPaidFor();
+		// Both flags guard against starting a second load while one is in progress or a level is
+		// running. When either is set, nothing is charged and control falls through to the
+		// out-of-credits check.
+		if (!(loadTraining)
+			&& !(levelLaunched))
+		{
+			// A drill already paid for can start with zero credits.
+			if (trainingCredits > 0
+				|| isTrainingPaidFor)
+			{
+				loadTraining = true;
+				// The skill blocks are independent ifs, not else-ifs. If more than one training
+				// flag is set, each matching block runs and takes its own credit, and the last
+				// block decides trainingIndex.
+				if (isSpeedTraining
+					|| isSpeed2Training)
+				{
+					// The two tier conditions are exact complements, so exactly one of them runs.
+					// That means a single credit is taken and trainingIndex gets the first-tier
+					// value (1) or the second-tier value (2). The same pattern repeats for each
+					// skill below with its own index base of 11, 21, 31 and 41.
+					if (playerSpeedSkill == 0
+						|| tiersIndex < 6)
+					{
+						trainingIndex = 1;
+						if (!(isTrainingPaidFor))
+						{
+							// A credit is spent only when this drill isn't already paid for. The
+							// matching PaidFor field records which tier was bought, 1 or 2.
+							trainingCredits = checked(trainingCredits - 1);
+							speedTrainingPaidFor = 1;
+						}
+					}
+					if (playerSpeedSkill != 0
+						&& tiersIndex >= 6)
+					{
+						trainingIndex = 2;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							speedTrainingPaidFor = 2;
+						}
+					}
+				}
+				if (isPowerTraining
+					|| isPower2Training)
+				{
+					if (playerPowerSkill == 0
+						|| tiersIndex < 6)
+					{
+						trainingIndex = 11;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							powerTrainingPaidFor = 1;
+						}
+					}
+					if (playerPowerSkill != 0
+						&& tiersIndex >= 6)
+					{
+						trainingIndex = 12;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							powerTrainingPaidFor = 2;
+						}
+					}
+				}
+				if (isServeTraining
+					|| isServe2Training)
+				{
+					if (playerServeSkill == 0
+						|| tiersIndex < 6)
+					{
+						trainingIndex = 21;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							serveTrainingPaidFor = 1;
+						}
+					}
+					if (playerServeSkill != 0
+						&& tiersIndex >= 6)
+					{
+						trainingIndex = 22;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							serveTrainingPaidFor = 2;
+						}
+					}
+				}
+				if (isTopspinTraining
+					|| isTopspin2Training)
+				{
+					if (playerSpinSkill == 0
+						|| tiersIndex < 6)
+					{
+						trainingIndex = 31;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							topspinTrainingPaidFor = 1;
+						}
+					}
+					if (playerSpinSkill != 0
+						&& tiersIndex >= 6)
+					{
+						trainingIndex = 32;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							topspinTrainingPaidFor = 2;
+						}
+					}
+				}
+				if (isAccuracyTraining
+					|| isAccuracy2Training)
+				{
+					if (playerAccuracySkill == 0
+						|| tiersIndex < 6)
+					{
+						trainingIndex = 41;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							accuracyTrainingPaidFor = 1;
+						}
+					}
+					if (playerAccuracySkill != 0
+						&& tiersIndex >= 6)
+					{
+						trainingIndex = 42;
+						if (!(isTrainingPaidFor))
+						{
+							trainingCredits = checked(trainingCredits - 1);
+							accuracyTrainingPaidFor = 2;
+						}
+					}
+				}
+				// The transition is started before the training buttons are hidden and the game is
+				// saved. It is a coroutine, so it only runs further once this frame yields.
+				transitionIndex = 1002;
+				StartCoroutine(transitionManager());
+				trainButtonHiRes.SetActiveRecursively(false);
+				speedTrainingHiRes.SetActiveRecursively(false);
+				powerTrainingHiRes.SetActiveRecursively(false);
+				topspinTrainingHiRes.SetActiveRecursively(false);
+				accuracyTrainingHiRes.SetActiveRecursively(false);
+				serveTrainingHiRes.SetActiveRecursively(false);
+				saveGame();
+				// Ending here keeps a successful start from reaching the out-of-credits message
+				// below.
+				yield break;
+			}
+		}
+		// The message shows only when credits are exactly 0, not when the start was blocked by
+		// loadTraining or levelLaunched while credits remained.
+		if (trainingCredits == 0)
+		{
+			if (languageIndex == 0)
+			{
+				messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+				messageToUser3.guiText.text = "More Credits required for this training";
+			}
+			else
+			{
+				if (languageIndex == 1)
+				{
+					// For languages 1, 2 and 4 the text comes from a prefab in place of the
+					// GUIText. The old trainingCreditsText is destroyed before a new one is
+					// assigned so earlier copies don't pile up. Position and scale are fractions
+					// of screenWidth, so 0.45 on a 1000 px width gives a scale of 0.45.
+					Destroy(trainingCreditsText);
+					messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+					messageToUser3.guiText.text = string.Empty;
+					trainingCreditsText = (GameObject)(Instantiate(Resources.Load("moreCreditsTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.90f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+					trainingCreditsText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.45f * screenWidth) / 1000, 1);
+				}
+				else
+				{
+					if (languageIndex == 2)
+					{
+						Destroy(trainingCreditsText);
+						messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+						messageToUser3.guiText.text = string.Empty;
+						trainingCreditsText = (GameObject)(Instantiate(Resources.Load("moreCreditsTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.92f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+						trainingCreditsText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.42f * screenWidth) / 1000, 1);
+					}
+					else
+					{
+						if (languageIndex == 3)
+						{
+							messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+							messageToUser3.guiText.text = "Il vous faut plus de credits";
+						}
+						else
+						{
+							if (languageIndex == 4)
+							{
+								Destroy(trainingCreditsText);
+								messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+								messageToUser3.guiText.text = string.Empty;
+								trainingCreditsText = (GameObject)(Instantiate(Resources.Load("moreCreditsTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.92f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+								trainingCreditsText.transform.localScale = new Vector3((0.55f * screenWidth) / 1000, (0.55f * screenWidth) / 1000, 1);
+							}
+						}
+					}
+				}
+			}
+			// After three seconds the credits line is put back, but only if the player is still on
+			// the training page. Otherwise the label would reappear over another screen.
+			yield return new WaitForSeconds(3);
+			if (isTrainingPage)
+			{
+				if (languageIndex == 0)
+				{
+					messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+					messageToUser3.guiText.text = "Training Credits: " + trainingCredits;
+				}
+				else
+				{
+					if (languageIndex == 1)
+					{
+						Destroy(trainingCreditsText);
+						// Each language has its own pixel offset for the bare number, so it sits
+						// beside that language's label prefab. Language 0 and 3 show the label and
+						// number together in one string at the default offset.
+						messageToUser3.guiText.pixelOffset = new Vector2(87 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+						messageToUser3.guiText.text = trainingCredits.ToString();
+						trainingCreditsText = (GameObject)(Instantiate(Resources.Load("trainingCreditsTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.93f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+						trainingCreditsText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.45f * screenWidth) / 1000, 1);
+					}
+					else
+					{
+						if (languageIndex == 2)
+						{
+							Destroy(trainingCreditsText);
+							messageToUser3.guiText.pixelOffset = new Vector2(67 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+							messageToUser3.guiText.text = trainingCredits.ToString();
+							trainingCreditsText = (GameObject)(Instantiate(Resources.Load("trainingCreditsTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.93f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+							trainingCreditsText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.45f * screenWidth) / 1000, 1);
+						}
+						else
+						{
+							if (languageIndex == 3)
+							{
+								messageToUser3.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -145 / resolutionFactorHeight);
+								messageToUser3.guiText.text = "Credits d'entra\uFFFDnement: " + trainingCredits;
+							}
+							else
+							{
+								if (languageIndex == 4)
+								{
+									Destroy(trainingCreditsText);
+									messageToUser3.guiText.pixelOffset = new Vector2(57 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+									messageToUser3.guiText.text = trainingCredits.ToString();
+									trainingCreditsText = (GameObject)(Instantiate(Resources.Load("trainingCreditsTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y - (0.93f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+									trainingCreditsText.transform.localScale = new Vector3((0.65f * screenWidth) / 1000, (0.65f * screenWidth) / 1000, 1);
+								}
+							}
+						}
+					}
+				}
+			}
+		}
+	}
+	public virtual IEnumerator launchNextTraining()
+	{
+		// isTrainingPage is cleared so a pending out-of-credits coroutine doesn't restore the
+		// credits label once it has waited.
+		StartCoroutine(loadTestRallyResources());
+		isTrainingPage = false;
+		yield return null;
+	}
+	/// <summary>
+	/// This resets every rally, stroke and serve flag left over from match play, then places the
+	/// player at x = -34.6 facing +90° and moves the AI out of view (y = -200). That way no
+	/// leftover state triggers strokes or point logic during the drill.
+	/// </summary>
+	public virtual void intializePlayerSpeedTraining()
+	{
+		optionsSpriteHiRes.SetActiveRecursively(true);
+		trainingSuccess = false;
+		trainingOn = false;
+		pointEnded = false;
+		playerOverhead = false;
+		destroyBallTimer = 0;
+		startDestroyBallTimer = false;
+		forceDestroyBall = false;
+		serveCalledOut = false;
+		serveIn = false;
+		needServeCall = false;
+		playerLostPoint = false;
+		doubleCheckedStroke = false;
+		doubleCheckedStrokeAI = false;
+		aiDidntReach = false;
+		aiMovementOverride = false;
+		aiStretched = false;
+		playerDidntReach = false;
+		playerMovementOverride = false;
+		playerStretched = false;
+		aiHaveStrategy = false;
+		is2Fingers = false;
+		isSlice = false;
+		isLob = false;
+		isDropshot = false;
+		isSliceAI = false;
+		isTopspinAI = false;
+		isLobAI = false;
+		isDropshotAI = false;
+		playerPositionsIndex = 0;
+		windingUp = false;
+		netCord = false;
+		netHit = false;
+		served = false;
+		animationTarget.CrossFade("serveIdle", 0.2f, PlayMode.StopAll);
+		simpleAItransform.position = new Vector3(34, -200, 8.6f);
+		playerCharacterTransform.position = new Vector3(-34.6f, 0.10f, 0);
+		tapPlaneTransform.position = new Vector3(-34.6f, 0.5f, 0);
+		serveMode = false;
+		Vector3 playerAngles = playerCharacterTransform.localEulerAngles;
+		playerAngles.y = 90;
+		playerCharacterTransform.localEulerAngles = playerAngles;
+		Vector3 aiAngles = simpleAItransform.localEulerAngles;
+		aiAngles.y = 270;
+		simpleAItransform.localEulerAngles = aiAngles;
+		tossed = false;
+		aiReturning = false;
+		ballBounced = false;
+		playerBallBounced = false;
+		aiBallBounced = false;
+		playerRacquetTransform.localPosition = new Vector3(0.282f, -0.286f, 0.141f);
+		playerRacquetTransform.localEulerAngles = new Vector3(2.72f, 169.7f, 99.5f);
+		// A distance of 1000 sits well outside any reach check, so neither character reacts to the
+		// ball until a new distance is computed.
+		aiDistanceFromBall = 1000;
+		playerDistanceFromBall = 1000;
+		aiMovementIndex = 0;
+		// The movement indices are zeroed before each idle call so the idle routines start from
+		// the first step.
+		aiIdleAfterStroke();
+		playerMovementIndex = 0;
+		playerIdleAfterStroke();
+		// The AI animation is stopped only if a racquet prep was playing, then the flag is cleared
+		// so the next rally preps again.
+		if (aiRacquetPrepped)
+		{
+			animationTargetAI.Stop();
+		}
+		aiRacquetPrepped = false;
+		aiWalk.layer = 0;
+		aiStrutWalk.layer = 0;
+		aiStrutWalk.layer = 0;
+		countQueues = checked(countQueues + 1);
+		aiRunPrep.speed = 0.885f;
+		resetAIstrokes();
+		resetPlayerStrokes();
+		aiStrokeComplete = false;
+		playerStrokeComplete = false;
+		// Each landing and move target is put at its character's own position, 0.5 above the
+		// court, so neither character walks anywhere when the drill starts.
+		playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3(0, 0.5f, 0);
+		playerCoarseMoveTarget = playerBallLandingTransform.position;
+		courtTapLocation = playerCharacterTransform.position;
+		ballLandingTransform.position = simpleAItransform.position + new Vector3(0, 0.5f, 0);
+		aiCoarseMoveTarget = ballLandingTransform.position;
+		clearText();
+		numTargets = 0;
+		speedTimerEnabled = false;
+		speedTimer = 0;
+		// countdown starts at 100, and countdownToStart stays false until
+		// launchPlayerSpeedTraining has shown its prompt for three seconds.
+		countdown = 100;
+		countdownToStart = false;
+		// Started as a coroutine so the three-second instruction wait doesn't block this reset.
+		StartCoroutine(launchPlayerSpeedTraining());
+	}
+	public virtual IEnumerator launchPlayerSpeedTraining()
+	{
+		if (languageIndex == 0)
+		{
+			messageToUser2.guiText.pixelOffset = new Vector2(-10 / resolutionFactorWidth, 130 / resolutionFactorHeight);
+			messageToUser2.guiText.text = "Tap the court to run to each target.";
+		}
+		else
+		{
+			if (languageIndex == 1)
+			{
+				messageToUser2.guiText.pixelOffset = new Vector2(87 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+				messageToUser2.guiText.text = string.Empty;
+				tapTheCourtText = (GameObject)(Instantiate(Resources.Load("tapTheCourtTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.11f) * screenWidth, GUIcamera.transform.localPosition.y + (0.94f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+				tapTheCourtText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.45f * screenWidth) / 1000, 1);
+			}
+			else
+			{
+				if (languageIndex == 2)
+				{
+					messageToUser2.guiText.pixelOffset = new Vector2(87 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+					messageToUser2.guiText.text = string.Empty;
+					tapTheCourtText = (GameObject)(Instantiate(Resources.Load("tapTheCourtTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.11f) * screenWidth, GUIcamera.transform.localPosition.y + (0.94f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+					tapTheCourtText.transform.localScale = new Vector3((0.55f * screenWidth) / 1000, (0.55f * screenWidth) / 1000, 1);
+				}
+				else
+				{
+					if (languageIndex == 3)
+					{
+						messageToUser2.guiText.pixelOffset = new Vector2(-10 / resolutionFactorWidth, 130 / resolutionFactorHeight);
+						messageToUser2.guiText.text = "Pour courir vers chacune des cibles, \nappuyez sur le court.";
+					}
+					else
+					{
+						if (languageIndex == 4)
+						{
+							messageToUser2.guiText.pixelOffset = new Vector2(87 / resolutionFactorWidth, -148 / resolutionFactorHeight);
+							messageToUser2.guiText.text = string.Empty;
+							tapTheCourtText = (GameObject)(Instantiate(Resources.Load("tapTheCourtTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.11f) * screenWidth, GUIcamera.transform.localPosition.y + (0.93f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+							tapTheCourtText.transform.localScale = new Vector3((0.62f * screenWidth) / 1000, (0.62f * screenWidth) / 1000, 1);
+						}
+					}
+				}
+			}
+		}
+		yield return new WaitForSeconds(3);
+		messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+		messageToUser.guiText.text = "Ready!";
+		// This begins the pre-start countdown of 4 from a zeroed timer. gameOver is cleared so the
+		// drill can run.
+		countdownToStart = true;
+		countdownTimer = 0;
+		countdownTime = 4;
+		gameOver = false;
+	}
+	public virtual IEnumerator instanceSpeedTarget()
+	{
+		int random8;
+		// Random.Range with int arguments excludes the upper bound, so this yields 0 to 7 and
+		// picks one of eight targets. Roll 7 lights speedTarget9 and sets currentTarget to 9, so
+		// speedTarget8 is never the first target.
+		random8 = UnityEngine.Random.Range(0, 8);
+		if (random8 == 0)
+		{
+			speedTarget1.SetActiveRecursively(true);
+			currentTarget = 1;
+		}
+		if (random8 == 1)
+		{
+			speedTarget2.SetActiveRecursively(true);
+			currentTarget = 2;
+		}
+		if (random8 == 2)
+		{
+			speedTarget3.SetActiveRecursively(true);
+			currentTarget = 3;
+		}
+		if (random8 == 3)
+		{
+			speedTarget4.SetActiveRecursively(true);
+			currentTarget = 4;
+		}
+		if (random8 == 4)
+		{
+			speedTarget5.SetActiveRecursively(true);
+			currentTarget = 5;
+		}
+		if (random8 == 5)
+		{
+			speedTarget6.SetActiveRecursively(true);
+			currentTarget = 6;
+		}
+		if (random8 == 6)
+		{
+			speedTarget7.SetActiveRecursively(true);
+			currentTarget = 7;
+		}
+		if (random8 == 7)
+		{
+			speedTarget9.SetActiveRecursively(true);
+			currentTarget = 9;
+		}
+		yield return null;
+	}
+	public virtual IEnumerator switchSpeedTarget()
+	{
+		// targetTriggerred debounces the switch: repeat calls within the 0.25 s wait below are
+		// ignored, so one arrival counts as one target.
+		if (!(targetTriggerred))
+		{
+			targetTriggerred = true;
+			speedTarget1.SetActiveRecursively(false);
+			speedTarget2.SetActiveRecursively(false);
+			speedTarget3.SetActiveRecursively(false);
+			speedTarget4.SetActiveRecursively(false);
+			speedTarget5.SetActiveRecursively(false);
+			speedTarget6.SetActiveRecursively(false);
+			speedTarget7.SetActiveRecursively(false);
+			speedTarget8.SetActiveRecursively(false);
+			speedTarget9.SetActiveRecursively(false);
+			lastTarget = currentTarget;
+			int random9;
+			// Integer Range(0, 9) yields 0 to 8, covering all nine targets including speedTarget8.
+			random9 = UnityEngine.Random.Range(0, 9);
+			// When the roll equals the index of the target just left (currentTarget minus one), it
+			// is moved to a neighbour so the same target is never lit twice in a row. A roll of 3
+			// after target 4 becomes 2, and a roll of 0 after target 1 wraps to 8. Only the first
+			// two inner branches can be reached, because random9 is never negative.
+			if (random9 == checked(lastTarget - 1))
+			{
+				if (random9 > 0)
+				{
+					random9 = checked(random9 - 1);
+				}
+				else
+				{
+					if (random9 == 0)
+					{
+						random9 = 8;
+					}
+					else
+					{
+						if (random9 < 8)
+						{
+							random9 = checked(random9 + 1);
+						}
+						else
+						{
+							if (random9 == 8)
+							{
+								random9 = 0;
+							}
+						}
+					}
+				}
+			}
+			if (random9 == 0)
+			{
+				speedTarget1.SetActiveRecursively(true);
+				currentTarget = 1;
+			}
+			if (random9 == 1)
+			{
+				speedTarget2.SetActiveRecursively(true);
+				currentTarget = 2;
+			}
+			if (random9 == 2)
+			{
+				speedTarget3.SetActiveRecursively(true);
+				currentTarget = 3;
+			}
+			if (random9 == 3)
+			{
+				speedTarget4.SetActiveRecursively(true);
+				currentTarget = 4;
+			}
+			if (random9 == 4)
+			{
+				speedTarget5.SetActiveRecursively(true);
+				currentTarget = 5;
+			}
+			if (random9 == 5)
+			{
+				speedTarget6.SetActiveRecursively(true);
+				currentTarget = 6;
+			}
+			if (random9 == 6)
+			{
+				speedTarget7.SetActiveRecursively(true);
+				currentTarget = 7;
+			}
+			if (random9 == 7)
+			{
+				speedTarget8.SetActiveRecursively(true);
+				currentTarget = 8;
+			}
+			if (random9 == 8)
+			{
+				speedTarget9.SetActiveRecursively(true);
+				currentTarget = 9;
+			}
+			// The count reaches 8 on the eighth arrival. The text then reads "0 remain" and the
+			// success coroutine starts. For example, after the third arrival it shows "5 remain".
+			numTargets = checked(numTargets + 1);
+			messageToUser2.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 130 / resolutionFactorHeight);
+			messageToUser2.guiText.text = checked(8 - numTargets) + " remain";
+			// Any call that gets past the debounce after the eighth arrival pushes numTargets
+			// above 8 and starts speedTrainingSuccess again, and 8 - numTargets goes negative in
+			// the text.
+			if (numTargets >= 8)
+			{
+				StartCoroutine(speedTrainingSuccess());
+			}
+			yield return new WaitForSeconds(0.25f);
+			targetTriggerred = false;
+		}
+	}
+	public virtual IEnumerator speedTrainingSuccess()
+	{
+		// The game is saved right after setting playerSpeedSkill to 1. The next trainNow1 call
+		// then takes the second-tier branch once tiersIndex is at least 6.
+		optionsSpriteHiRes.SetActiveRecursively(false);
+		gameOver = true;
+		trainingSuccess = true;
+		playerSpeedSkill = 1;
+		saveGame();
+		GetComponent<AudioSource>().pitch = 1.1f;
+		GetComponent<AudioSource>().volume = 0.9f;
+		GetComponent<AudioSource>().PlayOneShot((AudioClip)Resources.Load("success_playful_22"));
+		speedTarget1.SetActiveRecursively(false);
+		speedTarget2.SetActiveRecursively(false);
+		speedTarget3.SetActiveRecursively(false);
+		speedTarget4.SetActiveRecursively(false);
+		speedTarget5.SetActiveRecursively(false);
+		speedTarget6.SetActiveRecursively(false);
+		speedTarget7.SetActiveRecursively(false);
+		speedTarget8.SetActiveRecursively(false);
+		speedTarget9.SetActiveRecursively(false);
+		// Every localized prefab label that may be left from any drill is destroyed, so no overlay
+		// stays on top of the Level Up text.
+		Destroy(tapTheCourtText);
+		Destroy(levelUpText);
+		Destroy(trainingTipText);
+		Destroy(trainingTipTextB);
+		Destroy(swipeAtPinsText);
+		Destroy(curvedSwipeText);
+		Destroy(serveTrainingText);
+		Destroy(keepBallInText);
+		clearText();
+		if (languageIndex == 0)
+		{
+			messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+			messageToUser.guiText.text = "Level Up!";
+		}
+		else
+		{
+			if (languageIndex == 1)
+			{
+				messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+				messageToUser.guiText.text = string.Empty;
+				levelUpText = (GameObject)(Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y + (0.8f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+				levelUpText.transform.localScale = new Vector3((0.45f * screenWidth) / 1000, (0.45f * screenWidth) / 1000, 1);
+			}
+			else
+			{
+				if (languageIndex == 2)
+				{
+					messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+					messageToUser.guiText.text = string.Empty;
+					levelUpText = (GameObject)(Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y + (0.8f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+					levelUpText.transform.localScale = new Vector3((0.6f * screenWidth) / 1000, (0.6f * screenWidth) / 1000, 1);
+				}
+				else
+				{
+					if (languageIndex == 3)
+					{
+						messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+						messageToUser.guiText.text = "Passez au niveau superieur!";
+					}
+					else
+					{
+						if (languageIndex == 4)
+						{
+							messageToUser.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, 100 / resolutionFactorHeight);
+							messageToUser.guiText.text = string.Empty;
+							levelUpText = (GameObject)(Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - (screenAspectFactor * 0.01f) * screenWidth, GUIcamera.transform.localPosition.y + (0.8f * screenWidth), 10), Quaternion.Euler(0, 0, 0)));
+							levelUpText.transform.localScale = new Vector3((0.65f * screenWidth) / 1000, (0.65f * screenWidth) / 1000, 1);
+						}
+					}
+				}
+			}
+		}
+		// Stopping the timer and training before the celebration waits keeps the drill from ending
+		// a second time while the animation plays.
+		speedTimerEnabled = false;
+		trainingOn = false;
+		// The level-up state is put on layer 2 and restarted from time 0, so it plays over the
+		// crossfaded rally animation.
+		playerLevelUp.layer = 2;
+		playerLevelUp.speed = 0.8f;
+		playerLevelUp.time = 0;
+		animationTarget.CrossFade("rallying_1", 0.4f);
+		yield return new WaitForSeconds(1);
+		GetComponent<AudioSource>().pitch = 1.1f;
+		GetComponent<AudioSource>().volume = 0.4f;
+		GetComponent<AudioSource>().PlayOneShot((AudioClip)Resources.Load("yeah"));
+		yield return new WaitForSeconds(2);
+		// trainingNoFunction runs only after the full 3 s of sound and animation, about 1 s plus 2
+		// s.
+		trainingNoFunction();
+	}
+}
