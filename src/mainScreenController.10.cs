@@ -323,4 +323,16 @@ public partial class mainScreenController : MonoBehaviour
         messageToUser3.guiText.text = new System.String (("").ToCharArray());
         hideAd();
     }
+    public virtual void fadeOut()
+    {
+        throw new System.NotImplementedException("issue 4: fadeOut");
+    }
+    public virtual void fadeIn()
+    {
+        throw new System.NotImplementedException("issue 4: fadeIn");
+    }
+    public virtual void rotateModels()
+    {
+        throw new System.NotImplementedException("issue 7: rotateModels");
+    }
 }

@@ -463,4 +463,13 @@ public partial class mainScreenController : MonoBehaviour
 			StartCoroutine(transitionManager());
 		}
 	}
+	public virtual IEnumerator transitionManager() {
+		throw new System.NotImplementedException("issue 4: transitionManager");
+	}
+	public virtual IEnumerator transitionManagerHandoff() {
+		throw new System.NotImplementedException("issue 4: transitionManagerHandoff");
+	}
+	public virtual void goBack() {
+		throw new System.NotImplementedException("issue 4: goBack");
+	}
 }

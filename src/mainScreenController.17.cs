@@ -5,6 +5,10 @@ public partial class mainScreenController : MonoBehaviour {
 	
 
 	
+    public virtual void launchInstructions() {
+        throw new System.NotImplementedException("issue 8: launchInstructions");
+    }
+
     /// <summary>
     /// Builds the swipe-controls help page in the current language. Each help line is either a
     /// GUIText string (English, French) or image prefabs plus a blanked GUIText (Japanese, Korean,

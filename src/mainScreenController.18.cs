@@ -632,4 +632,37 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 
+	public virtual void instanceBall() {
+		throw new NotImplementedException("issue 6: instanceBall");
+	}
+	public virtual void destroyBalls() {
+		throw new NotImplementedException("issue 6: destroyBalls");
+	}
+	public virtual void ballToss() {
+		throw new NotImplementedException("issue 6: ballToss");
+	}
+	public virtual IEnumerator autoServe() {
+		throw new NotImplementedException("issue 6: autoServe");
+	}
+	public virtual void allowHit() {
+		throw new NotImplementedException("issue 7: allowHit");
+	}
+	public virtual void netClearance() {
+		throw new NotImplementedException("issue 7: netClearance");
+	}
+	public virtual IEnumerator aiStrategy() {
+		throw new NotImplementedException("issue 7: aiStrategy");
+	}
+	public virtual void aiIdleAfterStroke() {
+		throw new NotImplementedException("issue 7: aiIdleAfterStroke");
+	}
+	public virtual void playerIdleAfterStroke() {
+		throw new NotImplementedException("issue 7: playerIdleAfterStroke");
+	}
+	public virtual void resetAIstrokes() {
+		throw new NotImplementedException("issue 7: resetAIstrokes");
+	}
+	public virtual void resetPlayerStrokes() {
+		throw new NotImplementedException("issue 7: resetPlayerStrokes");
+	}
 }

@@ -1256,4 +1256,10 @@ public virtual void displayScore() {
    // AI 50 with player 40 shows "40" over "ad".
    if ((playerTennisScore != 50) && (aiTennisScore != 50)) scoreBoardText3.guiText.text = ((playerTennisScore+"\n")+aiTennisScore); else if (playerTennisScore == 50) scoreBoardText3.guiText.text = ("ad\n"+aiTennisScore); else if (aiTennisScore == 50) scoreBoardText3.guiText.text = ((playerTennisScore+"\n")+"ad");
 }
+public virtual void resetScore() {
+	throw new System.NotImplementedException("issue 6: resetScore");
+}
+public virtual void announceScore() {
+	throw new System.NotImplementedException("issue 7: announceScore");
+}
 }

@@ -412,4 +412,7 @@ renderLineEnabled=false;
 lineRenderer.renderer.enabled=false;
 yield return null;
 }
+public virtual void setAim() {
+	throw new System.NotImplementedException("issue 6: setAim");
+}
 }

@@ -239,6 +239,52 @@ public partial class mainScreenController : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// Reads the screen size and the factors that scale the GUIText pixel offsets. The offsets are
+	/// written for an 800 x 480 screen, the shape at which 0.6 * width / height is 1, so each factor
+	/// is the reference size over the real one: an offset divided by it lands at the same place on
+	/// any screen, and 35 / resolutionFactorAverage is a 35-pixel swipe at 800 x 480 and 70 pixels
+	/// on a screen twice that size. The GUIText font follows the height: the lo-res font below 480
+	/// pixels, the mid-res font below 720 and the hi-res font from there up.
+	/// </summary>
+	public virtual void getScreenRes()
+	{
+		this.screenWidth = (float) Screen.width;
+		this.screenHeight = (float) Screen.height;
+		this.resolutionFactorWidth = (float) (800 / this.screenWidth);
+		this.resolutionFactorHeight = (float) (480 / this.screenHeight);
+		this.resolutionFactorAverage = (float) ((this.resolutionFactorWidth + this.resolutionFactorHeight) / 2);
+		if (this.screenHeight < 480)
+		{
+			this.fontIndex = 1;
+		}
+		else
+		{
+			if (this.screenHeight < 720)
+			{
+				this.fontIndex = 2;
+			}
+			else
+			{
+				this.fontIndex = 3;
+			}
+		}
+	}
+	
+	/// <summary>
+	/// Coroutine that places the sprites whose spot depends on the screen rather than on a menu:
+	/// the go-back sprite sits at x = screenAspectFactor * 1.48 * screenWidth, the x that
+	/// checkSizeAndPositionSprites tests to decide whether a re-layout is due. The other sprites
+	/// are placed by the launch coroutine of the screen that shows them.
+	/// </summary>
+	public virtual System.Collections.IEnumerator sizeAndPositionSprites()
+	{
+		Vector3 goBackPosition = this.goBackSpriteHiRes.transform.localPosition;
+		goBackPosition.x = (float) (this.screenAspectFactor * 1.48f * this.screenWidth);
+		this.goBackSpriteHiRes.transform.localPosition = goBackPosition;
+		yield return null;
+	}
+	
+	/// <summary>
 	/// Coroutine that plays a throwaway shot before the first real point. It loads and instantiates
 	/// the ball, trail, hit sound and impact effects once, so the first real rally does not stall
 	/// on that work. It also resets match state to a neutral menu state. isOptimizedYet is set only
@@ -571,5 +617,9 @@ public partial class mainScreenController : MonoBehaviour
 				this.goBack();
 			}
 		}
+	}
+	public virtual void getAIskills()
+	{
+		throw new NotImplementedException("issue 4: getAIskills");
 	}
 }

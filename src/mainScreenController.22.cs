@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-[System.Serializable]
 public partial class mainScreenController : MonoBehaviour
 {
 	/// <summary>

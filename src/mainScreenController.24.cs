@@ -378,4 +378,7 @@ public partial class mainScreenController : MonoBehaviour {
             StartCoroutine(showInAppDetails());
 		}
 	}
+	public virtual void disableListeners() {
+		throw new System.NotImplementedException("issue 5: disableListeners");
+	}
 }

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class mainScreenController : MonoBehaviour {
 	
-	public override void purchaseFailed () {
+	public virtual void purchaseFailed () {
 		if (isProShop) {
 			if (languageIndex == 0 /*english*/) {
 				clearText();
@@ -50,14 +50,14 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	
-	public override void receiptValidationFailed () {}
+	public virtual void receiptValidationFailed () {}
 	
-	public override void receiptValidationRawResponseReceived () {}
+	public virtual void receiptValidationRawResponseReceived () {}
 	
-	public override void receiptValidationSuccessful () {}
+	public virtual void receiptValidationSuccessful () {}
 	
 	
-	public override void productListReceived () {	//display features
+	public virtual void productListReceived () {	//display features
 		if (isProShop) {
 			buyNowButton.SetActiveRecursively (true);
 			restorePurchasesButton.SetActiveRecursively (true);
@@ -242,7 +242,7 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 	
 	
-	public override void productListRequestFailed (string error) {
+	public virtual void productListRequestFailed (string error) {
 	
 	if (isProShop)
 		if (languageIndex == 0 /*english*/) {
@@ -313,7 +313,7 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	
-	public override void restoreTransactionsFailed () {
+	public virtual void restoreTransactionsFailed () {
 		
 		if (isProShop) {
 			if (languageIndex == 0 /*english*/) {
@@ -363,7 +363,7 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	
-	public override void restoreTransactionsFinished () {
+	public virtual void restoreTransactionsFinished () {
 		
 		if (isProShop)
 			purchaseSuccessful();

@@ -585,4 +585,247 @@ public partial class mainScreenController : MonoBehaviour
 		transform = playFromInstructionsHiRes.transform.Find("playFrench");
 		transform.gameObject.SetActiveRecursively(false);
 	}
+
+	/// <summary>
+	/// The intro menu's labels: rallyButtonHiRes, careerButtonHiRes, optionsTitleHiRes and
+	/// languageButton, each with one child per language named stem plus language (rally, career,
+	/// options, language). As in the helpers above, the four children of the other languages are
+	/// hidden and the chosen one is left as it is; an index outside 0 to 4 hides nothing.
+	/// </summary>
+	public virtual void introButtonsLanguages()
+	{
+		Transform transform = default(Transform);
+		if (languageIndex == 0)
+		{
+			transform = rallyButtonHiRes.transform.Find("rallyJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = rallyButtonHiRes.transform.Find("rallyEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = rallyButtonHiRes.transform.Find("rallyEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = rallyButtonHiRes.transform.Find("rallyEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = rallyButtonHiRes.transform.Find("rallyEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = rallyButtonHiRes.transform.Find("rallyFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = careerButtonHiRes.transform.Find("careerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = careerButtonHiRes.transform.Find("careerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = careerButtonHiRes.transform.Find("careerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = careerButtonHiRes.transform.Find("careerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = careerButtonHiRes.transform.Find("careerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = careerButtonHiRes.transform.Find("careerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = optionsTitleHiRes.transform.Find("optionsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = optionsTitleHiRes.transform.Find("optionsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = optionsTitleHiRes.transform.Find("optionsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = optionsTitleHiRes.transform.Find("optionsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = optionsTitleHiRes.transform.Find("optionsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = optionsTitleHiRes.transform.Find("optionsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = languageButton.transform.Find("languageJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = languageButton.transform.Find("languageEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = languageButton.transform.Find("languageEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = languageButton.transform.Find("languageEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = languageButton.transform.Find("languageEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = languageButton.transform.Find("languageFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+	}
+	public virtual void instantPlayButtonsLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: instantPlayButtonsLanguages");
+	}
+	public virtual void optionsButtonsLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: optionsButtonsLanguages");
+	}
+	public virtual void replayMatchButtonLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: replayMatchButtonLanguages");
+	}
 }

@@ -150,6 +150,54 @@ public partial class mainScreenController : MonoBehaviour
 		    hiResButton.gameObject.SetActiveRecursively(false);
 		}
 	}
+
+	/// <summary>
+	/// The intro's upgrade button for languages other than English. English (index 0) uses the
+	/// separate proShopButton, so proShopButtonTranslated carries only the Japanese, Korean, French
+	/// and Chinese labels (children prefixed proShop); for index 1 to 4 the three others are
+	/// hidden. Indices 0, 5 and 6 match no branch and change nothing. Not to be confused with
+	/// proShopButtonLanguages above, which handles the buy and restore buttons.
+	/// </summary>
+	public virtual void  proShopButtonLanguage ()
+	{
+		Transform hiResButton;
+		if (languageIndex == 1)
+		{
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
+		    hiResButton.gameObject.SetActiveRecursively(false);
+		}
+	}
 	
 	/// <summary>
 	/// This applies the same scheme to the compete button (children prefixed tournament) and the
@@ -680,5 +728,13 @@ public partial class mainScreenController : MonoBehaviour
 		    hiResButton = trainButtonHiRes.transform.Find("trainNowFrench");
 		    hiResButton.gameObject.SetActiveRecursively(false);
 		}
+	}
+	public virtual void trainingFailedButtonLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: trainingFailedButtonLanguages");
+	}
+	public virtual void resetTrainingFailedButtonLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: resetTrainingFailedButtonLanguages");
 	}
 }

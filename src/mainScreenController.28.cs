@@ -627,4 +627,8 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	
 	}
+	public virtual void instructions2ButtonsLanguages()
+	{
+		throw new System.NotImplementedException("issue 4: instructions2ButtonsLanguages");
+	}
 }

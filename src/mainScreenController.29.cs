@@ -4,8 +4,60 @@ using System.Collections;
 public partial class mainScreenController : MonoBehaviour {
 
 	
+public virtual IEnumerator launchTestRally() { return new ay(this).GetEnumerator(); }
+
+public virtual IEnumerator loadTestRallyResources (){
+	throw new System.NotImplementedException("issue 6: loadTestRallyResources");
+}
+
+public virtual void initializeAI (){
+	throw new System.NotImplementedException("issue 6: initializeAI");
+}
+
+public virtual void initializePlayer (){
+	throw new System.NotImplementedException("issue 6: initializePlayer");
+}
+
+public virtual void updatePlayer (){
+	throw new System.NotImplementedException("issue 6: updatePlayer");
+}
+
+public virtual void updateTarget (){
+	throw new System.NotImplementedException("issue 6: updateTarget");
+}
+
+public virtual void getPlayerSkills (){
+	throw new System.NotImplementedException("issue 6: getPlayerSkills");
+}
+
+public virtual void getAIaccuracy (){
+	throw new System.NotImplementedException("issue 6: getAIaccuracy");
+}
+
 internal sealed partial class ay : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal mainScreenController  od;
+
+public ay (mainScreenController self_) {
+	od = self_;
+}
+
+public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
+	return new az(od);
+}
+
 internal sealed partial class az : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal bool  oe;
+internal int  of;
+internal GameObject  og;
+internal GameObject  oh;
+internal int  oi;
+internal Vector3  oj;
+internal mainScreenController  ok;
+
+public az (mainScreenController self_) {
+	ok = self_;
+}
+
 
 /// <summary>
 /// Generator step for launching a match or drill. The default state is the first call, state 2
@@ -293,6 +345,8 @@ public override bool MoveNext (){
 
 }
 
+public virtual IEnumerator intializePlayerServeDuece() { return new be(this).GetEnumerator(); }
+
 /// <summary>
 /// Enumerable wrapper that hands out a new bf for each enumeration, so every run starts from the
 /// default state.
@@ -487,6 +541,18 @@ public override bool MoveNext (){
 
 }
 
+}
+
+public virtual IEnumerator intializePlayerServeAd (){
+	throw new System.NotImplementedException("issue 6: intializePlayerServeAd");
+}
+
+public virtual IEnumerator intializeAIserveDuece (){
+	throw new System.NotImplementedException("issue 6: intializeAIserveDuece");
+}
+
+public virtual IEnumerator intializeAIserveAd (){
+	throw new System.NotImplementedException("issue 6: intializeAIserveAd");
 }
 
 [System.Serializable]

@@ -497,4 +497,12 @@ public partial class mainScreenController : MonoBehaviour
         yield return new WaitForSeconds(1);
         careerSelected = false;
     }
+    public virtual IEnumerator loadCareerHomeResources()
+    {
+        throw new NotImplementedException("issue 9: loadCareerHomeResources");
+    }
+    public virtual void emitRankingParticles()
+    {
+        throw new NotImplementedException("issue 4: emitRankingParticles");
+    }
 }

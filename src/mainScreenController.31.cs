@@ -263,6 +263,23 @@ public partial class mainScreenController : MonoBehaviour
         }
     }
 
+    public virtual IEnumerator loadTournamentResources() { return new TournamentSetupGenerator(this).GetEnumerator(); }
+
+    public virtual IEnumerator launchTournament()
+    {
+        throw new NotImplementedException("issue 9: launchTournament");
+    }
+
+    public virtual void instanceTournamentDraw()
+    {
+        throw new NotImplementedException("issue 9: instanceTournamentDraw");
+    }
+
+    public virtual void setupLighting()
+    {
+        throw new NotImplementedException("issue 9: setupLighting");
+    }
+
     /// <summary>
     /// Destroys every tournament draw object and resets isTournament and backgroundCreated, then
     /// unloads the assets they held before handing off to transitionManagerHandoff.
@@ -333,6 +350,8 @@ public partial class mainScreenController : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator removeTournamentResources() { return new TournamentTeardownGenerator(this).GetEnumerator(); }
 
     /// <summary>
     /// Same sequence as the career cheer transition, but with a faster clip (from 1.5s at 2x) and a

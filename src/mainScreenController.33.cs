@@ -1,6 +1,5 @@
 using System;
 using Boo.Lang.Runtime;
-[Serializable]
 public partial class mainScreenController : UnityEngine.MonoBehaviour
 {
     #region Section-0
@@ -618,6 +617,88 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
         }
     }
 
+    public virtual System.Collections.IEnumerator applause() { return new CrowdApplauseRoutine(this).GetEnumerator(); }
+
+    public virtual System.Collections.IEnumerator claps1()
+    {
+        throw new NotImplementedException("issue 7: claps1");
+    }
+
+    public virtual void claps2()
+    {
+        throw new NotImplementedException("issue 7: claps2");
+    }
+
+    public virtual void claps3()
+    {
+        throw new NotImplementedException("issue 7: claps3");
+    }
+
+    public virtual void claps4()
+    {
+        throw new NotImplementedException("issue 7: claps4");
+    }
+
+    public virtual void claps5()
+    {
+        throw new NotImplementedException("issue 7: claps5");
+    }
+
+    public virtual void stadiumClaps1()
+    {
+        throw new NotImplementedException("issue 7: stadiumClaps1");
+    }
+
+    public virtual void stadiumClaps2()
+    {
+        throw new NotImplementedException("issue 7: stadiumClaps2");
+    }
+
+    public virtual void stadiumClaps3()
+    {
+        throw new NotImplementedException("issue 7: stadiumClaps3");
+    }
+
+    public virtual void stadiumClaps4()
+    {
+        throw new NotImplementedException("issue 7: stadiumClaps4");
+    }
+
+    public virtual void stadiumClaps5()
+    {
+        throw new NotImplementedException("issue 7: stadiumClaps5");
+    }
+
+    public virtual void proClaps1()
+    {
+        throw new NotImplementedException("issue 7: proClaps1");
+    }
+
+    public virtual void proClaps2()
+    {
+        throw new NotImplementedException("issue 7: proClaps2");
+    }
+
+    public virtual void proClaps3()
+    {
+        throw new NotImplementedException("issue 7: proClaps3");
+    }
+
+    public virtual void proClaps4()
+    {
+        throw new NotImplementedException("issue 7: proClaps4");
+    }
+
+    public virtual void proClaps5()
+    {
+        throw new NotImplementedException("issue 7: proClaps5");
+    }
+
+    public virtual void proClaps6()
+    {
+        throw new NotImplementedException("issue 7: proClaps6");
+    }
+
     #endregion
     #region Section-4
     /// <summary>
@@ -843,6 +924,8 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
         }
     }
 
+    public virtual System.Collections.IEnumerator playerWins() { return new PlayerWinsMatchRoutine(this).GetEnumerator(); }
+
     #endregion
     #region Section-5
     /// <summary>
@@ -927,6 +1010,8 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
             }
         }
     }
+
+    public virtual System.Collections.IEnumerator playerLoses() { return new PlayerLosesMatchRoutine(this).GetEnumerator(); }
 
     #endregion
     #region Section-6

@@ -11,6 +11,8 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		internal sealed partial class fn : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
 		{
+			internal global::mainScreenController ve;
+
 			/// <summary>
 			/// The coroutine advances once per resume. The default state does all the setup, state
 			/// 2 plays the second sound after 1 second, and state 3 hands off after 2 more seconds
@@ -113,6 +115,8 @@ public partial class mainScreenController : MonoBehaviour
 			}
 		}
 	}
+
+	public virtual IEnumerator ballIntersect() { return new fo(this).GetEnumerator(); }
 
 	[Serializable]
 	internal sealed class fo : global::Boo.Lang.GenericGenerator<object>

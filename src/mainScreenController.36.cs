@@ -8,6 +8,8 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		internal sealed partial class hn : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal mainScreenController zl;
+
 			/// <summary>
 			/// The first call runs the default branch and builds the menu; the next call, after the
 			/// one-second wait, clears instantPlaySelected and finishes, and any later call returns

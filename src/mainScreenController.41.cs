@@ -6,6 +6,8 @@ using UnityEngine;
 public partial class mainScreenController : MonoBehaviour {
     internal sealed partial class jv : Boo.Lang.GenericGenerator<object> {
         internal sealed partial class jw : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
+            internal mainScreenController adk;
+
             public override bool MoveNext() {
                 switch (_state) {
                     default:

@@ -5,7 +5,6 @@ using Boo.Lang;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
-[Serializable]
 public partial class mainScreenController : MonoBehaviour {
 	[Serializable]
 	internal sealed class kj : GenericGenerator<object> {

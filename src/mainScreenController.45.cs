@@ -201,6 +201,8 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
+	public virtual System.Collections.IEnumerator dPadUpdate() { return new kv(this).GetEnumerator(); }
+	
 	[Serializable]
 	internal sealed class kv : GenericGenerator<object>
 	{
@@ -342,6 +344,8 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
+	public virtual System.Collections.IEnumerator swingInput() { return new kx(this).GetEnumerator(); }
+	
 	[Serializable]
 	internal sealed class kx : GenericGenerator<object>
 	{
@@ -444,6 +448,8 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
+	public virtual System.Collections.IEnumerator loadLanguageSelectResources() { return new kz(this).GetEnumerator(); }
+	
 	[Serializable]
 	internal sealed class kz : GenericGenerator<object>
 	{
@@ -516,6 +522,13 @@ public partial class mainScreenController : MonoBehaviour
 			}
 		}
 	}
+	
+	public virtual System.Collections.IEnumerator launchLanguageSelect()
+	{
+		throw new NotImplementedException("issue 4: launchLanguageSelect");
+	}
+	
+	public virtual System.Collections.IEnumerator removeLanguageSelectResources() { return new lb(this).GetEnumerator(); }
 	
 	[Serializable]
 	internal sealed partial class lb : GenericGenerator<object>

@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang;
 using UnityScript;
 	
-[System.Serializable]
 public partial class mainScreenController:  MonoBehaviour
 {
     /// <summary>
@@ -562,4 +561,12 @@ public partial class mainScreenController:  MonoBehaviour
         resettingCareer = false;
     }
 
+    public virtual void intializePlayerServe2Training()
+    {
+        throw new System.NotImplementedException("issue 10: intializePlayerServe2Training");
+    }
+    public virtual IEnumerator switchServe2Target()
+    {
+        throw new System.NotImplementedException("issue 10: switchServe2Target");
+    }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-[Serializable]
 public partial class mainScreenController : MonoBehaviour
 {
 		/// <summary>
@@ -344,6 +343,11 @@ public partial class mainScreenController : MonoBehaviour
 		
 		// The coroutine is started last, after every field above is reset.
 		StartCoroutine (launchPlayerPowerTraining ());
+	}
+	
+		public virtual void intializePlayerPower2Training()
+	{
+		throw new NotImplementedException("issue 10: intializePlayerPower2Training");
 	}
 	
 		public virtual IEnumerator launchPlayerPowerTraining()
@@ -703,11 +707,6 @@ public partial class mainScreenController : MonoBehaviour
 	}
 	
 	
-		public virtual IEnumerator ballIntersect()
-	{	
-		yield return 0;
-	}
-	
 		/// <summary>
 		/// Same reset as power training, ending in the topspin launch instead.
 		/// </summary>
@@ -812,6 +811,11 @@ public partial class mainScreenController : MonoBehaviour
 		countdownToStart = false;
 		
 		StartCoroutine (launchPlayerTopspinTraining ());
+	}
+	
+		public virtual void intializePlayerSpinTraining()
+	{
+		throw new NotImplementedException("issue 10: intializePlayerSpinTraining");
 	}
 	
 }

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-[System.Serializable]
 public partial class mainScreenController : MonoBehaviour
 {
     /// <summary>
@@ -586,5 +585,13 @@ public partial class mainScreenController : MonoBehaviour
         ballBounced = false;
         playerBallBounced = false;
         aiBallBounced = false;
+    }
+    public virtual void intializePlayerTopspin2Training()
+    {
+        throw new System.NotImplementedException("issue 10: intializePlayerTopspin2Training");
+    }
+    public virtual IEnumerator switchTopspin2Target()
+    {
+        throw new System.NotImplementedException("issue 10: switchTopspin2Target");
     }
 }

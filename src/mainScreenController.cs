@@ -3,6 +3,31 @@ using System.Collections;
 
 public partial class mainScreenController : MonoBehaviour
 {
+	// Unity calls Start once, before the first frame. It sets up what the intro reads: the screen
+	// metrics, the saved game and what follows from it, the billing listeners (disableListeners
+	// is their other half), and then builds the intro.
+	public virtual void Start()
+	{
+		getScreenRes();
+		screenAverage = (screenHeight + screenWidth) / 2;
+		screenAspectFactor = 0.6f * (screenWidth / screenHeight);
+		StartCoroutine(sizeAndPositionSprites());
+
+		loadGame();
+		// Only a purchase (or a full build, through loadGame) makes inAppIndex 1, and only a
+		// purchase makes adsEnabledIndex 1.
+		fullGameUnlocked = (inAppIndex == 1);
+		adsEnabled = (adsEnabledIndex == 0);
+
+		IABAndroidManager.purchaseSucceededEvent += purchaseSuccessful;
+		IABAndroidManager.purchaseCancelledEvent += purchaseCancelled;
+		IABAndroidManager.purchaseFailedEvent += purchaseFailed;
+		IABAndroidManager.transactionsRestoredEvent += restoreTransactionsFinished;
+		IABAndroidManager.transactionRestoreFailedEvent += restoreTransactionsFailed;
+
+		StartCoroutine(loadIntroResources());
+	}
+
 	public IEnumerator loadIntroResources()
 	{
 		helpTextGui2.guiText.lineSpacing = 0.6f;
@@ -495,6 +520,36 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		guiHiRes.SetActiveRecursively(false);
 		testButtonsHiRes.SetActiveRecursively(false);
+	}
+	
+	// Blanks the shared message texts. The scoreboard texts are left alone: displayScore calls
+	// this and then writes them again.
+	public virtual void clearText()
+	{
+		messageToUser.guiText.text = "";
+		messageToUser2.guiText.text = "";
+		messageToUser3.guiText.text = "";
+		messageToUser4.guiText.text = "";
+		textBoxText.guiText.text = "";
+		textBoxText2.guiText.text = "";
+		textBoxText3.guiText.text = "";
+		helpTextGui1.guiText.text = "";
+		helpTextGui2.guiText.text = "";
+		helpTextGui3.guiText.text = "";
+		helpTextGui4.guiText.text = "";
+		helpTextGui5.guiText.text = "";
+		helpTextGui6.guiText.text = "";
+		moreGUItext.guiText.text = "";
+	}
+	
+	// Hides the in-court aids before a menu or the warm-up: the aiming line and the swipe hints.
+	public virtual void hideGuides()
+	{
+		renderLineEnabled = false;
+		lineRenderer.renderer.enabled = false;
+		topspinSwipeHiRes.SetActiveRecursively(false);
+		topspin2SwipeHiRes.SetActiveRecursively(false);
+		flatSwipeHiRes.SetActiveRecursively(false);
 	}
 	
 	public void fadeInIntroFunction()

@@ -1,0 +1,105 @@
+// Stands in for the Unity player: loads the scene, runs the frame loop and takes the player's
+// input as typed commands, one a line, printing what the screen shows after each.
+//   <handler>          a GUI button press: the message the button sends to mainController
+//   wait <seconds>     lets the game run
+//   trigger <script>   OnTriggerEnter on the object carrying that script
+//   collide <script>   OnCollisionEnter on the object carrying that script
+//   quit               ends the program (so does the end of input, or the game quitting)
+using System;
+using System.Globalization;
+using System.Reflection;
+using UnityEngine;
+
+namespace Player
+{
+	public static class Program
+	{
+		const float StartSeconds = 2;
+
+		public static int Main()
+		{
+			Console.OutputEncoding = System.Text.Encoding.UTF8;
+			mainScreenController controller = Scene.Build();
+			int errorsSeen = 0;
+			Run(StartSeconds);
+			Print(controller, ref errorsSeen);
+
+			string line;
+			while (!Engine.QuitRequested && (line = Console.ReadLine()) != null) {
+				line = line.Trim();
+				if (line.Length == 0)
+					continue;
+				Console.WriteLine("> " + line);
+				string[] words = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+				string verb = words[0];
+				string arg = words.Length > 1 ? words[1] : null;
+				if (verb == "quit")
+					break;
+				if (verb == "wait") {
+					float seconds;
+					if (arg == null || !float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out seconds) || seconds < 0) {
+						Console.WriteLine("error: wait takes a number of seconds");
+						continue;
+					}
+					Run(seconds);
+				} else if (verb == "trigger" || verb == "collide") {
+					GameObject target = arg == null ? null : ObjectCarrying(arg);
+					if (target == null) {
+						Console.WriteLine("error: no object carries a script named " + (arg ?? "(none)"));
+						continue;
+					}
+					target.SendMessage(verb == "trigger" ? "OnTriggerEnter" : "OnCollisionEnter");
+					Run(Engine.FrameTime);
+				} else {
+					if (words.Length > 1 || !IsHandler(verb)) {
+						Console.WriteLine("error: unknown command or handler: " + line);
+						continue;
+					}
+					controller.gameObject.SendMessage(verb);
+					Run(Engine.FrameTime);
+				}
+				Print(controller, ref errorsSeen);
+			}
+			return 0;
+		}
+
+		// Runs frames for that long, stopping early when the game asks to quit.
+		static void Run(float seconds)
+		{
+			int frames = (int)Math.Ceiling(seconds / Engine.FrameTime - 1e-3);
+			for (int i = 0; i < frames && !Engine.QuitRequested; i++)
+				Engine.Step();
+		}
+
+		static void Print(mainScreenController controller, ref int errorsSeen)
+		{
+			Console.Write(ScreenText.Describe(controller));
+			for (; errorsSeen < Engine.Errors.Count; errorsSeen++) {
+				Exception e = Engine.Errors[errorsSeen];
+				Console.WriteLine("error: " + e.GetType().Name + ": " + e.Message);
+			}
+			if (Engine.QuitRequested)
+				Console.WriteLine("(the game quit)");
+		}
+
+		// A button sends a message by name to a parameterless method of the controller.
+		static bool IsHandler(string name)
+		{
+			foreach (MethodInfo m in typeof(mainScreenController).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
+				if (m.Name == name && m.GetParameters().Length == 0)
+					return true;
+			return false;
+		}
+
+		static GameObject ObjectCarrying(string script)
+		{
+			Type type = typeof(mainScreenController).Assembly.GetType(script);
+			if (type is null || !typeof(MonoBehaviour).IsAssignableFrom(type))
+				return null;
+			foreach (GameObject g in Engine.SceneObjects)
+				if (!(g.GetComponent(type) is null))
+					return g;
+			return null;
+		}
+	}
+}

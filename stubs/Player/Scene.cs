@@ -1,0 +1,88 @@
+// Stands in for the Unity player's scene load: it builds the scene that Unity's scene file held
+// (the controller object, its Inspector references, the trigger objects) on the engine stand-in.
+using System;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace Player
+{
+	public static class Scene
+	{
+		// The scripts that sit on the court's trigger colliders.
+		public static readonly Type[] TriggerScripts =
+		{
+			typeof(netClearance), typeof(triggerHitAllowed),
+			typeof(serveTargetTrigger), typeof(serve2TargetTrigger),
+			typeof(speedTargetTrigger), typeof(speed2TargetTrigger),
+			typeof(topspinTargetTrigger), typeof(topspin2TargetTrigger),
+		};
+
+		// Empties the engine (saved settings are read again from PLAYERPREFS_DIR) and the plug-ins,
+		// then loads the scene. Start runs on the first frame, as in Unity.
+		public static mainScreenController Build()
+		{
+			Engine.Reset();
+			EtceteraAndroid.Reset();
+			AdMobAndroid.Reset();
+			IABAndroid.answerPaid(false);
+			IABAndroidManager.Reset();
+			ScreenText.Reset();
+
+			GameObject mainController = new GameObject("mainController");
+			mainController.tag = "mainController";
+			mainController.AddComponent<AudioSource>();
+			mainScreenController controller = mainController.AddComponent<mainScreenController>();
+			FillReferences(controller);
+
+			foreach (Type script in TriggerScripts) {
+				// Made inactive so that Awake waits until the Inspector field is set, as a scene
+				// load sets every field before any Awake runs.
+				GameObject trigger = new GameObject(script.Name);
+				trigger.placeholder = true;
+				trigger.active = false;
+				Component c = trigger.AddComponent(script);
+				netClearance net = c as netClearance;
+				if (!(net is null))
+					net.mainController = mainController;
+				trigger.active = true;
+			}
+			return controller;
+		}
+
+		// Every Inspector reference of the controller that nothing assigned gets a blank
+		// placeholder named after the field, hidden until the code shows it.
+		static void FillReferences(mainScreenController controller)
+		{
+			FieldInfo[] fields = typeof(mainScreenController).GetFields(BindingFlags.Instance | BindingFlags.Public);
+			Array.Sort(fields, (a, b) => string.CompareOrdinal(a.Name, b.Name));
+			foreach (FieldInfo field in fields) {
+				Type type = field.FieldType;
+				if (!typeof(Object).IsAssignableFrom(type) || type.IsAbstract || !((Object)field.GetValue(controller) is null))
+					continue;
+				field.SetValue(controller, Placeholder(field.Name, type));
+			}
+		}
+
+		static Object Placeholder(string name, Type type)
+		{
+			if (type == typeof(GameObject) || type == typeof(Object))
+				return HiddenObject(name);
+			if (typeof(Component).IsAssignableFrom(type)) {
+				GameObject holder = HiddenObject(name);
+				return type == typeof(Transform) ? holder.transform : holder.AddComponent(type);
+			}
+			Object asset = (Object)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { name }, null);
+			asset.name = name;
+			return asset;
+		}
+
+		static GameObject HiddenObject(string name)
+		{
+			GameObject g = new GameObject(name);
+			g.placeholder = true;
+			g.active = false;
+			return g;
+		}
+	}
+}
