@@ -370,6 +370,18 @@ public partial class mainScreenController : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// The intro's language button. languageSelectSelected stays set while the language select
+	/// screen shows; removeLanguageSelectResources clears it.
+	/// </summary>
+	public virtual void languageSelect() {
+		if (!instantPlaySelected && !careerSelected && !optionsScreenSelected && !languageSelectSelected) {
+			transitionIndex = 1032;
+			languageSelectSelected = true;
+			StartCoroutine(transitionManager());
+		}
+	}
+	
+	/// <summary>
 	/// Builds the options screen. Ads are hidden first. The primary font materials are set to white
 	/// and the secondary ones to dark blue (0, 0.149, 0.345).
 	/// </summary>
@@ -463,13 +475,184 @@ public partial class mainScreenController : MonoBehaviour
 			StartCoroutine(transitionManager());
 		}
 	}
+	
+	/// <summary>
+	/// First half of every screen switch, keyed on the transitionIndex its caller has just set: it
+	/// tears the current screen down through that screen's remove coroutine, which ends by starting
+	/// transitionManagerHandoff. The training page, the career home and a match or drill level have
+	/// no remove coroutine; they are torn down here, and the handoff is started from here.
+	/// Values only this code and goBack use: 7 quick play, 1013 options and 1033 language select
+	/// back to the intro; 1015 help page 1, 1017 help page 2, 1021 credits and 1025 game prefs back
+	/// to the options; 1032 intro to language select; 1004 career home to the tournament (compete).
+	/// </summary>
 	public virtual IEnumerator transitionManager() {
-		throw new System.NotImplementedException("issue 4: transitionManager");
+		// The switch starts on the next frame, so the handler that asked for it finishes on its own
+		// screen (resetYesFunction clears the options texts after goBack), and a second press in
+		// the same frame meets the handler's *Selected guard.
+		yield return null;
+		switch (transitionIndex) {
+		case 1: case 6: case 1012: case 1026: case 1032:
+			StartCoroutine(removeIntroResources());
+			break;
+		case 7: case 1009: case 1028:
+			StartCoroutine(removeInstantPlayResources());
+			break;
+		case 1013: case 1014: case 1020: case 1024:
+			StartCoroutine(removeOptionsScreenResources());
+			break;
+		case 1015: case 1016:
+			StartCoroutine(removeHelpScreenResources());
+			break;
+		case 1017: case 1018: case 1019:
+			StartCoroutine(removeHelpScreen2Resources());
+			break;
+		case 1021:
+			StartCoroutine(removeCreditsScreenResources());
+			break;
+		case 1025:
+			StartCoroutine(removeGamePrefsResources());
+			break;
+		case 1033:
+			StartCoroutine(removeLanguageSelectResources());
+			break;
+		case 1004:
+			// loadTournamentResources tears the career home down itself.
+			StartCoroutine(transitionManagerHandoff());
+			break;
+		case 1002:
+			// The training page (trainNow1 has hidden its buttons).
+			DestroySkillsSprites();
+			Destroy(selectSkillText);
+			Destroy(trainingCreditsText);
+			goBackSpriteHiRes.SetActiveRecursively(false);
+			StartCoroutine(transitionManagerHandoff());
+			break;
+		case 1030:
+			// The career home, as trainingPage and loadTournamentResources take it down.
+			Destroy(textBox);
+			Destroy(dudeBox);
+			Destroy(careerDudeShadow);
+			Destroy(careerRacquet);
+			Destroy(careerFireworks);
+			Destroy(careerNumber1Particles);
+			Destroy(careerManTrophy);
+			Destroy(careerMan);
+			Destroy(currentRankText);
+			Destroy(careerStatusText);
+			isCareerManInstanced = false;
+			isCareerHome = false;
+			CancelInvoke("emitRankingParticles");
+			foreach (GameObject getParticle in GameObject.FindGameObjectsWithTag("particle"))
+				getParticle.renderer.enabled = false;
+			clearText();
+			competeButtonHiRes.SetActiveRecursively(false);
+			trainingButtonHiRes.SetActiveRecursively(false);
+			proShopButton.SetActiveRecursively(false);
+			proShopButtonTranslated.SetActiveRecursively(false);
+			goBackSpriteHiRes.SetActiveRecursively(false);
+			Resources.UnloadUnusedAssets();
+			StartCoroutine(transitionManagerHandoff());
+			break;
+		case 1003: case 1007: case 1010: case 1011:
+			// A drill or match level: its ball, markers and texts.
+			destroyBalls();
+			StartCoroutine(destroyBallMarker());
+			clearText();
+			levelLaunched = false;
+			Resources.UnloadUnusedAssets();
+			StartCoroutine(transitionManagerHandoff());
+			break;
+		}
 	}
+	
+	/// <summary>
+	/// Second half of a screen switch: started at the end of the teardown, it loads the screen that
+	/// transitionIndex leads to. Each load starts its own launch coroutine.
+	/// </summary>
 	public virtual IEnumerator transitionManagerHandoff() {
-		throw new System.NotImplementedException("issue 4: transitionManagerHandoff");
+		// A back press is over once the screen it leads to is loading.
+		goBackSelected = false;
+		switch (transitionIndex) {
+		case 7: case 1013: case 1033:
+			StartCoroutine(loadIntroResources());
+			break;
+		case 6:
+			StartCoroutine(loadInstantPlayResources());
+			break;
+		case 1010:
+			// replayMatchNo1 sets no screen flag; back and the pro shop read it on this screen.
+			isInstantPlay = true;
+			StartCoroutine(loadInstantPlayResources());
+			break;
+		case 1012: case 1015: case 1017: case 1021: case 1025:
+			StartCoroutine(loadOptionsScreenResources());
+			break;
+		case 1014: case 1018:
+			StartCoroutine(loadHelpScreenResources());
+			break;
+		case 1016:
+			StartCoroutine(loadHelpScreen2Resources());
+			break;
+		case 1020:
+			StartCoroutine(loadCreditsScreenResources());
+			break;
+		case 1024:
+			StartCoroutine(loadGamePrefsResources());
+			break;
+		case 1032:
+			StartCoroutine(loadLanguageSelectResources());
+			break;
+		case 1026: case 1028: case 1030:
+			StartCoroutine(loadProShopResources());
+			break;
+		case 1: case 1009: case 1011: case 1019:
+			StartCoroutine(loadTestRallyResources());
+			break;
+		case 1002:
+			StartCoroutine(launchNextTraining());
+			break;
+		case 1003:
+			StartCoroutine(loadCareerHomeResources());
+			break;
+		case 1004:
+			StartCoroutine(loadTournamentResources());
+			break;
+		case 1007:
+			// The tournament goes on to its next round, or it is over and the career home shows.
+			if (isTournamentGoingIndex == 0) {
+				StartCoroutine(loadCareerHomeResources());
+			} else {
+				StartCoroutine(loadTournamentResources());
+			}
+			break;
+		}
+		yield return null;
 	}
+	
+	/// <summary>
+	/// The back button of a menu screen (through goBackOnce) and the back step of the reset: it
+	/// sets the back value of the screen showing and starts the switch. goBackSelected holds from
+	/// here until the handoff, so a purchase cannot start on the way out.
+	/// </summary>
 	public virtual void goBack() {
-		throw new System.NotImplementedException("issue 4: goBack");
+		if (isInstantPlay) {
+			transitionIndex = 7;
+		} else if (isOptionsScreen) {
+			transitionIndex = 1013;
+		} else if (isHelpScreen) {
+			transitionIndex = 1015;
+		} else if (isHelpScreen2) {
+			transitionIndex = 1017;
+		} else if (isCreditsScreen) {
+			transitionIndex = 1021;
+		} else if (isGamePrefs) {
+			transitionIndex = 1025;
+		} else if (languageSelectSelected) {
+			transitionIndex = 1033;
+		} else {
+			return;
+		}
+		goBackSelected = true;
+		StartCoroutine(transitionManager());
 	}
 }

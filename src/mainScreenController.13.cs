@@ -119,6 +119,8 @@ public virtual IEnumerator launchHelpScreen () {
 			helpScreen2ButtonHiRes.SetActiveRecursively(true);
 		}
 	}
+	// The page itself (texts, hint sprites, labels) is built once the spacing has settled.
+	StartCoroutine (helpScreenStart());
 	yield return null;
 }
 
@@ -234,6 +236,8 @@ public virtual IEnumerator launchHelpScreen2 () {
 			helpScreen1ButtonHiRes.SetActiveRecursively(true);
 		}
 	}
+	// The page itself (texts, hint sprites, labels) is built once the spacing has settled.
+	StartCoroutine (helpScreen2Start());
 	yield return null;
 }
 

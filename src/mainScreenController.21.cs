@@ -618,8 +618,17 @@ public partial class mainScreenController : MonoBehaviour
 			}
 		}
 	}
+	
+	/// <summary>
+	/// Puts a new difficulty into the AI at once: the opponent's skills are worked out from
+	/// aiIndex and difficultyIndex by getAIaccuracy, as at the start of a match. Away from a match
+	/// there is no opponent yet, and the next match start reads the saved difficulty.
+	/// </summary>
 	public virtual void getAIskills()
 	{
-		throw new NotImplementedException("issue 4: getAIskills");
+		if (this.levelLaunched)
+		{
+			this.getAIaccuracy();
+		}
 	}
 }

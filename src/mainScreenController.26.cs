@@ -816,16 +816,584 @@ public partial class mainScreenController : MonoBehaviour
 			transform.gameObject.SetActiveRecursively(false);
 		}
 	}
+
+	/// <summary>
+	/// The quick-play level buttons: instantBeginnerButtonHiRes, instantIntermediateButtonHiRes and
+	/// instantAdvancedButtonHiRes, with label children named beginner, intermediate and advanced plus
+	/// the language. As above, the other four languages are hidden and an index outside 0 to 4 hides
+	/// nothing.
+	/// </summary>
 	public virtual void instantPlayButtonsLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: instantPlayButtonsLanguages");
+		Transform transform = default(Transform);
+		if (languageIndex == 0)
+		{
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantBeginnerButtonHiRes.transform.Find("beginnerFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantIntermediateButtonHiRes.transform.Find("intermediateFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = instantAdvancedButtonHiRes.transform.Find("advancedFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
 	}
+
+	/// <summary>
+	/// The options screen's buttons: helpScreenButtonHiRes, creditsButtonHiRes, resetGameButtonHiRes,
+	/// prefsButtonHiRes and exitAppButton, with label children named help, credits, resetGame, prefs
+	/// and exitApp plus the language. The same rule as above: the other four are hidden.
+	/// </summary>
 	public virtual void optionsButtonsLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: optionsButtonsLanguages");
+		Transform transform = default(Transform);
+		if (languageIndex == 0)
+		{
+			transform = helpScreenButtonHiRes.transform.Find("helpJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = helpScreenButtonHiRes.transform.Find("helpEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = helpScreenButtonHiRes.transform.Find("helpEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = helpScreenButtonHiRes.transform.Find("helpEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = helpScreenButtonHiRes.transform.Find("helpEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = helpScreenButtonHiRes.transform.Find("helpFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = creditsButtonHiRes.transform.Find("creditsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = creditsButtonHiRes.transform.Find("creditsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = creditsButtonHiRes.transform.Find("creditsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = creditsButtonHiRes.transform.Find("creditsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = creditsButtonHiRes.transform.Find("creditsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = creditsButtonHiRes.transform.Find("creditsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = resetGameButtonHiRes.transform.Find("resetGameJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = resetGameButtonHiRes.transform.Find("resetGameEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = resetGameButtonHiRes.transform.Find("resetGameEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = resetGameButtonHiRes.transform.Find("resetGameEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = resetGameButtonHiRes.transform.Find("resetGameEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = resetGameButtonHiRes.transform.Find("resetGameFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = prefsButtonHiRes.transform.Find("prefsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = prefsButtonHiRes.transform.Find("prefsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = prefsButtonHiRes.transform.Find("prefsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = prefsButtonHiRes.transform.Find("prefsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = prefsButtonHiRes.transform.Find("prefsEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = prefsButtonHiRes.transform.Find("prefsFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = exitAppButton.transform.Find("exitAppJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = exitAppButton.transform.Find("exitAppEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = exitAppButton.transform.Find("exitAppEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = exitAppButton.transform.Find("exitAppEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = exitAppButton.transform.Find("exitAppEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = exitAppButton.transform.Find("exitAppFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
 	}
+
+	/// <summary>
+	/// The replay question's yes and no buttons, with label children named replayYes and replayNo plus
+	/// the language, the pairing of resetButtonsLanguages.
+	/// </summary>
 	public virtual void replayMatchButtonLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: replayMatchButtonLanguages");
+		Transform transform = default(Transform);
+		if (languageIndex == 0)
+		{
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchYesButtonHiRes.transform.Find("replayYesFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoFrench");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoChinese");
+			transform.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoEnglish");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoJapanese");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoKorean");
+			transform.gameObject.SetActiveRecursively(false);
+			transform = replayMatchNoButtonHiRes.transform.Find("replayNoFrench");
+			transform.gameObject.SetActiveRecursively(false);
+		}
 	}
 }

@@ -729,12 +729,170 @@ public partial class mainScreenController : MonoBehaviour
 		    hiResButton.gameObject.SetActiveRecursively(false);
 		}
 	}
+
+	/// <summary>
+	/// The try-again question after a failed drill: trainingYesButtonHiRes and trainingNoButtonHiRes,
+	/// with label children named trainingYes and trainingNo plus the language. Called right after the
+	/// two buttons are shown, it hides the other four languages' labels.
+	/// </summary>
 	public virtual void trainingFailedButtonLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: trainingFailedButtonLanguages");
+		Transform hiResButton = null;
+		if (languageIndex == 0)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 0)
+		{
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
 	}
+
+	/// <summary>
+	/// Undoes trainingFailedButtonLanguages once the drill has restarted: the one label it left on,
+	/// the current language's, is hidden too, so no label of the Yes/No buttons stays on while the
+	/// buttons are away. The next failure shows the buttons again with SetActiveRecursively(true),
+	/// which brings every label back before trainingFailedButtonLanguages picks one.
+	/// </summary>
 	public virtual void resetTrainingFailedButtonLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: resetTrainingFailedButtonLanguages");
+		Transform hiResButton = null;
+		if (languageIndex == 0)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
+			hiResButton.gameObject.SetActiveRecursively(false);
+		}
 	}
 }

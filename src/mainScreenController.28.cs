@@ -627,8 +627,69 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	
 	}
+
+	/// <summary>
+	/// The pause instructions' page 2 "previous" button, instructions1ButtonHiRes, the mirror of
+	/// instructionsButtonsLanguages: its label children are named previousInstructions plus the
+	/// language, and the other four languages are hidden.
+	/// </summary>
 	public virtual void instructions2ButtonsLanguages()
 	{
-		throw new System.NotImplementedException("issue 4: instructions2ButtonsLanguages");
+		Transform temp = null;
+		if (languageIndex == 0)
+		{
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
+			temp.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 1)
+		{
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
+			temp.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 2)
+		{
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
+			temp.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 3)
+		{
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
+			temp.gameObject.SetActiveRecursively(false);
+		}
+		if (languageIndex == 4)
+		{
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
+			temp.gameObject.SetActiveRecursively(false);
+			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
+			temp.gameObject.SetActiveRecursively(false);
+		}
 	}
 }

@@ -583,6 +583,8 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 
+	public virtual System.Collections.IEnumerator helpScreenStart() { return new hy(this).GetEnumerator(); }
+
 	[Serializable]
 	internal sealed partial class hy : GenericGenerator<WaitForSeconds>
 	{

@@ -5,7 +5,7 @@ public partial class mainScreenController : MonoBehaviour {
 
 	/// <summary>
 	/// Coroutine that builds the second help screen. It sets the mode flag, shows one button set,
-	/// fills six labels or their image equivalents for the current languageIndex, then sets
+	/// fills six labels or their image equivalents for the current languageIndex, then clears
 	/// helpScreen2Selected after a one-second wait.
 	/// </summary>
 	public IEnumerator helpScreen2Start(){
@@ -287,9 +287,9 @@ public partial class mainScreenController : MonoBehaviour {
 		// Runs after every label and sprite has been placed, whichever language branch ran.
 		helpScreen2ButtonsLanguages();
 
-		// The selection flag is set a full second after the labels and buttons are in place.
-		// Anything that checks helpScreen2Selected stays inactive for that time.
+		// The selection flag is cleared a full second after the labels and buttons are in place,
+		// as every other launch clears its own.
 		yield return new WaitForSeconds (1.0f);
-		helpScreen2Selected=true;
+		helpScreen2Selected=false;
 	}
 }

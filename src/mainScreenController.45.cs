@@ -523,9 +523,128 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// Shows the language select screen's buttons: the seven languages and back, each language
+	/// with its flag, lit by the direct light. removeLanguageSelectResources hides and destroys
+	/// the same objects. selectedOneLanguage, cleared by the load, lets one language be chosen.
+	/// </summary>
 	public virtual System.Collections.IEnumerator launchLanguageSelect()
 	{
-		throw new NotImplementedException("issue 4: launchLanguageSelect");
+		directLight.SetActiveRecursively(true);
+		goBackSpriteHiRes.SetActiveRecursively(true);
+		englishButton.SetActiveRecursively(true);
+		japaneseButton.SetActiveRecursively(true);
+		koreanButton.SetActiveRecursively(true);
+		frenchButton.SetActiveRecursively(true);
+		chineseButton.SetActiveRecursively(true);
+		spanishButton.SetActiveRecursively(true);
+		germanButton.SetActiveRecursively(true);
+		// Each flag sits on its button.
+		englishFlag = (GameObject)Object.Instantiate(Resources.Load("englishFlag"), englishButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		japaneseFlag = (GameObject)Object.Instantiate(Resources.Load("japaneseFlag"), japaneseButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		koreanFlag = (GameObject)Object.Instantiate(Resources.Load("koreanFlag"), koreanButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		frenchFlag = (GameObject)Object.Instantiate(Resources.Load("frenchFlag"), frenchButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		chineseFlag = (GameObject)Object.Instantiate(Resources.Load("chineseFlag"), chineseButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		spanishFlag = (GameObject)Object.Instantiate(Resources.Load("spanishFlag"), spanishButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		germanFlag = (GameObject)Object.Instantiate(Resources.Load("germanFlag"), germanButton.transform.position, Quaternion.Euler(0f, 0f, 0f));
+		yield return null;
+	}
+
+	/// <summary>
+	/// The seven language buttons, each named after its button: the first tap sets languageIndex
+	/// (0 English, 1 Japanese, 2 Korean, 3 French, 4 Chinese, 5 Spanish, 6 German, as loadGame
+	/// accepts), marks a language as chosen and saves, then goes back to the intro, which labels
+	/// itself in the new language.
+	/// </summary>
+	public virtual void english()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 0;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void japanese()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 1;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void korean()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 2;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void french()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 3;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void chinese()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 4;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void spanish()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 5;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
+	}
+
+	public virtual void german()
+	{
+		if (!selectedOneLanguage)
+		{
+			selectedOneLanguage = true;
+			languageIndex = 6;
+			languageSelected = 1;
+			saveGame();
+			transitionIndex = 1033;
+			StartCoroutine(transitionManager());
+		}
 	}
 	
 	public virtual System.Collections.IEnumerator removeLanguageSelectResources() { return new lb(this).GetEnumerator(); }

@@ -405,6 +405,12 @@ public partial class mainScreenController : MonoBehaviour
                 goBack();
                 return;
             }
+            else if (languageSelectSelected)
+            {
+                goBackSpriteHiRes.SetActiveRecursively(false);
+                goBack();
+                return;
+            }
         }
         else if (pauseSelected == true)
         {

@@ -18,6 +18,31 @@ namespace Player
 			typeof(topspinTargetTrigger), typeof(topspin2TargetTrigger),
 		};
 
+		// The GUI sprites that the scene held under guiHiRes: launchIntro shows guiHiRes recursively
+		// and then hides each of these that the intro does not want.
+		static readonly string[] GuiSprites =
+		{
+			"AIvsAIbuttonHiRes", "accuracyTrainingHiRes", "advancedButtonHiRes", "ballIsInHiRes",
+			"ballIsOutHiRes", "bounceMarkerButtonHiRes", "buyNowButton", "cameraAngleButton",
+			"cameraSpriteHiRes", "careerButtonHiRes", "challengeNoHiRes", "challengeYesHiRes",
+			"chineseButton", "competeButtonHiRes", "continueMatchButtonHiRes", "copyrightSpriteHiRes",
+			"creditsButtonHiRes", "difficultySettingButton", "englishButton", "exitAppButton",
+			"exitButtonHiRes", "flatShotButton", "flatSwipeHiRes", "frenchButton", "germanButton",
+			"helpScreen1ButtonHiRes", "helpScreen2ButtonHiRes", "helpScreenButtonHiRes",
+			"instantAdvancedButtonHiRes", "instantBeginnerButtonHiRes", "instantIntermediateButtonHiRes",
+			"instructions1ButtonHiRes", "instructions2ButtonHiRes", "instructionsButtonHiRes",
+			"intermediateButton2HiRes", "japaneseButton", "koreanButton", "languageButton",
+			"moveLeftButtonHiRes", "moveRightButtonHiRes", "optionsButton", "optionsTitleHiRes",
+			"playFromInstructionsHiRes", "playMatchButtonHiRes", "powerTrainingHiRes", "prefsButtonHiRes",
+			"proShopButton", "proShopButtonTranslated", "quickPlayButton", "rallyButtonHiRes",
+			"replayMatchNoButtonHiRes", "replayMatchYesButtonHiRes", "resetGameButtonHiRes",
+			"resetNoButtonHiRes", "resetYesButtonHiRes", "restorePurchasesButton", "runModeButtonHiRes",
+			"serveTrainingHiRes", "spanishButton", "speedTrainingHiRes", "topspin2SwipeHiRes",
+			"topspinShotButton", "topspinSwipeHiRes", "topspinTrainingHiRes", "trainButtonHiRes",
+			"trainingButtonHiRes", "trainingNoButtonHiRes", "trainingYesButtonHiRes",
+			"wouldLikeSpriteHiRes"
+		};
+
 		// Empties the engine (saved settings are read again from PLAYERPREFS_DIR) and the plug-ins,
 		// then loads the scene. Start runs on the first frame, as in Unity.
 		public static mainScreenController Build()
@@ -34,6 +59,8 @@ namespace Player
 			mainController.AddComponent<AudioSource>();
 			mainScreenController controller = mainController.AddComponent<mainScreenController>();
 			FillReferences(controller);
+			foreach (string sprite in GuiSprites)
+				Field(controller, sprite).transform.parent = controller.guiHiRes.transform;
 
 			foreach (Type script in TriggerScripts) {
 				// Made inactive so that Awake waits until the Inspector field is set, as a scene
@@ -62,6 +89,11 @@ namespace Player
 					continue;
 				field.SetValue(controller, Placeholder(field.Name, type));
 			}
+		}
+
+		static GameObject Field(mainScreenController controller, string name)
+		{
+			return (GameObject)typeof(mainScreenController).GetField(name).GetValue(controller);
 		}
 
 		static Object Placeholder(string name, Type type)
