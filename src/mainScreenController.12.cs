@@ -483,7 +483,8 @@ public partial class mainScreenController : MonoBehaviour
 	/// no remove coroutine; they are torn down here, and the handoff is started from here.
 	/// Values only this code and goBack use: 7 quick play, 1013 options and 1033 language select
 	/// back to the intro; 1015 help page 1, 1017 help page 2, 1021 credits and 1025 game prefs back
-	/// to the options; 1032 intro to language select; 1004 career home to the tournament (compete).
+	/// to the options; 1032 intro to language select; 1004 career home to the tournament (compete);
+	/// 1027, 1029 and 1031 the pro shop back to the intro, quick play and the career home.
 	/// </summary>
 	public virtual IEnumerator transitionManager() {
 		// The switch starts on the next frame, so the handler that asked for it finishes on its own
@@ -514,6 +515,9 @@ public partial class mainScreenController : MonoBehaviour
 			break;
 		case 1033:
 			StartCoroutine(removeLanguageSelectResources());
+			break;
+		case 1027: case 1029: case 1031:
+			StartCoroutine(removeProShopResources());
 			break;
 		case 1004:
 			// loadTournamentResources tears the career home down itself.
@@ -573,14 +577,15 @@ public partial class mainScreenController : MonoBehaviour
 		// A back press is over once the screen it leads to is loading.
 		goBackSelected = false;
 		switch (transitionIndex) {
-		case 7: case 1013: case 1033:
+		case 7: case 1013: case 1027: case 1033:
 			StartCoroutine(loadIntroResources());
 			break;
 		case 6:
 			StartCoroutine(loadInstantPlayResources());
 			break;
-		case 1010:
-			// replayMatchNo1 sets no screen flag; back and the pro shop read it on this screen.
+		case 1010: case 1029:
+			// replayMatchNo1 and the pro shop's back set no screen flag; back and the pro shop read
+			// it on this screen.
 			isInstantPlay = true;
 			StartCoroutine(loadInstantPlayResources());
 			break;
@@ -611,7 +616,7 @@ public partial class mainScreenController : MonoBehaviour
 		case 1002:
 			StartCoroutine(launchNextTraining());
 			break;
-		case 1003:
+		case 1003: case 1031:
 			StartCoroutine(loadCareerHomeResources());
 			break;
 		case 1004:
@@ -647,6 +652,13 @@ public partial class mainScreenController : MonoBehaviour
 			transitionIndex = 1021;
 		} else if (isGamePrefs) {
 			transitionIndex = 1025;
+		} else if (isProShop && transitionIndex == 1026) {
+			// The shop goes back to the screen it was opened from, which its opening value names.
+			transitionIndex = 1027;
+		} else if (isProShop && transitionIndex == 1028) {
+			transitionIndex = 1029;
+		} else if (isProShop && transitionIndex == 1030) {
+			transitionIndex = 1031;
 		} else if (languageSelectSelected) {
 			transitionIndex = 1033;
 		} else {

@@ -379,6 +379,11 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	public virtual void disableListeners() {
-		throw new System.NotImplementedException("issue 5: disableListeners");
+		IABAndroidManager.billingSupportedEvent -= billingSupported;
+		IABAndroidManager.purchaseSucceededEvent -= purchaseSuccessful;
+		IABAndroidManager.purchaseCancelledEvent -= purchaseCancelled;
+		IABAndroidManager.purchaseFailedEvent -= purchaseFailed;
+		IABAndroidManager.transactionsRestoredEvent -= restoreTransactionsFinished;
+		IABAndroidManager.transactionRestoreFailedEvent -= restoreTransactionsFailed;
 	}
 }

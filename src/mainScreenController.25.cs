@@ -50,6 +50,10 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	
+	public virtual void billingSupported (bool isSupported) {
+		canBill = isSupported;
+	}
+	
 	public virtual void receiptValidationFailed () {}
 	
 	public virtual void receiptValidationRawResponseReceived () {}

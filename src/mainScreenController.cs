@@ -19,11 +19,14 @@ public partial class mainScreenController : MonoBehaviour
 		fullGameUnlocked = (inAppIndex == 1);
 		adsEnabled = (adsEnabledIndex == 0);
 
+		IABAndroidManager.billingSupportedEvent += billingSupported;
 		IABAndroidManager.purchaseSucceededEvent += purchaseSuccessful;
 		IABAndroidManager.purchaseCancelledEvent += purchaseCancelled;
 		IABAndroidManager.purchaseFailedEvent += purchaseFailed;
 		IABAndroidManager.transactionsRestoredEvent += restoreTransactionsFinished;
 		IABAndroidManager.transactionRestoreFailedEvent += restoreTransactionsFailed;
+		// The plug-in answers through billingSupportedEvent, which sets canBill for buyNow.
+		IABAndroid.startCheckBillingAvailableRequest();
 
 		StartCoroutine(loadIntroResources());
 	}

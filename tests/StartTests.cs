@@ -1,35 +1,9 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
-// Builds the scene as the player does (stubs/Player) with a temporary PLAYERPREFS_DIR.
-public class StartTests : IDisposable
+// The start, through the player's Scene builder with a temporary PLAYERPREFS_DIR.
+public class StartTests : PlayerTestBase
 {
-	readonly string prefsDir;
-	readonly string oldPrefsDir;
-
-	public StartTests()
-	{
-		prefsDir = Path.Combine(Path.GetTempPath(), "tennis-prefs-" + Guid.NewGuid().ToString("N"));
-		oldPrefsDir = Environment.GetEnvironmentVariable("PLAYERPREFS_DIR");
-		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", prefsDir);
-	}
-
-	public void Dispose()
-	{
-		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", oldPrefsDir);
-		if (Directory.Exists(prefsDir))
-			Directory.Delete(prefsDir, true);
-	}
-
-	static mainScreenController Start()
-	{
-		mainScreenController game = Player.Scene.Build();
-		Engine.Run(2.5f);
-		return game;
-	}
-
 	[Fact]
 	public void FirstStartShowsTheIntroMenu()
 	{

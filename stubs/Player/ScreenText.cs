@@ -17,7 +17,7 @@ namespace Player
 		}
 
 		// The active objects the code showed or created (a child as parent/child), the non-empty
-		// GUITexts, a newly opened alert and the music playing.
+		// GUITexts, a newly opened alert, the ad banner while it shows and the music playing.
 		public static string Describe(mainScreenController controller)
 		{
 			var shown = new List<string>();
@@ -44,6 +44,8 @@ namespace Player
 				alertsSeen = EtceteraAndroid.alertCount;
 				sb.Append("alert: ").Append(EtceteraAndroid.alertTitle).Append(" — ").Append(EtceteraAndroid.alertMessage).Append('\n');
 			}
+			if (AdMobAndroid.bannerShowing)
+				sb.Append("ad banner\n");
 			GameObject music = controller.soundTrackSource;
 			AudioSource source = music == null ? null : music.GetComponent<AudioSource>();
 			if (!(source is null) && source.isPlaying && !(source.clip is null))
