@@ -355,7 +355,64 @@ public partial class mainScreenController : MonoBehaviour
 		if(enableServeTimer){
 		serveMeterTimer += Time.deltaTime;
 		}
+		
+		// Touch input in a level. With the d-pad shown (controls 0), a touch that comes down in the
+		// lower left quarter of the screen is on the d-pad: its knob follows the finger from the
+		// pad's centre, the d-pad routine runs on each frame of it, and the knob goes back to the
+		// centre when the finger lifts. Any other touch is a swipe: longer than minSwipeDist, from
+		// where the finger came down to where it lifted, it runs the swing routine.
+		if(levelLaunched && !gamePaused){
+			for(int i = 0; i < Input.touchCount; i++){
+				Touch touch = Input.GetTouch(i);
+				if(touch.phase == TouchPhase.Began && controlsIndex == 0 && touch.position.x < 0.25f*screenWidth && touch.position.y < 0.5f*screenHeight) dPadFingerId = touch.fingerId;
+				if(touch.fingerId == dPadFingerId){
+					if(touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled){
+						dPadTransform.localPosition = dPadBaseTransform.localPosition;
+						dPadFingerId = -1;
+					}
+					else dPadTransform.localPosition = dPadBaseTransform.localPosition + new Vector3(touch.position.x - 0.125f*screenWidth, touch.position.y - 0.25f*screenHeight, 0);
+					StartCoroutine(dPadUpdate());
+				}
+				else if(touch.phase == TouchPhase.Began) swipeStartPos = new Vector3(touch.position.x, touch.position.y, 0);
+				else if(touch.phase == TouchPhase.Ended){
+					swipeEndPos = new Vector3(touch.position.x, touch.position.y, 0);
+					if(Vector3.Distance(swipeStartPos, swipeEndPos) > minSwipeDist) StartCoroutine(swingInput());
+				}
+			}
+		}
 
+	}
+	
+	public virtual void FixedUpdate () {
+	
+		if(tennisBall1Active){
+			// A serve is struck on the step after the swing that serves it.
+			if(served && serveMode && tossed) serveBall();
+			
+			// The ball's rigidbody has no gravity of its own (instanceBall): it falls by the base
+			// 11.591 that instanceBallMarker predicts with, and by gravityForce more from clock
+			// gravityStartClockCount to gravityStopClockCount after the hit.
+			clocksSinceHit = clocksSinceHit + 1;
+			float downwardForce = 11.591f;
+			if(clocksSinceHit >= gravityStartClockCount && clocksSinceHit < gravityStopClockCount) downwardForce = downwardForce + gravityForce;
+			Vector3 ballVelocity = tennisBall1.rigidbody.velocity;
+			ballVelocity.y = ballVelocity.y - downwardForce*Time.deltaTime;
+			tennisBall1.rigidbody.velocity = ballVelocity;
+			
+			// Nothing collides, so where this step takes the ball tells whether it meets the net
+			// or the court. The net is 2.55 high (0.914 m, the baseline's 33.2 standing for
+			// 11.885 m): a ball crossing x 0 below it drops there; one within a ball's width
+			// (0.09) above brushes the tape and goes on as a net cord.
+			Vector3 nextBallPosition = tennisBall1Transform.position + ballVelocity*Time.deltaTime;
+			if(pointOn && !netHit && (tennisBall1Transform.position.x < 0) != (nextBallPosition.x < 0)){
+				if(nextBallPosition.y < 2.55f){
+					netHit = true;
+					tennisBall1.rigidbody.velocity = new Vector3(0, ballVelocity.y, 0);
+				}
+				else if(nextBallPosition.y < 2.64f) netCord = true;
+			}
+			if(nextBallPosition.y <= 0 && ballVelocity.y < 0) ballBounce();
+		}
 	}
 	
 	public virtual void runMode(){
@@ -633,16 +690,193 @@ public partial class mainScreenController : MonoBehaviour
 
 
 	public virtual void instanceBall() {
-		throw new NotImplementedException("issue 6: instanceBall");
+		// The ball comes from the ball machine in the machine drills and otherwise from the AI, at
+		// the height strokes meet it. It falls by the game's own gravity (FixedUpdate), not its
+		// rigidbody's.
+		Vector3 ballPosition = simpleAItransform.position;
+		if(ballMachineEnabled) ballPosition = ballMachine.transform.position;
+		ballPosition.y = initialBallHeight;
+		tennisBall1 = (GameObject)Instantiate(tennisBallPrefabIphone, ballPosition, Quaternion.Euler(0, 0, 0));
+		tennisBall1Transform = tennisBall1.transform;
+		tennisBall1.rigidbody.isKinematic = false;
+		tennisBall1.rigidbody.useGravity = false;
+		tennisBall1Active = true;
+		waitForBall = false;
 	}
 	public virtual void destroyBalls() {
-		throw new NotImplementedException("issue 6: destroyBalls");
+		Destroy(tennisBall1);
+		tennisBall1Active = false;
 	}
 	public virtual void ballToss() {
-		throw new NotImplementedException("issue 6: ballToss");
+		// The server throws the ball up from the racquet's height. At 11.591 up it tops out a
+		// second later, when the serve meter is full, and no gravity clock adds to its fall.
+		tossed = true;
+		destroyBalls();
+		instanceBall();
+		tennisBall1Transform.position = new Vector3(playerCharacterTransform.position.x, initialBallHeight, playerCharacterTransform.position.z);
+		clocksSinceHit = 0;
+		gravityStartClockCount = 0;
+		gravityStopClockCount = 0;
+		tennisBall1.rigidbody.velocity = new Vector3(0, 11.591f, 0);
+		StartCoroutine(playServeMeter());
 	}
 	public virtual IEnumerator autoServe() {
-		throw new NotImplementedException("issue 6: autoServe");
+		// The player's serve played by itself, as swingInput would: the toss, and a second later,
+		// at full bar, the swing.
+		ballToss();
+		yield return new WaitForSeconds(1);
+		served = true;
+		StartCoroutine(pauseServeMeter());
+		setAim();
+	}
+	
+	public virtual void serveBall() {
+		// The player serves at the aim target (setAim), straying up to 3 either way unless struck
+		// at full bar; the AI at the middle of the player's box, 9.1 deep and 5.6 from the centre
+		// line, straying across by up to 8 less 3 a level of accuracy. A serve's pace is 30 and 5
+		// a level of serve skill (the AI's power), 10 more at full bar; its rise brings it down at
+		// the target under the base gravity, with the gravity clocks of the drills' shots.
+		Vector3 serveTarget;
+		float servePace;
+		if(playerPositionsIndex == 0 || playerPositionsIndex == 1){
+			serveTarget = activeTargetTransform.position;
+			servePace = 30 + 5*playerServeSkill;
+			if(maxServe) servePace = servePace + 10;
+			else serveTarget = serveTarget + new Vector3(UnityEngine.Random.Range(-3f, 3f), 0, UnityEngine.Random.Range(-3f, 3f));
+			isPlayerTurn = false;
+			StartCoroutine(serveGrunt());
+		}
+		else{
+			if(playerPositionsIndex == 2) serveTarget = new Vector3(-9.1f, 0, -5.6f);
+			else serveTarget = new Vector3(-9.1f, 0, 5.6f);
+			serveTarget.z = serveTarget.z + UnityEngine.Random.Range(-1f, 1f)*(8 - 3*aiAccuracySkill);
+			servePace = 30 + 5*aiPowerSkill;
+			isPlayerTurn = true;
+		}
+		float rangeX = serveTarget.x - tennisBall1Transform.position.x;
+		float rangeZ = serveTarget.z - tennisBall1Transform.position.z;
+		float flightTime = Mathf.Sqrt(rangeX*rangeX + rangeZ*rangeZ)/servePace;
+		tennisBall1.rigidbody.velocity = new Vector3(rangeX/flightTime, (0.5f*11.591f*flightTime*flightTime - tennisBall1Transform.position.y)/flightTime, rangeZ/flightTime);
+		serveMode = false;
+		pointOn = true;
+		ballBounced = false;
+		clocksSinceHit = 0;
+		gravityStartClockCount = 54;
+		gravityStopClockCount = gravityStartClockCount + 24;
+		gravityForce = 2.4f;
+		AIpower = 2;
+		audio.pitch = 1;
+		audio.volume = 0.5f;
+		audio.PlayOneShot((AudioClip)Resources.Load("basicHit"));
+		StartCoroutine(instanceBallMarker());
+	}
+	
+	public virtual void ballBounce() {
+		// The ball bounces where its fall meets the court, keeping three quarters of its speed
+		// upward, as a tennis ball dropped from 254 cm comes back to about 140.
+		Vector3 bounceVelocity = tennisBall1.rigidbody.velocity;
+		bounceVelocity.y = -0.75f*bounceVelocity.y;
+		tennisBall1.rigidbody.velocity = bounceVelocity;
+		audio.pitch = 1;
+		audio.volume = 0.5f;
+		audio.PlayOneShot((AudioClip)Resources.Load("179474_TennisBallBounce"));
+		
+		// A toss let fall is tossed again.
+		if(tossed && !served){
+			destroyBalls();
+			tossed = false;
+			enableServeTimer = false;
+		}
+		else if(pointOn){
+			if(needServeCall){
+				// The serve is called where the marker said it lands, in the box across from the
+				// server: beyond the net (x 0) up to the service line (18.2), between the centre
+				// line (z 0) and the sideline (11.2), on the receiver's right. Turned to the
+				// player's serve from the deuce court, that box is x and z both positive. Lines
+				// are in. In and over the net cord is a let; out, or into the net, a fault, and a
+				// second fault the receiver's point.
+				needServeCall = false;
+				float boxX = ballMarkerPosition.x;
+				float boxZ = ballMarkerPosition.z;
+				if(playerPositionsIndex == 2 || playerPositionsIndex == 3) boxX = -boxX;
+				if(playerPositionsIndex == 1 || playerPositionsIndex == 2) boxZ = -boxZ;
+				serveIn = !netHit && boxX > 0 && boxX <= 18.2f && boxZ >= 0 && boxZ <= 11.2f;
+				if(serveIn && netCord){
+					isLet = true;
+					pointOn = false;
+					StartCoroutine(nextServe());
+				}
+				else if(serveIn) ballBounced = true;
+				else{
+					serveCalledOut = true;
+					pointOn = false;
+					if(serveIndex == 1){
+						serveIndex = 2;
+						StartCoroutine(nextServe());
+					}
+					else{
+						playerLostPoint = (playerPositionsIndex == 0 || playerPositionsIndex == 1);
+						awardPoint();
+					}
+				}
+			}
+			else if(!ballBounced) ballBounced = true;
+			else{
+				// Bounced twice: the side that had to play the ball loses the point, to an ace
+				// when nobody touched the serve.
+				ace = (numHits == 0);
+				playerLostPoint = isPlayerTurn;
+				awardPoint();
+			}
+		}
+	}
+	
+	public virtual void awardPoint() {
+		// Points 0 to 4 stand for 0, 15, 30, 40 and advantage (displayScore). Advantage against
+		// advantage is deuce, 40-40, again. Four points with two to spare win the game, and the
+		// next game starts from 0-0.
+		pointOn = false;
+		pointEnded = true;
+		if(playerLostPoint) aiScore = aiScore + 1;
+		else playerScore = playerScore + 1;
+		if(playerScore == 4 && aiScore == 4){
+			playerScore = 3;
+			aiScore = 3;
+		}
+		if(playerScore >= 4 && playerScore - aiScore >= 2){
+			playerGameScore = playerGameScore + 1;
+			playerScore = 0;
+			aiScore = 0;
+		}
+		else if(aiScore >= 4 && aiScore - playerScore >= 2){
+			aiGameScore = aiGameScore + 1;
+			playerScore = 0;
+			aiScore = 0;
+		}
+		serveIndex = 1;
+		StartCoroutine(nextServe());
+	}
+	
+	public virtual IEnumerator nextServe() {
+		// The ball plays out for two seconds. The server follows the games played, the player on
+		// an even count as at the start (launchTestRally), the court the points of the game:
+		// deuce on an even count, ad on an odd one. After a fault or a let the score is the same,
+		// and so is the court.
+		yield return new WaitForSeconds(2);
+		destroyBalls();
+		StartCoroutine(destroyBallMarker());
+		if((playerGameScore + aiGameScore)%2 == 0) playerPositionsIndex = (playerScore + aiScore)%2;
+		else playerPositionsIndex = 2 + (playerScore + aiScore)%2;
+		if(levelLaunched){
+			if(playerPositionsIndex == 0)
+				StartCoroutine(intializePlayerServeDuece());
+			else if(playerPositionsIndex == 1)
+				StartCoroutine(intializePlayerServeAd());
+			else if(playerPositionsIndex == 2)
+				StartCoroutine(intializeAIserveDuece());
+			else if(playerPositionsIndex == 3)
+				StartCoroutine(intializeAIserveAd());
+		}
 	}
 	public virtual void allowHit() {
 		throw new NotImplementedException("issue 7: allowHit");
@@ -654,15 +888,22 @@ public partial class mainScreenController : MonoBehaviour
 		throw new NotImplementedException("issue 7: aiStrategy");
 	}
 	public virtual void aiIdleAfterStroke() {
-		throw new NotImplementedException("issue 7: aiIdleAfterStroke");
+		// Between strokes the AI waits in its ready stance.
+		aiIdleAnimation = true;
+		animationTargetAI.CrossFade("runPrep", 0.2f, PlayMode.StopSameLayer);
 	}
 	public virtual void playerIdleAfterStroke() {
 		throw new NotImplementedException("issue 7: playerIdleAfterStroke");
 	}
 	public virtual void resetAIstrokes() {
-		throw new NotImplementedException("issue 7: resetAIstrokes");
+		// The AI's next stroke plays from its start, on the base layer.
+		aiForehandFullLow.layer = 0;
+		aiForehandFullLow.time = 0;
+		aiFollowThroughIndex = 0;
 	}
 	public virtual void resetPlayerStrokes() {
-		throw new NotImplementedException("issue 7: resetPlayerStrokes");
+		// No stroke carries into the next point: the racquet is not back, no swipe is waiting.
+		racquetPrepped = false;
+		hasSwiped = false;
 	}
 }

@@ -229,7 +229,7 @@ public virtual void displayScore() {
    // beside "COM". No callout is made on a let, on match point or once the match is decided in
    // this call. Any other playerPositionsIndex creates no callout at all.
    if (playerPositionsIndex==0 || playerPositionsIndex==1) if ((!(isLet) && !(matchPointIsInvoked)) && !(gameIsInvoked)) {
-       if ((playerTennisScore != 50) && (aiTennisScore != 50)) if (!((aiTennisScore == 40) && (playerTennisScore == 40))) {
+       if ((playerTennisScore != 50) && (aiTennisScore != 50) && !((aiTennisScore == 40) && (playerTennisScore == 40))) {
            if ((playerTennisScore == 0) && (aiTennisScore == 0)) {
                if (serveIndex == 1) {
                    // This runs before the test below, so a ranking under 50 with
@@ -1257,7 +1257,13 @@ public virtual void displayScore() {
    if ((playerTennisScore != 50) && (aiTennisScore != 50)) scoreBoardText3.guiText.text = ((playerTennisScore+"\n")+aiTennisScore); else if (playerTennisScore == 50) scoreBoardText3.guiText.text = ("ad\n"+aiTennisScore); else if (aiTennisScore == 50) scoreBoardText3.guiText.text = ((playerTennisScore+"\n")+"ad");
 }
 public virtual void resetScore() {
-	throw new System.NotImplementedException("issue 6: resetScore");
+	// A new match: no points yet, nothing called. The games stay: launchTestRally picks the first
+	// server from them straight after, and a continued match keeps them.
+	playerScore = 0;
+	aiScore = 0;
+	playerTennisScore = 0;
+	aiTennisScore = 0;
+	announced = false;
 }
 public virtual void announceScore() {
 	throw new System.NotImplementedException("issue 7: announceScore");

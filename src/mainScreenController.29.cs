@@ -7,31 +7,96 @@ public partial class mainScreenController : MonoBehaviour {
 public virtual IEnumerator launchTestRally() { return new ay(this).GetEnumerator(); }
 
 public virtual IEnumerator loadTestRallyResources (){
-	throw new System.NotImplementedException("issue 6: loadTestRallyResources");
+	// A match or drill on the court, lit by the direct light and seen from behind the player at the
+	// chosen camera angle, the scoreboard up in a match. launchTestRally then sets up the players,
+	// the score and the first serve.
+	isTestRally = true;
+	directLight.SetActiveRecursively( true );
+	if ( trainingIndex == 0 ) {
+		scoreboardGUI.SetActiveRecursively( true );
+	}
+	setCameraAngle ();
+	StartCoroutine( launchTestRally () );
+	yield return null;
 }
 
 public virtual void initializeAI (){
-	throw new System.NotImplementedException("issue 6: initializeAI");
+	// The AI's model on court and the animation states the rally drives, the AI not yet moving or
+	// reacting.
+	simpleAItransform.gameObject.SetActiveRecursively( true );
+	aiRacquet.SetActiveRecursively( true );
+	animationTargetAI = simpleAItransform.animation;
+	aiRunPrep = animationTargetAI["runPrep"];
+	aiWalk = animationTargetAI["walking_6"];
+	aiStrutWalk = animationTargetAI["strutWalk"];
+	aiForehandFullLow = animationTargetAI["forehandFullLow"];
+	aiMovementIndex = 0;
+	aiReacting = false;
+	aiHaveStrategy = false;
 }
 
 public virtual void initializePlayer (){
-	throw new System.NotImplementedException("issue 6: initializePlayer");
+	// The player's animation states, each named by the clip the code crossfades to with it, and no
+	// side step under way (moveRight and moveLeft each wait for the other to finish).
+	animationTarget = playerCharacterTransform.animation;
+	playerWalk = animationTarget["walking_6"];
+	playerLevelUp = animationTarget["rallying_1"];
+	playerCelebrate1 = animationTarget["victory_4"];
+	playerLookAround2 = animationTarget["look_around_1"];
+	movingLeft = false;
+	movingRight = false;
+	racquetPrepped = false;
 }
 
 public virtual void updatePlayer (){
-	throw new System.NotImplementedException("issue 6: updatePlayer");
+	// The player's model takes the court with its racquet.
+	playerCharacterTransform.gameObject.SetActiveRecursively( true );
+	playerRacquet.SetActiveRecursively( true );
 }
 
 public virtual void updateTarget (){
-	throw new System.NotImplementedException("issue 6: updateTarget");
+	// The aim target starts in the middle of the AI's half, halfway to its baseline at x 33.2, where
+	// a shot goes until a swipe aims it (setAim).
+	activeTargetTransform.position = new Vector3( 16.6f, 0.01f, 0f );
 }
 
 public virtual void getPlayerSkills (){
-	throw new System.NotImplementedException("issue 6: getPlayerSkills");
+	// The speed skill, 0 to 2, sets the running speed: 12.5 at skill 0, as outside deploy mode,
+	// and 2.5 more for each level. The other skills are read as they are.
+	playerSpeed = 12.5f + 2.5f * playerSpeedSkill;
 }
 
 public virtual void getAIaccuracy (){
-	throw new System.NotImplementedException("issue 6: getAIaccuracy");
+	// The opponent's level is the hundreds of aiIndex (the quick match's 1, 105 and 304 give 0, 1
+	// and 3), taken one lower on easy (difficultyIndex 1) and one higher on hard (3), and held to
+	// the player's skill range, 0 to 2. instanceBallMarker knows the spin of spin skills 0 and 1
+	// only. The style weights and risks are those launchTestRally gives outside deploy mode.
+	int aiLevel = aiIndex / 100 + difficultyIndex - 2;
+	if ( aiLevel < 0 ) {
+		aiLevel = 0;
+	}
+	if ( aiLevel > 2 ) {
+		aiLevel = 2;
+	}
+	aiSpeedSkill = aiLevel;
+	aiSpeed = 12.5f + 2.5f * aiSpeedSkill;
+	aiPowerSkill = aiLevel;
+	aiAccuracySkill = aiLevel;
+	aiSpinSkill = aiLevel / 2;
+	topspinAI = aiSpinSkill;
+	aiLobSkill = aiLevel / 2;
+	aiDropshotSkill = aiLevel / 2;
+	aiAgressiveRating = aiLevel;
+	isFlatHitter = 0.33f;
+	isTopspinner = 0.33f;
+	isSlicer = 0.34f;
+	spinRisk = 0.3f;
+	flatRisk = 0.2f;
+	serveVolleyRisk = 0.1f;
+	chipChargeRisk = 0.1f;
+	dropShotRisk = 0.1f;
+	dropShotChargeRisk = 0.1f;
+	riskChargeRisk = 0.1f;
 }
 
 internal sealed partial class ay : Boo.Lang.GenericGenerator<WaitForSeconds> {
@@ -543,17 +608,233 @@ public override bool MoveNext (){
 
 }
 
-public virtual IEnumerator intializePlayerServeAd (){
-	throw new System.NotImplementedException("issue 6: intializePlayerServeAd");
-}
-
+/// <summary>
+/// Resets the rally as intializePlayerServeDuece does and puts the AI on its deuce court (z 2.6, on
+/// its right), the player waiting to receive in the middle of the deuce box's side (z -9). The AI
+/// tosses after the 1.5 seconds autoServe waits for in AI-against-AI play, and served is set at
+/// the top of the toss a second later, as a serve at full bar; the ball is then struck on the next
+/// fixed step (serveBall).
+/// </summary>
 public virtual IEnumerator intializeAIserveDuece (){
-	throw new System.NotImplementedException("issue 6: intializeAIserveDuece");
+	topspinOverride = false;
+	resettingCamera = true;
+	StartCoroutine( hideLine () );
+	stopRunning = false;
+	ace = false;
+	smashIt = false;
+	playerRacquet.renderer.enabled = true;
+	aiRacquet.renderer.enabled = true;
+	needAutoTap = false;
+	sendToMidCourt = false;
+	StartCoroutine( stopPowerMeter () );
+	faceOpponent = false;
+	assistedRun = false;
+	aiReacting = false;
+	foostepsAudioAI.audio.Stop();
+	foostepsAudio.audio.Stop();
+	fadeApplauseEnabled = false;
+	aiIdleAnimation = false;
+	numHits = 0;
+	aiDontReact = true;
+	playerDontReact = true;
+	playerLostPoint = false;
+	playerIdleAnimation = false;
+	playerOverhead = false;
+	destroyBallTimer = 0;
+	startDestroyBallTimer = false;
+	forceDestroyBall = false;
+	serveCalledOut = false;
+	serveIn = false;
+	needServeCall = true;
+	doubleCheckedStroke = false;
+	doubleCheckedStrokeAI = false;
+	aiDidntReach = false;
+	aiMovementOverride = false;
+	aiStretched = false;
+	playerDidntReach = false;
+	playerMovementOverride = false;
+	playerStretched = false;
+	aiHaveStrategy = false;
+	is2Fingers = false;
+	isSlice = false;
+	isLob = false;
+	isDropshot = false;
+	isSliceAI = false;
+	isTopspinAI = false;
+	isLobAI = false;
+	isDropshotAI = false;
+	playerPositionsIndex = 2;
+	windingUp = false;
+	netCord = false;
+	netHit = false;
+	served = false;
+	simpleAItransform.position = new Vector3( 34.6f, 0.1f, 2.6f );
+	playerCharacterTransform.position = new Vector3( -34.6f, 0.1f, -9f );
+	tapPlaneTransform.position = new Vector3( -34.6f, 0.5f, -9f );
+	serveMode = true;
+	playerCharacterTransform.localEulerAngles = new Vector3( playerCharacterTransform.localEulerAngles.x, 90f, playerCharacterTransform.localEulerAngles.z );
+	simpleAItransform.localEulerAngles = new Vector3( simpleAItransform.localEulerAngles.x, 270f, simpleAItransform.localEulerAngles.z );
+	tossed = false;
+	aiReturning = false;
+	ballBounced = false;
+	playerBallBounced = false;
+	aiBallBounced = false;
+	playerRacquetTransform.localPosition = new Vector3( 0.282f, -0.286f, 0.141f );
+	playerRacquetTransform.localEulerAngles = new Vector3( 2.72f, 169.7f, 99.5f );
+	aiRacquetTransform.localPosition = new Vector3( 0.194f, -0.191f, 0.07f );
+	aiDistanceFromBall = 1000;
+	playerDistanceFromBall = 1000;
+	aiMovementIndex = 0;
+	aiIdleAfterStroke ();
+	if ( aiRacquetPrepped ) {
+		animationTargetAI.Stop ();
+	}
+	aiRacquetPrepped = false;
+	aiWalk.layer = 0;
+	aiStrutWalk.layer = 0;
+	countQueues = countQueues + 1;
+	resetAIstrokes ();
+	resetPlayerStrokes ();
+	aiStrokeComplete = false;
+	playerStrokeComplete = false;
+	playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3( 0f, 0.5f, 0f );
+	playerCoarseMoveTarget = playerBallLandingTransform.position;
+	ballLandingTransform.position = simpleAItransform.position + new Vector3( 0f, 0.5f, 0f );
+	aiCoarseMoveTarget = ballLandingTransform.position;
+	displayScore ();
+	matchLaunch = false;
+	isLet = false;
+	hitNetWinner = false;
+	if ( !changingSides ) {
+		hideAd ();
+	}
+	yield return new WaitForSeconds( 1.5f );
+	// The toss leaves the AI's hand as the player's does (ballToss).
+	if ( levelLaunched ) {
+		destroyBalls ();
+		instanceBall ();
+		clocksSinceHit = 0;
+		gravityStartClockCount = 0;
+		gravityStopClockCount = 0;
+		tennisBall1.rigidbody.velocity = new Vector3( 0f, 11.591f, 0f );
+		tossed = true;
+	}
+	yield return new WaitForSeconds( 1f );
+	served = true;
 }
 
+/// <summary>
+/// intializeAIserveDuece mirrored for the ad court: the AI at z -2.6, the player waiting at z 9.
+/// </summary>
 public virtual IEnumerator intializeAIserveAd (){
-	throw new System.NotImplementedException("issue 6: intializeAIserveAd");
+	topspinOverride = false;
+	resettingCamera = true;
+	StartCoroutine( hideLine () );
+	stopRunning = false;
+	ace = false;
+	smashIt = false;
+	playerRacquet.renderer.enabled = true;
+	aiRacquet.renderer.enabled = true;
+	needAutoTap = false;
+	sendToMidCourt = false;
+	StartCoroutine( stopPowerMeter () );
+	faceOpponent = false;
+	assistedRun = false;
+	aiReacting = false;
+	foostepsAudioAI.audio.Stop();
+	foostepsAudio.audio.Stop();
+	fadeApplauseEnabled = false;
+	aiIdleAnimation = false;
+	numHits = 0;
+	aiDontReact = true;
+	playerDontReact = true;
+	playerLostPoint = false;
+	playerIdleAnimation = false;
+	playerOverhead = false;
+	destroyBallTimer = 0;
+	startDestroyBallTimer = false;
+	forceDestroyBall = false;
+	serveCalledOut = false;
+	serveIn = false;
+	needServeCall = true;
+	doubleCheckedStroke = false;
+	doubleCheckedStrokeAI = false;
+	aiDidntReach = false;
+	aiMovementOverride = false;
+	aiStretched = false;
+	playerDidntReach = false;
+	playerMovementOverride = false;
+	playerStretched = false;
+	aiHaveStrategy = false;
+	is2Fingers = false;
+	isSlice = false;
+	isLob = false;
+	isDropshot = false;
+	isSliceAI = false;
+	isTopspinAI = false;
+	isLobAI = false;
+	isDropshotAI = false;
+	playerPositionsIndex = 3;
+	windingUp = false;
+	netCord = false;
+	netHit = false;
+	served = false;
+	simpleAItransform.position = new Vector3( 34.6f, 0.1f, -2.6f );
+	playerCharacterTransform.position = new Vector3( -34.6f, 0.1f, 9f );
+	tapPlaneTransform.position = new Vector3( -34.6f, 0.5f, 9f );
+	serveMode = true;
+	playerCharacterTransform.localEulerAngles = new Vector3( playerCharacterTransform.localEulerAngles.x, 90f, playerCharacterTransform.localEulerAngles.z );
+	simpleAItransform.localEulerAngles = new Vector3( simpleAItransform.localEulerAngles.x, 270f, simpleAItransform.localEulerAngles.z );
+	tossed = false;
+	aiReturning = false;
+	ballBounced = false;
+	playerBallBounced = false;
+	aiBallBounced = false;
+	playerRacquetTransform.localPosition = new Vector3( 0.282f, -0.286f, 0.141f );
+	playerRacquetTransform.localEulerAngles = new Vector3( 2.72f, 169.7f, 99.5f );
+	aiRacquetTransform.localPosition = new Vector3( 0.194f, -0.191f, 0.07f );
+	aiDistanceFromBall = 1000;
+	playerDistanceFromBall = 1000;
+	aiMovementIndex = 0;
+	aiIdleAfterStroke ();
+	if ( aiRacquetPrepped ) {
+		animationTargetAI.Stop ();
+	}
+	aiRacquetPrepped = false;
+	aiWalk.layer = 0;
+	aiStrutWalk.layer = 0;
+	countQueues = countQueues + 1;
+	resetAIstrokes ();
+	resetPlayerStrokes ();
+	aiStrokeComplete = false;
+	playerStrokeComplete = false;
+	playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3( 0f, 0.5f, 0f );
+	playerCoarseMoveTarget = playerBallLandingTransform.position;
+	ballLandingTransform.position = simpleAItransform.position + new Vector3( 0f, 0.5f, 0f );
+	aiCoarseMoveTarget = ballLandingTransform.position;
+	displayScore ();
+	matchLaunch = false;
+	isLet = false;
+	hitNetWinner = false;
+	if ( !changingSides ) {
+		hideAd ();
+	}
+	yield return new WaitForSeconds( 1.5f );
+	// The toss leaves the AI's hand as the player's does (ballToss).
+	if ( levelLaunched ) {
+		destroyBalls ();
+		instanceBall ();
+		clocksSinceHit = 0;
+		gravityStartClockCount = 0;
+		gravityStopClockCount = 0;
+		tennisBall1.rigidbody.velocity = new Vector3( 0f, 11.591f, 0f );
+		tossed = true;
+	}
+	yield return new WaitForSeconds( 1f );
+	served = true;
 }
+
+public virtual IEnumerator intializePlayerServeAd() { return new bg(this).GetEnumerator(); }
 
 [System.Serializable]
 internal sealed partial class bg : Boo.Lang.GenericGenerator<WaitForSeconds> {
@@ -578,6 +859,155 @@ internal mainScreenController  pf;
 
 public bh (mainScreenController self_) {
 	pf = self_;
+}
+
+/// <summary>
+/// Generator step that resets the rally before a serve from the ad court: intializePlayerServeDuece
+/// (bf) mirrored, the player at playerAdPositionZ with index 1 and the AI receiving on its ad side,
+/// at z -6 to -12.
+/// </summary>
+public override bool MoveNext (){
+	switch(_state){
+	default:
+		pf.topspinOverride = false;
+		pf.resettingCamera = true;
+		pf.renderLineEnabled = false;
+		pf.StartCoroutine_Auto( pf.hideLine () );
+		pf.stopRunning = false;
+		pf.ace = false;
+		pf.smashIt = false;
+		pf.playerRacquet.renderer.enabled = true;
+		pf.aiRacquet.renderer.enabled = true;
+		pf.needAutoTap = false;
+		pf.sendToMidCourt = false;
+		pf.StartCoroutine_Auto( pf.stopPowerMeter () );
+		pf.faceOpponent = false;
+		pa = false;
+		pf.assistedRun = false;
+		pf.aiReacting = false;
+		pf.aiGetintoNet = true;
+		pf.foostepsAudioAI.audio.Stop();
+		pf.foostepsAudio.audio.Stop();
+		pf.fadeApplauseEnabled = false;
+		pf.aiIdleAnimation = false;
+		pf.numHits = 0;
+		pf.aiDontReact = true;
+		pf.playerDontReact = true;
+		pf.playerLostPoint = false;
+		pf.playerIdleAnimation = false;
+		pf.playerOverhead = false;
+		pf.destroyBallTimer = 0;
+		pf.startDestroyBallTimer = false;
+		pf.forceDestroyBall = false;
+		pf.serveCalledOut = false;
+		pf.serveIn = false;
+		pf.needServeCall = true;
+		pf.playerLostPoint = false;
+		pf.doubleCheckedStroke = false;
+		pf.doubleCheckedStrokeAI = false;
+		pf.aiDidntReach = false;
+		pf.aiMovementOverride = false;
+		pf.aiStretched = false;
+		pf.playerDidntReach = false;
+		pf.playerMovementOverride = false;
+		pf.playerStretched = false;
+		pf.aiHaveStrategy = false;
+		pf.is2Fingers = false;
+		pf.isSlice = false;
+		pf.isLob = false;
+		pf.isDropshot = false;
+		pf.isSliceAI = false;
+		pf.isTopspinAI = false;
+		pf.isLobAI = false;
+		pf.isDropshotAI = false;
+		pf.playerPositionsIndex = 1;
+		pf.windingUp = false;
+		pf.netCord = false;
+		pf.netHit = false;
+		pf.served = false;
+		pf.animationTarget.CrossFade (  "serveIdle", 0.2f , PlayMode.StopAll);
+		if ( !(Random.value < 0.25f) ) {
+			if ( !(Random.value < 0.5f) ) {
+				if ( !(Random.value < 0.75f) ) {
+					pf.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
+				} else {
+					pf.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
+				}
+			} else {
+				pf.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
+			}
+		} else {
+			pf.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
+		}
+		pf.playerCharacterTransform.position = new Vector3 ( -34.6f , 0.1f, pf.playerAdPositionZ.z);
+		pf.tapPlaneTransform.position = new Vector3 ( -34.6f , 0.5f, pf.playerAdPositionZ.z);
+		pf.serveMode = true;
+		pb = 90;
+		pc = pf.playerCharacterTransform.localEulerAngles;
+		pc.y = pb;
+		pf.playerCharacterTransform.localEulerAngles = pc;
+		pd = 270;
+		pe = pf.simpleAItransform.localEulerAngles;
+		pe.y = pd;
+		pf.simpleAItransform.localEulerAngles = pe;
+		pf.tossed = false;
+		pf.aiReturning = true;
+		pf.ballBounced = false;
+		pf.playerBallBounced = false;
+		pf.aiBallBounced = false;
+		pf.playerRacquetTransform.localPosition = new Vector3 ( 0.282f , -0.286f, 0.141f);
+		pf.playerRacquetTransform.localEulerAngles = new Vector3 ( 2.72f , 169.7f, 99.5f);
+		pf.aiRacquetTransform.localPosition = new Vector3 ( 0.194f , -0.191f, 0.07f);
+		pf.aiDistanceFromBall = 1000;
+		pf.playerDistanceFromBall = 1000;
+		pf.aiMovementIndex = 0;
+		pf.aiIdleAfterStroke ();
+		if ( pf.aiRacquetPrepped ) {
+			pf.animationTargetAI.Stop ();
+		}
+		pf.aiRacquetPrepped = false;
+		pf.aiWalk.layer = 0;
+		pf.aiStrutWalk.layer = 0;
+		pf.animationTargetAI.CrossFade (  "runPrep", 0.7f , PlayMode.StopSameLayer);
+		pf.countQueues = checked(pf.countQueues + 1);
+		pf.aiRunPrep.speed = 0.885f;
+		pf.resetAIstrokes ();
+		pf.resetPlayerStrokes ();
+		pf.aiStrokeComplete = false;
+		pf.playerStrokeComplete = false;
+		pf.playerBallLandingTransform.position = pf.playerCharacterTransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		pf.playerCoarseMoveTarget = pf.playerBallLandingTransform.position;
+		pf.ballLandingTransform.position = pf.simpleAItransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		pf.aiCoarseMoveTarget = pf.ballLandingTransform.position;
+		pf.displayScore ();
+		pf.matchLaunch = false;
+		pf.isLet = false;
+		pf.hitNetWinner = false;
+		if ( pf.controlsIndex == 0 ) {
+			pf.flatShotButton.SetActiveRecursively( true );
+			pf.preventDpad = false;
+			pf.dPadDirVector = Vector2.zero;
+		}
+		if ( pf.controlsIndex == 1 || pf.controlsIndex == 2 ) {
+			pf.moveRightButtonHiRes.SetActiveRecursively( true );
+			pf.moveLeftButtonHiRes.SetActiveRecursively( true );
+		}
+		if ( pf.isTestAIvsAI ) {
+			return Yield( 2, new WaitForSeconds( 1.5f ) );
+		}
+		break;
+	case 2:
+		pf.StartCoroutine_Auto( pf.autoServe () );
+		break;
+	case 1:
+		return false;
+	}
+
+	if ( !pf.changingSides ) {
+		pf.hideAd ();
+	}
+	YieldDefault( 1 );
+	return false;
 }
 
 }

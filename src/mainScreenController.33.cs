@@ -619,19 +619,25 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
 
     public virtual System.Collections.IEnumerator applause() { return new CrowdApplauseRoutine(this).GetEnumerator(); }
 
+    /// <summary>
+    /// The small crowd's claps: the two applause sources play the clips the scene gave them,
+    /// claps1 both, half a second apart, claps2 the second and claps3 the first.
+    /// </summary>
     public virtual System.Collections.IEnumerator claps1()
     {
-        throw new NotImplementedException("issue 7: claps1");
+        this.applauseAudio.audio.Play();
+        yield return new UnityEngine.WaitForSeconds(0.5f);
+        this.applauseAudio2.audio.Play();
     }
 
     public virtual void claps2()
     {
-        throw new NotImplementedException("issue 7: claps2");
+        this.applauseAudio2.audio.Play();
     }
 
     public virtual void claps3()
     {
-        throw new NotImplementedException("issue 7: claps3");
+        this.applauseAudio.audio.Play();
     }
 
     public virtual void claps4()

@@ -183,7 +183,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  GameObject applauseAudio;
 	public  GameObject applauseAudio2;
 	public  bool assistedRun;
-	public  float assistedRunThresh;
+	public  float assistedRunThresh = 1.5f; // set in the scene: as near along z as ballIntersect lets the run target be before it corrects it (1.5)
 	public  GameObject audioSource1;
 	public  GameObject audioSource3;
 	public  float b1;
@@ -261,7 +261,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  GameObject competeButtonHiRes;
 	public  GameObject confirmResetText;
 	public  GameObject continueMatchButtonHiRes;
-	public  int controlsIndex;
+	public  int controlsIndex = 0; // set in the scene: the d-pad and flat-shot button, the scheme intializePlayerServeDuece shows for 0
 	public  GameObject copyrightSpriteHiRes;
 	public  GameObject creditParticle;
 	public  string[] creditsArray;
@@ -372,7 +372,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  Material hiResFontMaterialKorean2;
 	public  bool hitNetWinner;
 	public  int inAppIndex;
-	public  float initialBallHeight;
+	public  float initialBallHeight = 4.75f; // set in the scene: the height strokes meet the ball, that of the AI's collider in optimizeRoutine (4.75)
 	public  GameObject instantAdvancedButtonHiRes;
 	public  bool instantAdvancedSelected;
 	public  GameObject instantBeginnerButtonHiRes;
@@ -480,10 +480,10 @@ public partial class mainScreenController : MonoBehaviour
 	public  bool pin6down;
 	public  int playedCareerYetIndex;
 	public  bool playedYet;
-	public  Vector3 playerAdPositionZ;
+	public  Vector3 playerAdPositionZ = new Vector3(0, 0, 2.6f); // set in the scene: the ad-court serving spot of the serve drill (playerServeTrainingAd, z 2.6)
 	public  AnimationState playerCelebrate1;
 	public  int playerChallenges;
-	public  Vector3 playerDeucePositionZ;
+	public  Vector3 playerDeucePositionZ = new Vector3(0, 0, -2.6f); // set in the scene: the deuce-court serving spot of the serve drill (playerServeTrainingDuece, z -2.6)
 	public  bool playerDontReact;
 	public  int playerDropshotSkill;
 	public  int playerGameScore;
@@ -610,6 +610,8 @@ public partial class mainScreenController : MonoBehaviour
 	public  Transform strokeChooseTransform;
 	public  GameObject swipeShotsText;
 	public  Vector3 swipeStartPos;
+	public  Vector3 swipeEndPos;
+	public  int dPadFingerId = -1;
 	public  int targetIndex;
 	public  GameObject tennisBall1;
 	public  bool tennisBall1Active;

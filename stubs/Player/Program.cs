@@ -4,6 +4,9 @@
 //   wait <seconds>     lets the game run
 //   trigger <script>   OnTriggerEnter on the object carrying that script
 //   collide <script>   OnCollisionEnter on the object carrying that script
+//   swipe <x1> <y1> <x2> <y2>   a finger down at (x1, y1), moved over a few frames, up at (x2, y2)
+//                      (screen pixels from the lower left)
+//   dpad <dx> <dy>     a drag on the d-pad by (dx, dy) pixels from its centre
 //   quit               ends the program (so does the end of input, or the game quitting)
 using System;
 using System.Globalization;
@@ -50,6 +53,19 @@ namespace Player
 					}
 					target.SendMessage(verb == "trigger" ? "OnTriggerEnter" : "OnCollisionEnter");
 					Run(Engine.FrameTime);
+				} else if (verb == "swipe" || verb == "dpad") {
+					int count = verb == "swipe" ? 4 : 2;
+					float[] values = new float[count];
+					bool ok = words.Length == count + 1;
+					for (int i = 0; ok && i < count; i++)
+						ok = float.TryParse(words[i + 1], NumberStyles.Float, CultureInfo.InvariantCulture, out values[i]);
+					if (!ok) {
+						Console.WriteLine(verb == "swipe" ? "error: swipe takes x1 y1 x2 y2 in pixels" : "error: dpad takes dx dy in pixels");
+						continue;
+					}
+					int frames = verb == "swipe" ? Touches.Swipe(values[0], values[1], values[2], values[3]) : Touches.DPad(values[0], values[1]);
+					// One frame more: the game's input routines act on the frame after the finger lifts.
+					Run((frames + 1) * Engine.FrameTime);
 				} else {
 					if (words.Length > 1 || !IsHandler(verb)) {
 						Console.WriteLine("error: unknown command or handler: " + line);

@@ -98,8 +98,10 @@ namespace Player
 
 		static Object Placeholder(string name, Type type)
 		{
+			// A reference to a prefab asset (a blank prefab in src/Resources of the field's name)
+			// stays an asset; any other object is a scene object.
 			if (type == typeof(GameObject) || type == typeof(Object))
-				return HiddenObject(name);
+				return Resources.Load(name) ?? HiddenObject(name);
 			if (typeof(Component).IsAssignableFrom(type)) {
 				GameObject holder = HiddenObject(name);
 				return type == typeof(Transform) ? holder.transform : holder.AddComponent(type);

@@ -61,6 +61,8 @@ namespace UnityEngine
 			QuitRequested = false;
 			Errors.Clear();
 			Input.acceleration = Vector3.zero;
+			Input.feed.Clear();
+			Input.NextFrame();
 			Screen.width = 800;
 			Screen.height = 480;
 			RenderSettings.skybox = null;
@@ -81,6 +83,7 @@ namespace UnityEngine
 			frame++;
 			deltaTime = FrameTime * timeScale;
 			time += deltaTime;
+			Input.NextFrame();
 
 			foreach (MonoBehaviour mb in Behaviours()) {
 				if (!Live(mb))
@@ -238,7 +241,6 @@ namespace UnityEngine
 				co.done = true;
 				return co;
 			}
-			coroutines.Add(co);
 			Advance(co);
 			return co;
 		}
@@ -256,6 +258,10 @@ namespace UnityEngine
 				co.done = true;
 				return;
 			}
+			// As in Unity, a coroutine is queued again each time it yields, behind those that
+			// yielded before it.
+			coroutines.Remove(co);
+			coroutines.Add(co);
 			object y = co.routine.Current;
 			co.waitingOn = null;
 			co.resumeFrame = frame + 1;

@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine: Time, Input, Screen, Application, RenderSettings and Debug.
+// Stand-in for the Unity engine: Time, Input (tilt, touches), Screen, Application, RenderSettings and Debug.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -17,10 +18,50 @@ namespace UnityEngine
 		}
 	}
 
+	public enum TouchPhase
+	{
+		Began, Moved, Stationary, Ended, Canceled
+	}
+
+	public struct Touch
+	{
+		public int fingerId { get; private set; }
+		// In screen pixels, (0, 0) at the lower left.
+		public Vector2 position { get; private set; }
+		public TouchPhase phase { get; private set; }
+
+		// Not in Unity: how the player program and tests make a touch for Input.feed.
+		public Touch(int fingerId, Vector2 position, TouchPhase phase) : this()
+		{
+			this.fingerId = fingerId;
+			this.position = position;
+			this.phase = phase;
+		}
+	}
+
 	public static class Input
 	{
+		static Touch[] frameTouches = new Touch[0];
+
 		// Device tilt; set by the player program or tests.
 		public static Vector3 acceleration { get; set; }
+
+		// Not in Unity: the touch screen, fed by the player program or tests. Each entry is the
+		// touches of one frame; the engine takes one entry at the start of each frame, and a frame
+		// with the queue empty has no touches.
+		public static readonly Queue<Touch[]> feed = new Queue<Touch[]>();
+
+		public static int touchCount { get { return frameTouches.Length; } }
+
+		public static Touch GetTouch(int index)
+		{
+			return frameTouches[index];
+		}
+
+		internal static void NextFrame()
+		{
+			frameTouches = feed.Count > 0 ? feed.Dequeue() : new Touch[0];
+		}
 	}
 
 	public static class Screen
