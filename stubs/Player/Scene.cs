@@ -43,6 +43,9 @@ namespace Player
 			"wouldLikeSpriteHiRes"
 		};
 
+		// The controller's references to prefab assets.
+		static readonly string[] Prefabs = { "tennisBallPrefabIphone" };
+
 		// Empties the engine (saved settings are read again from PLAYERPREFS_DIR) and the plug-ins,
 		// then loads the scene. Start runs on the first frame, as in Unity.
 		public static mainScreenController Build()
@@ -98,10 +101,12 @@ namespace Player
 
 		static Object Placeholder(string name, Type type)
 		{
-			// A reference to a prefab asset (a blank prefab in src/Resources of the field's name)
-			// stays an asset; any other object is a scene object.
+			// A reference to a prefab asset stays an asset (a blank prefab in src/Resources of the
+			// field's name); any other object is a scene object.
+			if (Array.IndexOf(Prefabs, name) >= 0)
+				return Resources.Load(name);
 			if (type == typeof(GameObject) || type == typeof(Object))
-				return Resources.Load(name) ?? HiddenObject(name);
+				return HiddenObject(name);
 			if (typeof(Component).IsAssignableFrom(type)) {
 				GameObject holder = HiddenObject(name);
 				return type == typeof(Transform) ? holder.transform : holder.AddComponent(type);
