@@ -558,88 +558,45 @@ public partial class mainScreenController : MonoBehaviour
 	/// </summary>
 	public virtual void english()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 0;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(0);
 	}
 
 	public virtual void japanese()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 1;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(1);
 	}
 
 	public virtual void korean()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 2;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(2);
 	}
 
 	public virtual void french()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 3;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(3);
 	}
 
 	public virtual void chinese()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 4;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(4);
 	}
 
 	public virtual void spanish()
 	{
-		if (!selectedOneLanguage)
-		{
-			selectedOneLanguage = true;
-			languageIndex = 5;
-			languageSelected = 1;
-			saveGame();
-			transitionIndex = 1033;
-			StartCoroutine(transitionManager());
-		}
+		selectLanguage(5);
 	}
 
 	public virtual void german()
 	{
+		selectLanguage(6);
+	}
+
+	public virtual void selectLanguage(int index)
+	{
 		if (!selectedOneLanguage)
 		{
 			selectedOneLanguage = true;
-			languageIndex = 6;
+			languageIndex = index;
 			languageSelected = 1;
 			saveGame();
 			transitionIndex = 1033;
