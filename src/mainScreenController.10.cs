@@ -325,14 +325,29 @@ public partial class mainScreenController : MonoBehaviour
     }
     public virtual void fadeOut()
     {
-        throw new System.NotImplementedException("issue 4: fadeOut");
+        // The fade plane comes up clear and darkens over a second (Update), after which the
+        // change of ends or the drill's retry goes on behind it.
+        Color fadeOutAlpha = fadeInPlane.renderer.material.color;
+        fadeOutAlpha.a = 0;
+        fadeInPlane.renderer.material.color = fadeOutAlpha;
+        fadeInPlane.SetActiveRecursively(true);
+        fadeInIntro = false;
+        fadeOutEnabled = true;
     }
     public virtual void fadeIn()
     {
-        throw new System.NotImplementedException("issue 4: fadeIn");
+        // As the intro fades in: the plane from opaque to clear (Update).
+        fadeOutEnabled = false;
+        fadeInIntroFunction();
     }
     public virtual void rotateModels()
     {
-        throw new System.NotImplementedException("issue 7: rotateModels");
+        // The player always plays from the near end, so at a change of ends the court turns round
+        // him: the sun, the direct light over the court, shines from the other end.
+        // modelsAreRotated tells which way round the court stands.
+        Vector3 lightAngles = directLight.transform.eulerAngles;
+        lightAngles.y = lightAngles.y + 180;
+        directLight.transform.eulerAngles = lightAngles;
+        modelsAreRotated = !modelsAreRotated;
     }
 }

@@ -18,6 +18,21 @@ public partial class mainScreenController : MonoBehaviour
 	}
 	
 	/// <summary>
+	/// The intro's career button. A quick match (tournamentIndex 101 to 103) leaves its own ranking
+	/// and skills in place of the career's and keeps loadGame from reading the saved career, so the
+	/// career's last tournament is put back first and the saved career read again.
+	/// </summary>
+	public virtual void career() {
+		if (!instantPlaySelected && !careerSelected && !optionsScreenSelected && !languageSelectSelected) {
+			tournamentIndex = lastTournamentIndex;
+			loadGame();
+			transitionIndex = 4;
+			careerSelected = true;
+			StartCoroutine(transitionManager());
+		}
+	}
+	
+	/// <summary>
 	/// Builds the quick-play screen: it resets the four font colours to white, clears text, creates
 	/// the background, level boxes and localized title, then starts launchInstantPlay to show the
 	/// buttons.
@@ -484,7 +499,11 @@ public partial class mainScreenController : MonoBehaviour
 	/// Values only this code and goBack use: 7 quick play, 1013 options and 1033 language select
 	/// back to the intro; 1015 help page 1, 1017 help page 2, 1021 credits and 1025 game prefs back
 	/// to the options; 1032 intro to language select; 1004 career home to the tournament (compete);
-	/// 1027, 1029 and 1031 the pro shop back to the intro, quick play and the career home.
+	/// 1027, 1029 and 1031 the pro shop back to the intro, quick play and the career home; 4 intro
+	/// to the career home and 5 back; 1005 the tournament back to the career home; 1006 the
+	/// tournament to its match (play or continue); 1008 a match or drill quit from its pause menu
+	/// (exitToIntro) to the intro; 1034 the pro shop opened from that pause menu (openProShop), the
+	/// shop going back to the intro by 1027.
 	/// </summary>
 	public virtual IEnumerator transitionManager() {
 		// The switch starts on the next frame, so the handler that asked for it finishes on its own
@@ -492,7 +511,7 @@ public partial class mainScreenController : MonoBehaviour
 		// the same frame meets the handler's *Selected guard.
 		yield return null;
 		switch (transitionIndex) {
-		case 1: case 6: case 1012: case 1026: case 1032:
+		case 1: case 4: case 6: case 1012: case 1026: case 1032:
 			StartCoroutine(removeIntroResources());
 			break;
 		case 7: case 1009: case 1028:
@@ -519,6 +538,12 @@ public partial class mainScreenController : MonoBehaviour
 		case 1027: case 1029: case 1031:
 			StartCoroutine(removeProShopResources());
 			break;
+		case 1005: case 1006:
+			// removeTournamentResources leaves the back button, which the career home shows again
+			// and the match does not.
+			goBackSpriteHiRes.SetActiveRecursively(false);
+			StartCoroutine(removeTournamentResources());
+			break;
 		case 1004:
 			// loadTournamentResources tears the career home down itself.
 			StartCoroutine(transitionManagerHandoff());
@@ -531,7 +556,7 @@ public partial class mainScreenController : MonoBehaviour
 			goBackSpriteHiRes.SetActiveRecursively(false);
 			StartCoroutine(transitionManagerHandoff());
 			break;
-		case 1030:
+		case 5: case 1030:
 			// The career home, as trainingPage and loadTournamentResources take it down.
 			Destroy(textBox);
 			Destroy(dudeBox);
@@ -545,6 +570,7 @@ public partial class mainScreenController : MonoBehaviour
 			Destroy(careerStatusText);
 			isCareerManInstanced = false;
 			isCareerHome = false;
+			isCareer = false;
 			CancelInvoke("emitRankingParticles");
 			foreach (GameObject getParticle in GameObject.FindGameObjectsWithTag("particle"))
 				getParticle.renderer.enabled = false;
@@ -557,12 +583,31 @@ public partial class mainScreenController : MonoBehaviour
 			Resources.UnloadUnusedAssets();
 			StartCoroutine(transitionManagerHandoff());
 			break;
-		case 1003: case 1007: case 1010: case 1011:
-			// A drill or match level: its ball, markers and texts.
+		case 1003: case 1007: case 1008: case 1010: case 1011: case 1034:
+			// A drill or match level: its ball, markers and texts, and what it showed: the players,
+			// the scoreboard, the controls and the light.
 			destroyBalls();
 			StartCoroutine(destroyBallMarker());
 			clearText();
+			simpleAItransform.gameObject.SetActiveRecursively(false);
+			aiRacquet.SetActiveRecursively(false);
+			playerCharacterTransform.gameObject.SetActiveRecursively(false);
+			playerRacquet.SetActiveRecursively(false);
+			scoreboardGUI.SetActiveRecursively(false);
+			scoreBoardText.guiText.text = "";
+			scoreBoardText2.guiText.text = "";
+			scoreBoardText3.guiText.text = "";
+			flatShotButton.SetActiveRecursively(false);
+			topspinShotButton.SetActiveRecursively(false);
+			moveRightButtonHiRes.SetActiveRecursively(false);
+			moveLeftButtonHiRes.SetActiveRecursively(false);
+			optionsSpriteHiRes.SetActiveRecursively(false);
+			directLight.SetActiveRecursively(false);
 			levelLaunched = false;
+			// openProShop and goBack read it to leave a level; off the court it must be clear.
+			isTestRally = false;
+			// A challenge still being asked goes unanswered with the level.
+			challengeNo();
 			Resources.UnloadUnusedAssets();
 			StartCoroutine(transitionManagerHandoff());
 			break;
@@ -576,8 +621,10 @@ public partial class mainScreenController : MonoBehaviour
 	public virtual IEnumerator transitionManagerHandoff() {
 		// A back press is over once the screen it leads to is loading.
 		goBackSelected = false;
+		// So is the exit from a match, which exitToIntro guards with exitSelected.
+		exitSelected = false;
 		switch (transitionIndex) {
-		case 7: case 1013: case 1027: case 1033:
+		case 5: case 7: case 1008: case 1013: case 1027: case 1033:
 			StartCoroutine(loadIntroResources());
 			break;
 		case 6:
@@ -607,16 +654,16 @@ public partial class mainScreenController : MonoBehaviour
 		case 1032:
 			StartCoroutine(loadLanguageSelectResources());
 			break;
-		case 1026: case 1028: case 1030:
+		case 1026: case 1028: case 1030: case 1034:
 			StartCoroutine(loadProShopResources());
 			break;
-		case 1: case 1009: case 1011: case 1019:
+		case 1: case 1006: case 1009: case 1011: case 1019:
 			StartCoroutine(loadTestRallyResources());
 			break;
 		case 1002:
 			StartCoroutine(launchNextTraining());
 			break;
-		case 1003: case 1031:
+		case 4: case 1003: case 1005: case 1031:
 			StartCoroutine(loadCareerHomeResources());
 			break;
 		case 1004:
@@ -637,10 +684,26 @@ public partial class mainScreenController : MonoBehaviour
 	/// <summary>
 	/// The back button of a menu screen (through goBackOnce) and the back step of the reset: it
 	/// sets the back value of the screen showing and starts the switch. goBackSelected holds from
-	/// here until the handoff, so a purchase cannot start on the way out.
+	/// here until the handoff, so a purchase cannot start on the way out. In the pause menu back
+	/// returns to the match, or from the instructions to the pause menu, with no switch; the pause
+	/// menu's exit (exitToIntro) and pro shop (openProShop) unpause first and leave the match here.
 	/// </summary>
 	public virtual void goBack() {
-		if (isInstantPlay) {
+		if (pauseSelected && isInstructions) {
+			removeInstructionsResources();
+			return;
+		} else if (pauseSelected) {
+			StartCoroutine(unpauseGame());
+			return;
+		} else if (isTestRally && isProShop) {
+			transitionIndex = 1034;
+		} else if (exitSelected) {
+			transitionIndex = 1008;
+		} else if (isCareerHome) {
+			transitionIndex = 5;
+		} else if (isTournament) {
+			transitionIndex = 1005;
+		} else if (isInstantPlay) {
 			transitionIndex = 7;
 		} else if (isOptionsScreen) {
 			transitionIndex = 1013;
@@ -659,6 +722,9 @@ public partial class mainScreenController : MonoBehaviour
 			transitionIndex = 1029;
 		} else if (isProShop && transitionIndex == 1030) {
 			transitionIndex = 1031;
+		} else if (isProShop && transitionIndex == 1034) {
+			// The match it was opened from has gone: back to the intro, where exitToIntro leads.
+			transitionIndex = 1027;
 		} else if (languageSelectSelected) {
 			transitionIndex = 1033;
 		} else {

@@ -77,8 +77,8 @@ public partial class mainScreenController : MonoBehaviour {
 		if (!exitSelected){
 			exitSelected = true;
 			// StartCoroutine runs unpauseGame up to its first yield before returning, so the pause
-			// state and Time.timeScale are restored before goBack runs. exitSelected is never
-			// cleared here, so later calls do nothing.
+			// state and Time.timeScale are restored before goBack runs. exitSelected holds until
+			// the intro loads (transitionManagerHandoff), so a second tap does nothing.
 			StartCoroutine (unpauseGame ());
 			goBack ();
 		}
@@ -222,6 +222,36 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	
+	public virtual void instructions2 () {
+		// The next-page button of page 1. isInstructions2 holds while page 2 shows, so a second
+		// tap builds no second page; page 1's objects go before page 2 is built.
+		if (!isInstructions2){
+			isInstructions2 = true;
+			instructions2ButtonHiRes.SetActiveRecursively(false);
+			clearText ();
+			Destroy (fingerSwipe1);
+			Destroy (shotTimer);
+			Destroy (gamePlayText);
+			Destroy (gamePlayTextB);
+			Destroy (toServeText);
+			Destroy (toServeTextB);
+			Destroy (toServeTextC);
+			Destroy (toStrokeText);
+			Destroy (toStrokeTextB);
+			Destroy (toStrokeTextC);
+			Resources.UnloadUnusedAssets();
+			launchInstructions2();
+		}
+	}
+	
+	public virtual void instructions1 () {
+		// The previous-page button of page 2: loadInstructionsResources takes page 2 down and
+		// builds page 1 again.
+		if (isInstructions2){
+			loadInstructionsResources();
+		}
+	}
+	
 	public virtual void loadInstructionsResources () {
 		Destroy (bounceMarkerText);
 		Destroy (runModeText);
@@ -284,5 +314,71 @@ public partial class mainScreenController : MonoBehaviour {
 			helpScreenText.transform.localScale = new Vector3 (0.8f*screenWidth/1000,0.8f*screenWidth/1000,1);
 		}
 		launchInstructions();
+	}
+	
+	//line-call challenges
+	
+	public virtual void challengeRequest () {
+		// A close call against the player (ballBounce): the camera comes up with the question
+		// whether to challenge it. Until the answer and its result have gone, the player's toss
+		// (challengeOver) and the AI's serve (challengeTimerEnabled) wait, and displayScore holds
+		// back its callout (challengeRequestInvoked).
+		challengeRequestInvoked = true;
+		challengeEnabled = true;
+		challengeTimerEnabled = true;
+		challengeOver = true;
+		cameraSpriteHiRes.SetActiveRecursively(true);
+		wouldLikeSpriteHiRes.SetActiveRecursively(true);
+		challengeYesHiRes.SetActiveRecursively(true);
+		challengeNoHiRes.SetActiveRecursively(true);
+	}
+	
+	public virtual void challengeYes () {
+		// One challenge is spent, and the call is shown as the ball's mark made it, in or out.
+		if (challengeRequestInvoked) {
+			challengeRequestInvoked = false;
+			challengeEnabled = false;
+			playerChallenges = playerChallenges - 1;
+			cameraSpriteHiRes.SetActiveRecursively(false);
+			wouldLikeSpriteHiRes.SetActiveRecursively(false);
+			challengeYesHiRes.SetActiveRecursively(false);
+			challengeNoHiRes.SetActiveRecursively(false);
+			if (serveIn) ballIsInHiRes.SetActiveRecursively(true);
+			else ballIsOutHiRes.SetActiveRecursively(true);
+			challengeResultLanguage();
+			StartCoroutine(challengeResult());
+		}
+	}
+	
+	public virtual void challengeNo () {
+		// The call stands unchallenged and play goes on.
+		if (challengeRequestInvoked) {
+			challengeRequestInvoked = false;
+			challengeEnabled = false;
+			cameraSpriteHiRes.SetActiveRecursively(false);
+			wouldLikeSpriteHiRes.SetActiveRecursively(false);
+			challengeYesHiRes.SetActiveRecursively(false);
+			challengeNoHiRes.SetActiveRecursively(false);
+			endChallenge();
+		}
+	}
+	
+	public virtual IEnumerator challengeResult () {
+		// The result stays up for two seconds, as long as a called ball plays out (nextServe).
+		yield return new WaitForSeconds(2);
+		ballIsInHiRes.SetActiveRecursively(false);
+		ballIsOutHiRes.SetActiveRecursively(false);
+		endChallenge();
+	}
+	
+	public virtual void endChallenge () {
+		// The player may toss again. An AI serve that nextServe held back while the challenge was
+		// under way starts now; a serve not yet set up starts from nextServe as usual.
+		challengeOver = false;
+		challengeTimerEnabled = false;
+		if (levelLaunched) {
+			if (playerPositionsIndex == 2) StartCoroutine(intializeAIserveDuece());
+			else if (playerPositionsIndex == 3) StartCoroutine(intializeAIserveAd());
+		}
 	}
 }

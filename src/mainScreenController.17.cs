@@ -5,9 +5,165 @@ public partial class mainScreenController : MonoBehaviour {
 	
 
 	
-    public virtual void launchInstructions() {
-        throw new System.NotImplementedException("issue 8: launchInstructions");
-    }
+	/// <summary>
+	/// Page 1 of the pause menu's instructions, under the title loadInstructionsResources has put
+	/// up: the pause menu's buttons and title make way (removeInstructionsResources brings them
+	/// back), and the page tells of the game play, the serve and the strokes as the options' help
+	/// page 1 does, with the next-page button to launchInstructions2.
+	/// </summary>
+	public virtual void launchInstructions() {
+		exitButtonHiRes.SetActiveRecursively(false);
+		instructionsButtonHiRes.SetActiveRecursively(false);
+		bounceMarkerButtonHiRes.SetActiveRecursively(false);
+		runModeButtonHiRes.SetActiveRecursively(false);
+		difficultySettingButton.SetActiveRecursively(false);
+		cameraAngleButton.SetActiveRecursively(false);
+		proShopButton.SetActiveRecursively(false);
+		proShopButtonTranslated.SetActiveRecursively(false);
+		pausedText.SetActiveRecursively(false);
+		instructions2ButtonHiRes.SetActiveRecursively(true);
+		if (languageIndex == 0) {
+			helpTextGui1.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 115 / resolutionFactorHeight);
+			helpTextGui1.guiText.text = "GamePlay: \n     4 games per match";
+		}
+		else if (languageIndex == 1) {
+			helpTextGui1.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui1.guiText.text = string.Empty;
+			gamePlayText = (GameObject) Instantiate(Resources.Load("gamePlayTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.75f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			gamePlayTextB = (GameObject) Instantiate(Resources.Load("gamePlayTextBJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.63f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+		}
+		else if (languageIndex == 2) {
+			helpTextGui1.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui1.guiText.text = string.Empty;
+			gamePlayText = (GameObject) Instantiate(Resources.Load("gamePlayTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.75f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			gamePlayTextB = (GameObject) Instantiate(Resources.Load("gamePlayTextBKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.63f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+		}
+		else if (languageIndex == 3) {
+			helpTextGui1.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 115 / resolutionFactorHeight);
+			helpTextGui1.guiText.text = "Jouabilite:\n     4 jeux par match";
+		}
+		else if (languageIndex == 4) {
+			helpTextGui1.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui1.guiText.text = string.Empty;
+			gamePlayText = (GameObject) Instantiate(Resources.Load("gamePlayTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.75f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayText.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			gamePlayTextB = (GameObject) Instantiate(Resources.Load("gamePlayTextBChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.63f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			gamePlayTextB.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+		}
+		if (languageIndex == 0) {
+			helpTextGui2.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 65 / resolutionFactorHeight);
+			helpTextGui2.guiText.text = "To Serve: \n     1- Tap Screen to toss ball...\n     2- Swipe at full bar!";
+			fingerSwipe1 = (GameObject) Instantiate(Resources.Load("fullBar"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			fingerSwipe1.transform.localScale = new Vector3(screenAspectFactor * 0.65f * screenWidth / 1000, screenAspectFactor * 0.65f * screenWidth / 1000, 1);
+			fingerSwipe1.transform.localPosition = new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10);
+		}
+		else if (languageIndex == 1) {
+			helpTextGui2.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui2.guiText.text = string.Empty;
+			toServeText = (GameObject) Instantiate(Resources.Load("toServeTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.48f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toServeTextB = (GameObject) Instantiate(Resources.Load("toServeTextBJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.36f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toServeTextC = (GameObject) Instantiate(Resources.Load("toServeTextCJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.24f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextC.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			fingerSwipe1 = (GameObject) Instantiate(Resources.Load("fullBar"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			fingerSwipe1.transform.localScale = new Vector3(screenAspectFactor * 0.65f * screenWidth / 1000, screenAspectFactor * 0.65f * screenWidth / 1000, 1);
+			fingerSwipe1.transform.localPosition = new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10);
+		}
+		else if (languageIndex == 2) {
+			helpTextGui2.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui2.guiText.text = string.Empty;
+			toServeText = (GameObject) Instantiate(Resources.Load("toServeTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.48f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toServeTextB = (GameObject) Instantiate(Resources.Load("toServeTextBKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.36f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toServeTextC = (GameObject) Instantiate(Resources.Load("toServeTextCKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.24f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextC.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			fingerSwipe1 = (GameObject) Instantiate(Resources.Load("fullBar"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			fingerSwipe1.transform.localScale = new Vector3(screenAspectFactor * 0.65f * screenWidth / 1000, screenAspectFactor * 0.65f * screenWidth / 1000, 1);
+			fingerSwipe1.transform.localPosition = new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10);
+		}
+		else if (languageIndex == 3) {
+			helpTextGui2.guiText.lineSpacing = 0.45f;
+			helpTextGui2.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 84 / resolutionFactorHeight);
+			helpTextGui2.guiText.text = "Pour servir:\n1-Appuyez sur l'ecran pour \n    lancer la balle...\n2-Frappez a toute volee avec \n    la barre au max!";
+			fingerSwipe1 = (GameObject) Instantiate(Resources.Load("fullBar"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			fingerSwipe1.transform.localScale = new Vector3(screenAspectFactor * 0.65f * screenWidth / 1000, screenAspectFactor * 0.65f * screenWidth / 1000, 1);
+			fingerSwipe1.transform.localPosition = new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10);
+		}
+		else if (languageIndex == 4) {
+			helpTextGui2.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui2.guiText.text = string.Empty;
+			toServeText = (GameObject) Instantiate(Resources.Load("toServeTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.48f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeText.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			toServeTextB = (GameObject) Instantiate(Resources.Load("toServeTextBChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.36f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextB.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			toServeTextC = (GameObject) Instantiate(Resources.Load("toServeTextCChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y + 0.24f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toServeTextC.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			fingerSwipe1 = (GameObject) Instantiate(Resources.Load("fullBar"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			fingerSwipe1.transform.localScale = new Vector3(screenAspectFactor * 0.65f * screenWidth / 1000, screenAspectFactor * 0.65f * screenWidth / 1000, 1);
+			fingerSwipe1.transform.localPosition = new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10);
+		}
+		if (languageIndex == 0) {
+			helpTextGui6.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 0 / resolutionFactorHeight);
+			helpTextGui6.guiText.text = "Strokes: \n     On Swipe, shot timer begins...\n     Swipe Early for MAX power!";
+			shotTimer = (GameObject) Instantiate(Resources.Load("shotTimer"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			shotTimer.transform.localScale = new Vector3(screenAspectFactor * 1.4f * screenWidth / 1000, screenAspectFactor * 1.4f * screenWidth / 1000, 1);
+			shotTimer.transform.localPosition = new Vector3(screenAspectFactor * 1.08f * screenWidth, GUIcamera.transform.localPosition.y - 0.2f * screenWidth, 10);
+		}
+		else if (languageIndex == 1) {
+			helpTextGui6.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui6.guiText.text = string.Empty;
+			toStrokeText = (GameObject) Instantiate(Resources.Load("toStrokeTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.09f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toStrokeTextB = (GameObject) Instantiate(Resources.Load("toStrokeTextBJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.03f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toStrokeTextC = (GameObject) Instantiate(Resources.Load("toStrokeTextCJapanese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.15f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextC.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			shotTimer = (GameObject) Instantiate(Resources.Load("shotTimer"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			shotTimer.transform.localScale = new Vector3(screenAspectFactor * 1.4f * screenWidth / 1000, screenAspectFactor * 1.4f * screenWidth / 1000, 1);
+			shotTimer.transform.localPosition = new Vector3(screenAspectFactor * 1.08f * screenWidth, GUIcamera.transform.localPosition.y - 0.2f * screenWidth, 10);
+		}
+		else if (languageIndex == 2) {
+			helpTextGui6.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui6.guiText.text = string.Empty;
+			toStrokeText = (GameObject) Instantiate(Resources.Load("toStrokeTextKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.09f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeText.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toStrokeTextB = (GameObject) Instantiate(Resources.Load("toStrokeTextBKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.03f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextB.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			toStrokeTextC = (GameObject) Instantiate(Resources.Load("toStrokeTextCKorean"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.15f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextC.transform.localScale = new Vector3(0.51f * screenWidth / 1000, 0.51f * screenWidth / 1000, 1);
+			shotTimer = (GameObject) Instantiate(Resources.Load("shotTimer"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			shotTimer.transform.localScale = new Vector3(screenAspectFactor * 1.4f * screenWidth / 1000, screenAspectFactor * 1.4f * screenWidth / 1000, 1);
+			shotTimer.transform.localPosition = new Vector3(screenAspectFactor * 1.08f * screenWidth, GUIcamera.transform.localPosition.y - 0.2f * screenWidth, 10);
+		}
+		else if (languageIndex == 3) {
+			helpTextGui6.guiText.lineSpacing = 0.45f;
+			helpTextGui6.guiText.pixelOffset = new Vector2(-220 / resolutionFactorWidth, 17 / resolutionFactorHeight);
+			helpTextGui6.guiText.text = "Coups: \nlors de la frappe a la volee, le minuteur \n   de coup se met en route... \nPour une puissance MAX, frappez \n   a toute volee au plus tot!";
+			shotTimer = (GameObject) Instantiate(Resources.Load("shotTimer"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			shotTimer.transform.localScale = new Vector3(screenAspectFactor * 1.4f * screenWidth / 1000, screenAspectFactor * 1.4f * screenWidth / 1000, 1);
+			shotTimer.transform.localPosition = new Vector3(screenAspectFactor * 1.21f * screenWidth, GUIcamera.transform.localPosition.y - 0.2f * screenWidth, 10);
+		}
+		else if (languageIndex == 4) {
+			helpTextGui6.guiText.pixelOffset = new Vector2(0 / resolutionFactorWidth, -80 / resolutionFactorHeight);
+			helpTextGui6.guiText.text = string.Empty;
+			toStrokeText = (GameObject) Instantiate(Resources.Load("toStrokeTextChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.51f * screenWidth, GUIcamera.transform.localPosition.y + 0.09f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeText.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			toStrokeTextB = (GameObject) Instantiate(Resources.Load("toStrokeTextBChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.03f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextB.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			toStrokeTextC = (GameObject) Instantiate(Resources.Load("toStrokeTextCChinese"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.31f * screenWidth, GUIcamera.transform.localPosition.y - 0.15f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			toStrokeTextC.transform.localScale = new Vector3(0.55f * screenWidth / 1000, 0.55f * screenWidth / 1000, 1);
+			shotTimer = (GameObject) Instantiate(Resources.Load("shotTimer"), new Vector3(screenAspectFactor * 0.85f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10), Quaternion.Euler(0, 0, 0));
+			shotTimer.transform.localScale = new Vector3(screenAspectFactor * 1.4f * screenWidth / 1000, screenAspectFactor * 1.4f * screenWidth / 1000, 1);
+			shotTimer.transform.localPosition = new Vector3(screenAspectFactor * 1.08f * screenWidth, GUIcamera.transform.localPosition.y - 0.2f * screenWidth, 10);
+		}
+		instructionsButtonsLanguages();
+	}
 
     /// <summary>
     /// Builds the swipe-controls help page in the current language. Each help line is either a

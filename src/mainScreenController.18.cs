@@ -355,12 +355,43 @@ public partial class mainScreenController : MonoBehaviour
 		if(enableServeTimer){
 		serveMeterTimer += Time.deltaTime;
 		}
+		// The shot timer runs the same way, from a rally swipe to the stroke it times (playerStroke).
+		if(enablePowerTimer){
+		powerMeterTimer += Time.deltaTime;
+		}
+		
+		// The fade plane: fadeIn (fadeInIntroFunction) clears it over a second and hides it; fadeOut
+		// darkens it over a second, and the flow goes on behind it: the change of ends
+		// (changeOver1) or the drill's retry.
+		if(fadeInIntro){
+			Color fadeInAlpha = fadeInPlane.renderer.material.color;
+			fadeInAlpha.a = fadeInAlpha.a - Time.deltaTime;
+			if(fadeInAlpha.a <= 0){
+				fadeInAlpha.a = 0;
+				fadeInIntro = false;
+				fadeInPlane.SetActiveRecursively(false);
+			}
+			fadeInPlane.renderer.material.color = fadeInAlpha;
+		}
+		if(fadeOutEnabled){
+			Color fadeOutAlpha = fadeInPlane.renderer.material.color;
+			fadeOutAlpha.a = fadeOutAlpha.a + Time.deltaTime;
+			if(fadeOutAlpha.a >= 1){
+				fadeOutAlpha.a = 1;
+				fadeOutEnabled = false;
+				if(changingSides) StartCoroutine(changeOver1());
+				else if(resettingTraining) StartCoroutine(retryTraining());
+			}
+			fadeInPlane.renderer.material.color = fadeOutAlpha;
+		}
 		
 		// Touch input in a level. With the d-pad shown (controls 0), a touch that comes down in the
 		// lower left quarter of the screen is on the d-pad: its knob follows the finger from the
 		// pad's centre, the d-pad routine runs on each frame of it, and the knob goes back to the
 		// centre when the finger lifts. Any other touch is a swipe: longer than minSwipeDist, from
-		// where the finger came down to where it lifted, it runs the swing routine.
+		// where the finger came down (swipeBeganPos) to where it lifted, it runs the swing routine,
+		// whose aiming line starts at the racquet (swipeStartPos, renderLine). A second finger down
+		// beside a swiping one, off the d-pad, makes the stroke a lob.
 		if(levelLaunched && !gamePaused){
 			for(int i = 0; i < Input.touchCount; i++){
 				Touch touch = Input.GetTouch(i);
@@ -373,14 +404,86 @@ public partial class mainScreenController : MonoBehaviour
 					else dPadTransform.localPosition = dPadBaseTransform.localPosition + new Vector3(touch.position.x - 0.125f*screenWidth, touch.position.y - 0.25f*screenHeight, 0);
 					StartCoroutine(dPadUpdate());
 				}
-				else if(touch.phase == TouchPhase.Began) swipeStartPos = new Vector3(touch.position.x, touch.position.y, 0);
+				else if(touch.phase == TouchPhase.Began){
+					swipeBeganPos = new Vector3(touch.position.x, touch.position.y, 0);
+					if(Input.touchCount > 1 && dPadFingerId == -1) is2Fingers = true;
+				}
 				else if(touch.phase == TouchPhase.Ended){
 					swipeEndPos = new Vector3(touch.position.x, touch.position.y, 0);
-					if(Vector3.Distance(swipeStartPos, swipeEndPos) > minSwipeDist) StartCoroutine(swingInput());
+					if(Vector3.Distance(swipeBeganPos, swipeEndPos) > minSwipeDist){
+						swipeStartPos = playerRacquetTransform.position;
+						StartCoroutine(swingInput());
+					}
+				}
+			}
+			
+			// The landing of a ball struck toward the player, once instanceBallMarker has worked it
+			// out on the frame after the stroke: the player's landing mark, from which ballIntersect
+			// finds where the ball crosses his path and auto-run sends him there, and the landing
+			// of the ball in flight.
+			if(getBallLandingPlayer){
+				ballLandingPlayerCount = ballLandingPlayerCount + 1;
+				if(ballLandingPlayerCount > 1){
+					getBallLandingPlayer = false;
+					playerBallLandingTransform.position = ballMarkerPosition + new Vector3(0, 0.5f, 0);
+					StartCoroutine(ballIntersect());
+				}
+			}
+			if(getBallLanding){
+				ballLandingCount = ballLandingCount + 1;
+				if(ballLandingCount > 1){
+					getBallLanding = false;
+					ballLandingTransform.position = ballMarkerPosition + new Vector3(0, 0.5f, 0);
+				}
+			}
+			
+			// Side steps before a point (moveRight, moveLeft): the player walks along the baseline to
+			// the spot they put the tap plane on, and the step is over once he stands there.
+			if((movingRight || movingLeft) && !pointOn){
+				if(runTo(playerCharacterTransform, tapPlaneTransform.position, 3)){
+					movingRight = false;
+					movingLeft = false;
+					playerWalk.layer = 0;
+					animationTarget.CrossFade("serveIdle", 0.2f, PlayMode.StopAll);
+				}
+			}
+			
+			// In a point the player runs for the tap plane: auto-run puts it where the ball will come
+			// (ballIntersect), the d-pad moves it in free run. A ball within 5 (his height) of the
+			// height strokes meet it above him is in his hitting zone (allowHit).
+			if(pointOn && !playerDontReact){
+				runTo(playerCharacterTransform, tapPlaneTransform.position, playerSpeed);
+				if(isPlayerTurn && tennisBall1Active){
+					playerDistanceFromBall = Vector3.Distance(tennisBall1Transform.position, playerCharacterTransform.position + new Vector3(0, initialBallHeight, 0));
+					if(playerDistanceFromBall <= 5) allowHit();
+				}
+			}
+			
+			// The AI, once it has read the ball (aiStrategy), runs for where it will meet it, and
+			// after its stroke back to the middle of its baseline or in to the net. It strokes a
+			// ball in the same reach in front of it, after the bounce unless it came in to volley,
+			// and lets a ball it reads out go by (aiDontReact).
+			if(pointOn && aiReacting){
+				runTo(simpleAItransform, aiCoarseMoveTarget, aiSpeed);
+				if(!isPlayerTurn && aiHaveStrategy && !aiDontReact && tennisBall1Active){
+					aiDistanceFromBall = Vector3.Distance(tennisBall1Transform.position, simpleAItransform.position + new Vector3(0, initialBallHeight, 0));
+					if(aiDistanceFromBall <= 5 && tennisBall1Transform.position.x <= simpleAItransform.position.x + 0.5f && (ballBounced || aiGetintoNet)) StartCoroutine(aiStroke());
 				}
 			}
 		}
 
+	}
+	
+	public virtual bool runTo(Transform mover, Vector3 target, float speed){
+		// Moves mover over the court toward target at speed for this frame, keeping its height;
+		// true once it stands there.
+		target.y = mover.position.y;
+		if(Vector3.Distance(mover.position, target) <= speed*Time.deltaTime){
+			mover.position = target;
+			return true;
+		}
+		mover.position = mover.position + (target - mover.position).normalized*speed*Time.deltaTime;
+		return false;
 	}
 	
 	public virtual void FixedUpdate () {
@@ -745,6 +848,8 @@ public partial class mainScreenController : MonoBehaviour
 			else serveTarget = serveTarget + new Vector3(UnityEngine.Random.Range(-3f, 3f), 0, UnityEngine.Random.Range(-3f, 3f));
 			isPlayerTurn = false;
 			StartCoroutine(serveGrunt());
+			// The AI reads the serve by where it is aimed, once it is called in (ballBounce).
+			ballLandingTransform.position = serveTarget;
 		}
 		else{
 			if(playerPositionsIndex == 2) serveTarget = new Vector3(-9.1f, 0, -5.6f);
@@ -752,7 +857,13 @@ public partial class mainScreenController : MonoBehaviour
 			serveTarget.z = serveTarget.z + UnityEngine.Random.Range(-1f, 1f)*(8 - 3*aiAccuracySkill);
 			servePace = 30 + 5*aiPowerSkill;
 			isPlayerTurn = true;
+			// The receiver runs for it (auto-run, from the serve's landing mark).
+			getBallLandingPlayer = true;
+			ballLandingPlayerCount = 0;
 		}
+		// The server's stroke is over, and the player may move.
+		playerStrokeComplete = true;
+		playerDontReact = false;
 		float rangeX = serveTarget.x - tennisBall1Transform.position.x;
 		float rangeZ = serveTarget.z - tennisBall1Transform.position.z;
 		float flightTime = Mathf.Sqrt(rangeX*rangeX + rangeZ*rangeZ)/servePace;
@@ -806,10 +917,22 @@ public partial class mainScreenController : MonoBehaviour
 					pointOn = false;
 					StartCoroutine(nextServe());
 				}
-				else if(serveIn) ballBounced = true;
+				else if(serveIn){
+					ballBounced = true;
+					// The AI reads the player's serve once it is called in (aiStrategy).
+					if(playerPositionsIndex == 0 || playerPositionsIndex == 1){
+						aiDontReact = false;
+						StartCoroutine(aiStrategy());
+					}
+				}
 				else{
 					serveCalledOut = true;
 					pointOn = false;
+					// A close call on the player's serve, out by no more than the half unit that
+					// instanceBallMarker's band keeps beside the sideline, may be challenged by a
+					// player ranked under 50 (told of challenges at the start of a match) while any
+					// are left.
+					if((playerPositionsIndex == 0 || playerPositionsIndex == 1) && !netHit && boxX > 0 && boxX <= 18.7f && boxZ >= -0.5f && boxZ <= 11.7f && playerRanking < 50 && playerChallenges > 0) challengeRequest();
 					if(serveIndex == 1){
 						serveIndex = 2;
 						StartCoroutine(nextServe());
@@ -820,11 +943,24 @@ public partial class mainScreenController : MonoBehaviour
 					}
 				}
 			}
-			else if(!ballBounced) ballBounced = true;
+			else if(!ballBounced){
+				// A rally ball's first bounce must be in the court of the side that has to play it,
+				// its half from the net (x 0) to the baseline (33.2) between the sidelines (11.2),
+				// lines in. Out, or short of the net after meeting it, the striker loses the point.
+				ballBounced = true;
+				float courtX = tennisBall1Transform.position.x;
+				if(isPlayerTurn) courtX = -courtX;
+				if(!(courtX >= 0 && courtX <= 33.2f && tennisBall1Transform.position.z >= -11.2f && tennisBall1Transform.position.z <= 11.2f)){
+					playerLostPoint = !isPlayerTurn;
+					awardPoint();
+				}
+			}
 			else{
 				// Bounced twice: the side that had to play the ball loses the point, to an ace
-				// when nobody touched the serve.
+				// when nobody touched the serve, to a net-cord winner when the ball went over off
+				// the tape.
 				ace = (numHits == 0);
+				hitNetWinner = netCord;
 				playerLostPoint = isPlayerTurn;
 				awardPoint();
 			}
@@ -853,6 +989,12 @@ public partial class mainScreenController : MonoBehaviour
 			playerScore = 0;
 			aiScore = 0;
 		}
+		// A game won on an odd count of games changes ends before the next serve (nextServe),
+		// unless it won the match (displayScore's rule). The new score is for the umpire to call
+		// (announceScore), and the crowd claps the point (applause).
+		if(playerScore + aiScore == 0 && (playerGameScore + aiGameScore)%2 == 1 && !((playerGameScore >= gamesPerSet || aiGameScore >= gamesPerSet) && (Mathf.Abs(playerGameScore - aiGameScore) >= 2 || gamesPerSet == 1))) changingSides = true;
+		announced = false;
+		StartCoroutine(applause());
 		serveIndex = 1;
 		StartCoroutine(nextServe());
 	}
@@ -861,31 +1003,207 @@ public partial class mainScreenController : MonoBehaviour
 		// The ball plays out for two seconds. The server follows the games played, the player on
 		// an even count as at the start (launchTestRally), the court the points of the game:
 		// deuce on an even count, ad on an odd one. After a fault or a let the score is the same,
-		// and so is the court.
+		// and so is the court. The AI's serve waits for a challenge under way (endChallenge). At a
+		// change of ends the serve comes after it (changeOver, changeOver1).
 		yield return new WaitForSeconds(2);
 		destroyBalls();
 		StartCoroutine(destroyBallMarker());
 		if((playerGameScore + aiGameScore)%2 == 0) playerPositionsIndex = (playerScore + aiScore)%2;
 		else playerPositionsIndex = 2 + (playerScore + aiScore)%2;
 		if(levelLaunched){
-			if(playerPositionsIndex == 0)
+			if(changingSides)
+				changeOver();
+			else if(playerPositionsIndex == 0)
 				StartCoroutine(intializePlayerServeDuece());
 			else if(playerPositionsIndex == 1)
 				StartCoroutine(intializePlayerServeAd());
-			else if(playerPositionsIndex == 2)
+			else if(playerPositionsIndex == 2 && challengeTimerEnabled == false)
 				StartCoroutine(intializeAIserveDuece());
-			else if(playerPositionsIndex == 3)
+			else if(playerPositionsIndex == 3 && challengeTimerEnabled == false)
 				StartCoroutine(intializeAIserveAd());
 		}
 	}
 	public virtual void allowHit() {
-		throw new NotImplementedException("issue 7: allowHit");
+		// The ball is in the player's hitting zone: the stroke he has swiped for it connects. A
+		// serve must bounce and be called in first.
+		if(pointOn && isPlayerTurn && hasSwiped && !needServeCall && tennisBall1Active) StartCoroutine(playerStroke());
 	}
 	public virtual void netClearance() {
-		throw new NotImplementedException("issue 7: netClearance");
+		// The ball has brushed the tape on its way over: a net cord, a let on a serve called in,
+		// and a net-cord winner if it wins the point (ballBounce).
+		if(pointOn && !netHit) netCord = true;
 	}
+	
+	public virtual void topspinShot() {
+		// The topspin button: the strokes of this point are topspin (playerStroke), whatever the
+		// swipe.
+		topspinOverride = true;
+	}
+	public virtual void flatShot() {
+		// The flat button: the strokes are the swipe's again.
+		topspinOverride = false;
+	}
+	
+	public virtual void strikeBall(Vector3 target, float pace) {
+		// A stroke sends the ball toward target at pace, rising so that the base gravity brings it
+		// down there, as serveBall does, the gravity clocks counting again from the stroke. It is
+		// a new shot: not bounced, not yet at the net.
+		float rangeX = target.x - tennisBall1Transform.position.x;
+		float rangeZ = target.z - tennisBall1Transform.position.z;
+		float flightTime = Mathf.Sqrt(rangeX*rangeX + rangeZ*rangeZ)/pace;
+		tennisBall1.rigidbody.velocity = new Vector3(rangeX/flightTime, (0.5f*11.591f*flightTime*flightTime - tennisBall1Transform.position.y)/flightTime, rangeZ/flightTime);
+		clocksSinceHit = 0;
+		numHits = numHits + 1;
+		ballBounced = false;
+		netHit = false;
+		netCord = false;
+	}
+	
+	public virtual IEnumerator playerStroke() {
+		// The swiped stroke meets the ball, for the aim of the swipe (setAim). Its power is the
+		// shot timer's, full a second or more after the swipe ("Swipe Early for MAX power!"). Two
+		// fingers make it a lob, a swipe down a slice, the topspin button topspin, any other swipe
+		// a flat shot. Flat flies at a tenth of powerX, 250 and 50 a level of power skill and up
+		// to 100 more by the timer, on the gravity clocks of the drills' shots; topspin a tenth
+		// slower, dipping early on a stronger clock; a slice a quarter slower, floating on none;
+		// a lob high and slow. The AI reads the shot by where it is aimed.
+		float power = powerMeterTimer;
+		if(power > 1) power = 1;
+		StartCoroutine(stopPowerMeter());
+		hasSwiped = false;
+		racquetPrepped = false;
+		isLob = is2Fingers;
+		isSlice = !isLob && swipeEndPos.y < swipeBeganPos.y;
+		wasTopspinHit = !isLob && !isSlice && topspinOverride;
+		is2Fingers = false;
+		powerX = 250 + 50*playerPowerSkill + 100*power;
+		float pace = powerX/10;
+		gravityStartClockCount = 54;
+		gravityStopClockCount = gravityStartClockCount + 24;
+		gravityForce = 2.4f;
+		if(wasTopspinHit){
+			pace = 0.9f*pace;
+			gravityStartClockCount = 20;
+			gravityStopClockCount = 60;
+			gravityForce = 6;
+		}
+		else if(isSlice){
+			pace = 0.75f*pace;
+			gravityForce = 0;
+		}
+		else if(isLob){
+			pace = 15;
+			gravityForce = 0;
+		}
+		playerHitForehand = (tennisBall1Transform.position.z <= playerCharacterTransform.position.z);
+		strikeBall(activeTargetTransform.position, pace);
+		isPlayerTurn = false;
+		aiDontReact = false;
+		ballLandingTransform.position = activeTargetTransform.position;
+		StartCoroutine(aiStrategy());
+		playerStrokeComplete = false;
+		playerMovementIndex = 1;
+		animationTarget.CrossFade("forehandFullLow", 0.2f, PlayMode.StopSameLayer);
+		audio.pitch = 1;
+		audio.volume = 0.5f;
+		if(wasTopspinHit) audio.PlayOneShot((AudioClip)Resources.Load("topspinHit"));
+		else if(isSlice) audio.PlayOneShot((AudioClip)Resources.Load("sliceHit"));
+		else audio.PlayOneShot((AudioClip)Resources.Load("basicHit"));
+		StartCoroutine(playerHitShout());
+		yield return new WaitForSeconds(0.5f);
+		playerMovementIndex = 0;
+		playerIdleAfterStroke();
+		playerStrokeComplete = true;
+	}
+	
 	public virtual IEnumerator aiStrategy() {
-		throw new NotImplementedException("issue 7: aiStrategy");
+		// The AI takes a moment to read the ball coming its way, three quarters of a second at
+		// speed level 0 and a quarter less a level. Then it picks its reply: by its style, flat,
+		// topspin or slice as the weights isFlatHitter, isTopspinner and isSlicer share it out; a
+		// lob over a player come in to the net, more often with lob skill; a drop shot by its drop
+		// shot risk and skill; and whether it follows the shot in to the net: chip and charge
+		// after a slice, drop shot and charge, or risk and charge as aggressive as it is. A ball
+		// it reads out it lets go by; any other it meets where the ball's line crosses its
+		// baseline, or nearer the net for a short one, 10 past the bounce, ahead of the ball.
+		yield return new WaitForSeconds(0.75f - 0.25f*aiSpeedSkill);
+		if(pointOn && !isPlayerTurn && !netHit && tennisBall1Active){
+			float styleRoll = UnityEngine.Random.value;
+			isTopspinAI = (styleRoll >= isFlatHitter && styleRoll < isFlatHitter + isTopspinner);
+			isSliceAI = (styleRoll >= isFlatHitter + isTopspinner);
+			isLobAI = (playerCharacterTransform.position.x > -15 && UnityEngine.Random.value < 0.25f + 0.25f*aiLobSkill);
+			isDropshotAI = (!isLobAI && UnityEngine.Random.value < dropShotRisk*aiDropshotSkill);
+			if(isSliceAI) aiGetintoNet = (UnityEngine.Random.value < chipChargeRisk);
+			else if(isDropshotAI) aiGetintoNet = (UnityEngine.Random.value < dropShotChargeRisk);
+			else aiGetintoNet = (UnityEngine.Random.value < riskChargeRisk*aiAgressiveRating);
+			Vector3 landing = ballLandingTransform.position;
+			aiDontReact = (landing.x < 0 || landing.x > 33.2f || landing.z < -11.2f || landing.z > 11.2f);
+			float meetX = landing.x + 10;
+			if(meetX < tennisBall1Transform.position.x + 5) meetX = tennisBall1Transform.position.x + 5;
+			if(meetX > simpleAItransform.position.x) meetX = simpleAItransform.position.x;
+			Vector3 ballVelocity = tennisBall1.rigidbody.velocity;
+			aiCoarseMoveTarget = new Vector3(meetX, simpleAItransform.position.y, tennisBall1Transform.position.z + ballVelocity.z/ballVelocity.x*(meetX - tennisBall1Transform.position.x));
+			aiHaveStrategy = true;
+			aiReacting = true;
+		}
+	}
+	
+	public virtual IEnumerator aiStroke() {
+		// The AI's reply, as its strategy chose it, to a spot on the player's half: deep (x -24)
+		// in the middle, or by a sideline (z 9.5) when it takes the risk of its shot (spinRisk for
+		// topspin and slice, flatRisk for flat); a lob deeper, a drop shot just over the net; all
+		// straying by up to half of 8 less 3 a level of accuracy either way, as its serve strays by
+		// the whole. Its pace is 25 and 5 a level of power, a tenth less for topspin and a fifth
+		// for slice, lobs and drop shots slow, on the base gravity alone, which instanceBallMarker
+		// foresees as it is. Then it goes back to the middle of its baseline, or in to the net.
+		aiHaveStrategy = false;
+		Vector3 aiTarget = new Vector3(-24, 0, UnityEngine.Random.Range(-6f, 6f));
+		float aiRisk = flatRisk;
+		if(isTopspinAI || isSliceAI) aiRisk = spinRisk;
+		if(UnityEngine.Random.value < aiRisk){
+			if(UnityEngine.Random.value < 0.5f) aiTarget.z = -9.5f;
+			else aiTarget.z = 9.5f;
+		}
+		float aiPace = 25 + 5*aiPowerSkill;
+		if(isTopspinAI) aiPace = 0.9f*aiPace;
+		if(isSliceAI) aiPace = 0.8f*aiPace;
+		if(isLobAI){
+			aiTarget.x = -28;
+			aiPace = 15;
+		}
+		else if(isDropshotAI){
+			aiTarget.x = -7;
+			aiPace = 14;
+		}
+		aiTarget.x = aiTarget.x + UnityEngine.Random.Range(-1f, 1f)*0.5f*(8 - 3*aiAccuracySkill);
+		aiTarget.z = aiTarget.z + UnityEngine.Random.Range(-1f, 1f)*0.5f*(8 - 3*aiAccuracySkill);
+		gravityForce = 0;
+		AIpower = 2;
+		strikeBall(aiTarget, aiPace);
+		isPlayerTurn = true;
+		aiBallHitPosition = simpleAItransform.position;
+		getBallLandingPlayer = true;
+		getBallLanding = true;
+		ballLandingPlayerCount = 0;
+		ballLandingCount = 0;
+		StartCoroutine(instanceBallMarker());
+		aiCenteringTarget = new Vector3(34, simpleAItransform.position.y, 0);
+		if(aiGetintoNet) aiCenteringTarget.x = 12;
+		aiCoarseMoveTarget = aiCenteringTarget;
+		aiMovementIndex = 1;
+		aiForehandFullLow.time = 1.4f;
+		aiForehandFullLow.speed = 4.5f;
+		aiForehandFullLow.layer = 1;
+		animationTargetAI.CrossFade("forehandFullLow", 0.2f, PlayMode.StopSameLayer);
+		aiFollowThroughIndex = 1;
+		audio.pitch = 1;
+		audio.volume = 0.5f;
+		if(isSliceAI) audio.PlayOneShot((AudioClip)Resources.Load("sliceHit"));
+		else if(isTopspinAI) audio.PlayOneShot((AudioClip)Resources.Load("topspinHit"));
+		else audio.PlayOneShot((AudioClip)Resources.Load("basicHit"));
+		yield return new WaitForSeconds(0.5f);
+		aiMovementIndex = 0;
+		aiIdleAfterStroke();
+		resetAIstrokes();
 	}
 	public virtual void aiIdleAfterStroke() {
 		// Between strokes the AI waits in its ready stance.
@@ -893,7 +1211,9 @@ public partial class mainScreenController : MonoBehaviour
 		animationTargetAI.CrossFade("runPrep", 0.2f, PlayMode.StopSameLayer);
 	}
 	public virtual void playerIdleAfterStroke() {
-		throw new NotImplementedException("issue 7: playerIdleAfterStroke");
+		// After his stroke the player waits in his ready stance, as the AI does.
+		playerIdleAnimation = true;
+		animationTarget.CrossFade("runPrep", 0.2f, PlayMode.StopSameLayer);
 	}
 	public virtual void resetAIstrokes() {
 		// The AI's next stroke plays from its start, on the base layer.

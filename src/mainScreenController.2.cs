@@ -1266,6 +1266,25 @@ public virtual void resetScore() {
 	announced = false;
 }
 public virtual void announceScore() {
-	throw new System.NotImplementedException("issue 7: announceScore");
+	// The umpire calls the new score once (awardPoint clears announced): advantage, deuce, a
+	// score all, or the player's score and then the AI's, a clip for each word (umpire0 is love).
+	// Love all, before a game's first point, goes uncalled.
+	announced = true;
+	if (playerTennisScore == 50 || aiTennisScore == 50) StartCoroutine(callScore("umpireAdvantage", ""));
+	else if (playerTennisScore == 40 && aiTennisScore == 40) StartCoroutine(callScore("umpireDeuce", ""));
+	else if (playerTennisScore == aiTennisScore) {
+		if (playerTennisScore != 0) StartCoroutine(callScore("umpire"+playerTennisScore, "umpireAll"));
+	}
+	else StartCoroutine(callScore("umpire"+playerTennisScore, "umpire"+aiTennisScore));
+}
+public virtual System.Collections.IEnumerator callScore(string firstCall, string secondCall) {
+	// The umpire's voice: one word, and the next once it has been said.
+	audioSource1.audio.pitch = 1;
+	audioSource1.audio.volume = 1;
+	audioSource1.audio.PlayOneShot((AudioClip)Resources.Load(firstCall));
+	if (secondCall != "") {
+		yield return new WaitForSeconds(0.6f);
+		audioSource1.audio.PlayOneShot((AudioClip)Resources.Load(secondCall));
+	}
 }
 }

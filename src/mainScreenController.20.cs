@@ -417,15 +417,17 @@ public virtual void setAim() {
 	// share of the screen's width, move the target across the court, 30 units for a whole width, as
 	// the d-pad moves the tap plane (dPadUpdate); rightward is toward -z. Straight up aims at the
 	// middle of the service box across from the server, 9.1 deep (half the service line's 18.2) and
-	// 5.6 from the centre line (half the sideline's 11.2), on +z from the deuce court; in a rally
-	// at the middle of the AI's half (updateTarget).
-	float aimShift = -30*(swipeEndPos.x - swipeStartPos.x)/screenWidth;
+	// 5.6 from the centre line (half the sideline's 11.2), on +z from the deuce court. In a rally
+	// the swipe's length up or down the screen sets the depth: 0.6 of the screen's height reaches
+	// the AI's baseline at 33.2, a longer swipe goes long, a short one drops short of the service
+	// line.
+	float aimShift = -30*(swipeEndPos.x - swipeBeganPos.x)/screenWidth;
 	if (serveMode)
 	{
 		if (playerPositionsIndex == 1) activeTargetTransform.position = new Vector3(9.1f, 0.01f, -5.6f + aimShift);
 		else activeTargetTransform.position = new Vector3(9.1f, 0.01f, 5.6f + aimShift);
 	}
-	else activeTargetTransform.position = new Vector3(16.6f, 0.01f, aimShift);
+	else activeTargetTransform.position = new Vector3(33.2f*Mathf.Abs(swipeEndPos.y - swipeBeganPos.y)/(0.6f*screenHeight), 0.01f, aimShift);
 	if (renderLineEnabled) StartCoroutine(renderLine());
 }
 }

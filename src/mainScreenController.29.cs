@@ -11,6 +11,12 @@ public virtual IEnumerator loadTestRallyResources (){
 	// chosen camera angle, the scoreboard up in a match. launchTestRally then sets up the players,
 	// the score and the first serve.
 	isTestRally = true;
+	// A match starts not over; a replayed one (replayMatchYes1) from no games.
+	gameOver = false;
+	if ( replayingMatch ) {
+		playerGameScore = 0;
+		aiGameScore = 0;
+	}
 	directLight.SetActiveRecursively( true );
 	if ( trainingIndex == 0 ) {
 		scoreboardGUI.SetActiveRecursively( true );
@@ -97,6 +103,8 @@ public virtual void getAIaccuracy (){
 	dropShotRisk = 0.1f;
 	dropShotChargeRisk = 0.1f;
 	riskChargeRisk = 0.1f;
+	// The opponent is named as the scoreboard names it.
+	aiName = "COM";
 }
 
 internal sealed partial class ay : Boo.Lang.GenericGenerator<WaitForSeconds> {
@@ -709,8 +717,8 @@ public virtual IEnumerator intializeAIserveDuece (){
 		hideAd ();
 	}
 	yield return new WaitForSeconds( 1.5f );
-	// The toss leaves the AI's hand as the player's does (ballToss).
-	if ( levelLaunched ) {
+	// The toss leaves the AI's hand as the player's does (ballToss), unless the match is over.
+	if ( levelLaunched && !gameOver ) {
 		destroyBalls ();
 		instanceBall ();
 		clocksSinceHit = 0;
@@ -820,8 +828,8 @@ public virtual IEnumerator intializeAIserveAd (){
 		hideAd ();
 	}
 	yield return new WaitForSeconds( 1.5f );
-	// The toss leaves the AI's hand as the player's does (ballToss).
-	if ( levelLaunched ) {
+	// The toss leaves the AI's hand as the player's does (ballToss), unless the match is over.
+	if ( levelLaunched && !gameOver ) {
 		destroyBalls ();
 		instanceBall ();
 		clocksSinceHit = 0;

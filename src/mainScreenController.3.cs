@@ -497,12 +497,162 @@ public partial class mainScreenController : MonoBehaviour
         yield return new WaitForSeconds(1);
         careerSelected = false;
     }
+    /// <summary>
+    /// Builds the career home however it is reached (the intro's career button, back from the
+    /// training page or the tournament, after a drill or a tournament match, back from the pro
+    /// shop), then starts launchCareerHome for its buttons and texts. A first career, with nothing
+    /// saved yet, starts from resetGame's values and is greeted once. With no tournament under way
+    /// the next one is picked here, so that the home can name it.
+    /// </summary>
     public virtual IEnumerator loadCareerHomeResources()
     {
-        throw new NotImplementedException("issue 9: loadCareerHomeResources");
+        // resetGame saves playedCareerYetIndex as 0, so a reset career is greeted as a new one too.
+        if (playedCareerYetIndex == 0)
+        {
+            resetGame();
+            playedCareerYetIndex = 1;
+            newCareer = true;
+            saveGame();
+        }
+        isCareer = true;
+        isCareerHome = true;
+        hiResFontMaterial.color = new Color(1, 1, 1);
+        hiResFontMaterial2.color = new Color(0, 0.149f, 0.345f);
+        hiResFontMaterialJapan.color = new Color(1, 1, 1);
+        hiResFontMaterialJapan2.color = new Color(0, 0.149f, 0.345f);
+        hiResFontMaterialKorean.color = new Color(1, 1, 1);
+        hiResFontMaterialKorean2.color = new Color(0, 0.149f, 0.345f);
+        hiResFontMaterialChinese.color = new Color(1, 1, 1);
+        hiResFontMaterialChinese2.color = new Color(0, 0.149f, 0.345f);
+        clearText();
+        if (!isMusicOn)
+            musicOn();
+        // The career figure stands where the intro's does, in the intro's light and camera.
+        setupLighting();
+        RenderSettings.ambientLight = new Color(0.7f, 0.7f, 0.7f);
+        mainCameraAccess.backgroundColor = new Color(0.129f, 0.247f, 0.604f);
+        mainCamera.transform.localPosition = new Vector3(5.93f, 3.73f, -7.48f);
+        mainCamera.transform.localEulerAngles = new Vector3(0, 128.5f, 0);
+        mainCameraAccess.fieldOfView = 60;
+        directLight.transform.localPosition = new Vector3(9.1f, 6.3f, -16.8f);
+        directLight.transform.localEulerAngles = new Vector3(50.7f, 318, 238);
+        directLight.light.intensity = 0.9f;
+        directLight.light.color = new Color(1, 0.973f, 0.655f);
+        // The next tournament is one of the two of the ranking's band (the bands of
+        // increaseRanking and decreaseRanking), the other one than last time: 1 and 2 from a
+        // ranking of 300, 11 and 12 from 50, 21 and 22 from 10, 23 and 24 in the top ten.
+        if (isTournamentGoingIndex == 0)
+        {
+            if (playerRanking >= 300)
+                tournamentIndex = 1;
+            else if (playerRanking >= 50)
+                tournamentIndex = 11;
+            else if (playerRanking >= 10)
+                tournamentIndex = 21;
+            else
+                tournamentIndex = 23;
+            if (tournamentIndex == lastTournamentIndex)
+                tournamentIndex++;
+        }
+        // The tournaments' names are not in the code (the draw shows the name as its
+        // tournamentName sprite), so the name stays empty like the other hidden texts. The
+        // opponent is named as the scoreboard names it.
+        tournamentNameText = string.Empty;
+        aiName = "COM";
+        textBox = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("textBox"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.35f * screenWidth, GUIcamera.transform.localPosition.y + 0.05f * screenWidth, 15), Quaternion.Euler(0, 0, 0)));
+        textBox.transform.localScale = new Vector3(screenAspectFactor * 9.5f * screenWidth / 1000, screenAspectFactor * 9.5f * screenWidth / 1000, 1);
+        dudeBox = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("dudeBox"), new Vector3(GUIcamera.transform.localPosition.x + screenAspectFactor * 0.75f * screenWidth, GUIcamera.transform.localPosition.y + 0.05f * screenWidth, 15), Quaternion.Euler(0, 0, 0)));
+        dudeBox.transform.localScale = new Vector3(screenAspectFactor * 9.5f * screenWidth / 1000, screenAspectFactor * 9.5f * screenWidth / 1000, 1);
+        // The Compete and Training cheers take the racquet into the right hand (the wrist) and
+        // hang the shadow on the hips.
+        careerMan = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerMan"), new Vector3(9.3f, 0, -16.8f), Quaternion.Euler(0, 13, 0)));
+        careerManTransform = careerMan.transform;
+        careerManWristTransform = careerManTransform.Find("hips/spine/chest/rightShoulder/rightArm/rightForearm/rightWrist");
+        careerRacquet = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerRacquet"), new Vector3(9.6f, 0.5f, -16.8f), Quaternion.Euler(0, 13, 0)));
+        careerRacquetTransform = careerRacquet.transform;
+        careerRacquetTransform.parent = careerManTransform;
+        careerDudeShadow = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerDudeShadow"), new Vector3(9.3f, 0.01f, -16.8f), Quaternion.Euler(0, 13, 0)));
+        // After a tournament win the figure holds the trophy under fireworks.
+        if (playerWinsTournament)
+        {
+            careerManTrophy = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerManTrophy"), new Vector3(9.3f, 1.5f, -16.5f), Quaternion.Euler(0, 13, 0)));
+            careerManTrophy.transform.parent = careerManTransform;
+            careerFireworks = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerFireworks"), new Vector3(9.3f, 6, -18), Quaternion.Euler(0, 0, 0)));
+        }
+        // The particles at the rank, which emitRankingParticles gives out.
+        careerNumber1Particles = (UnityEngine.GameObject)(UnityEngine.Object.Instantiate(Resources.Load("careerNumber1Particles"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.3f * screenWidth, GUIcamera.transform.localPosition.y + 0.91f * screenWidth, 20), Quaternion.Euler(0, 0, 0)));
+        // As the intro binds its figure: animState is the same Animation, through which the cheers
+        // set up "charge_3".
+        animationTarget = careerMan.animation;
+        animState = animationTarget.GetComponent(typeof(Animation)) as Animation;
+        isCareerManInstanced = true;
+        // The rank and the status it gives, beside the labels launchCareerHome writes. The
+        // statuses are those of a tournament win: Challenger from a ranking of 50, Pro from 2,
+        // Super Star at 1.
+        messageToUser2.guiText.pixelOffset = new Vector2(20 / resolutionFactorWidth, 145 / resolutionFactorHeight);
+        messageToUser2.guiText.text = "" + playerRanking;
+        messageToUser3.guiText.pixelOffset = new Vector2(20 / resolutionFactorWidth, 95 / resolutionFactorHeight);
+        if (playerRanking >= 50)
+            messageToUser3.guiText.text = "Challenger";
+        else if (playerRanking > 1)
+            messageToUser3.guiText.text = "Pro";
+        else if (playerRanking == 1)
+            messageToUser3.guiText.text = "Super Star";
+        goBackSpriteHiRes.SetActiveRecursively(true);
+        StartCoroutine(launchCareerHome());
+        yield return null;
     }
+
+    /// <summary>
+    /// Started by launchCareerHome and repeated every half second until the career home is left:
+    /// one more particle at the rank, by turns the larger and the smaller, so that the rank pulses.
+    /// </summary>
     public virtual void emitRankingParticles()
     {
-        throw new NotImplementedException("issue 4: emitRankingParticles");
+        if (rankParticlesGrow)
+        {
+            careerNumber1Particles.particleEmitter.minSize = 0.7f * screenWidth;
+            careerNumber1Particles.particleEmitter.maxSize = 0.7f * screenWidth;
+        }
+        else
+        {
+            careerNumber1Particles.particleEmitter.minSize = 0.5f * screenWidth;
+            careerNumber1Particles.particleEmitter.maxSize = 0.5f * screenWidth;
+        }
+        rankParticlesGrow = !rankParticlesGrow;
+        careerNumber1Particles.particleEmitter.Emit(1);
+    }
+
+    /// <summary>
+    /// The career home's Compete button: the career figure cheers (compete1), then the tournament
+    /// opens. careerSelected holds until launchTournament has shown the draw; the home's buttons
+    /// go at once, and its back button does nothing while the cheer plays.
+    /// </summary>
+    public virtual void compete()
+    {
+        if (!careerSelected)
+        {
+            transitionIndex = 1004;
+            careerSelected = true;
+            isCareerHome = false;
+            competeButtonHiRes.SetActiveRecursively(false);
+            trainingButtonHiRes.SetActiveRecursively(false);
+            StartCoroutine(compete1());
+        }
+    }
+
+    /// <summary>
+    /// The career home's Training button: the same cheer, quicker (training1), then the training
+    /// page, which hides the home's buttons. careerSelected holds until the career home shows
+    /// again.
+    /// </summary>
+    public virtual void training()
+    {
+        if (!careerSelected)
+        {
+            careerSelected = true;
+            isCareerHome = false;
+            StartCoroutine(training1());
+        }
     }
 }

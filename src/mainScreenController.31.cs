@@ -95,6 +95,8 @@ public partial class mainScreenController : MonoBehaviour
         }
     }
 
+    public virtual IEnumerator compete1() { return new CareerCheerTransitionGenerator(this).GetEnumerator(); }
+
     /// <summary>
     /// Starts loading rally resources and finishes on the next resume; the load itself runs as an
     /// independent coroutine.
@@ -265,19 +267,133 @@ public partial class mainScreenController : MonoBehaviour
 
     public virtual IEnumerator loadTournamentResources() { return new TournamentSetupGenerator(this).GetEnumerator(); }
 
+    /// <summary>
+    /// Shows the draw's button: Continue for a match left under way (isMatchGoingIndex 1, saved by
+    /// playMatch), Play otherwise. careerSelected, set by Compete, is cleared a second later.
+    /// </summary>
     public virtual IEnumerator launchTournament()
     {
-        throw new NotImplementedException("issue 9: launchTournament");
+        bringInAd();
+        if (isMatchGoingIndex == 1)
+            continueMatchButtonHiRes.SetActiveRecursively(true);
+        else
+            playMatchButtonHiRes.SetActiveRecursively(true);
+        rotateTrophy = true;
+        yield return new WaitForSeconds(1f);
+        careerSelected = false;
     }
 
+    /// <summary>
+    /// The tournament's Play Match button: the round's match from its start. It counts as under
+    /// way from here, and is saved so, until playerWins or playerLoses ends it; a match left
+    /// before then is continued (continueMatch).
+    /// </summary>
+    public virtual void playMatch()
+    {
+        if (!loadMatchRequested)
+        {
+            loadMatchRequested = true;
+            playerGameScore = 0;
+            aiGameScore = 0;
+            isMatchGoingIndex = 1;
+            playerJustWon = false;
+            playerWinsTournament = false;
+            trainingIndex = 0;
+            transitionIndex = 1006;
+            saveGame();
+            StartCoroutine(transitionManager());
+        }
+    }
+
+    /// <summary>
+    /// The tournament's Continue Match button: the match left under way, its games as last saved.
+    /// </summary>
+    public virtual void continueMatch()
+    {
+        if (!loadMatchRequested)
+        {
+            loadMatchRequested = true;
+            loadGame();
+            playerJustWon = false;
+            playerWinsTournament = false;
+            trainingIndex = 0;
+            transitionIndex = 1006;
+            StartCoroutine(transitionManager());
+        }
+    }
+
+    /// <summary>
+    /// The tournament screen's draw. A tournament not yet under way starts here: round 1, its
+    /// seven opponents drawn from the band of the player's ranking (the hundreds of aiIndex, as
+    /// the quick match's 1, 105 and 304 stand for rankings 1000, 299 and 5), and saved. Then the
+    /// draw shows the eight of round 1, the semifinalists from round 2 (playerWins fills their
+    /// slots) and the finalists from round 3, the player first in each; aiIndex is the player's
+    /// opponent of the round.
+    /// </summary>
     public virtual void instanceTournamentDraw()
     {
-        throw new NotImplementedException("issue 9: instanceTournamentDraw");
+        int aiBand = 0;
+        if (isTournamentGoingIndex == 0)
+        {
+            isTournamentGoingIndex = 1;
+            tournamentRound = 1;
+            lastTournamentIndex = tournamentIndex;
+            if (playerRanking < 10)
+                aiBand = 300;
+            else if (playerRanking < 50)
+                aiBand = 200;
+            else if (playerRanking < 300)
+                aiBand = 100;
+            drawSlot2AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot3AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot4AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot5AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot6AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot7AI = aiBand + UnityEngine.Random.Range(1, 100);
+            drawSlot8AI = aiBand + UnityEngine.Random.Range(1, 100);
+            saveGame();
+        }
+        if (tournamentRound == 1)
+            aiIndex = drawSlot2AI;
+        else if (tournamentRound == 2)
+            aiIndex = semifinalSlot2AI;
+        else if (tournamentRound == 3)
+            aiIndex = finalSlot2AI;
+        tournamentDrawSprite = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("tournamentDrawSprite"), new Vector3(GUIcamera.transform.localPosition.x, GUIcamera.transform.localPosition.y, 20f), Quaternion.Euler(0f, 0f, 0f));
+        tournamentDrawSprite.transform.localScale = new Vector3(screenWidth / 1000, screenWidth / 1000, 1f);
+        tournamentName = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("tournamentName"), new Vector3(GUIcamera.transform.localPosition.x, GUIcamera.transform.localPosition.y + 0.9f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        flag = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("flag"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 1.2f * screenWidth, GUIcamera.transform.localPosition.y + 0.9f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        // The trophy stands in the court scene, in view of the camera loadTournamentResources sets.
+        trophy = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("trophy"), new Vector3(7.6f, 3.2f, -9.3f), Quaternion.Euler(0f, 0f, 0f));
+        position1 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position1"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y + 0.6f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position2"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y + 0.45f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position3 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position3"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y + 0.3f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position4 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position4"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y + 0.15f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position5 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position5"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position6 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position6"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y - 0.15f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position7 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position7"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y - 0.3f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        position8 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("position8"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.9f * screenWidth, GUIcamera.transform.localPosition.y - 0.45f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        if (tournamentRound >= 2)
+        {
+            semifinalist1 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("semifinalist1"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.45f * screenWidth, GUIcamera.transform.localPosition.y + 0.525f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+            semifinalist2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("semifinalist2"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.45f * screenWidth, GUIcamera.transform.localPosition.y + 0.225f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+            semifinalist3 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("semifinalist3"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.45f * screenWidth, GUIcamera.transform.localPosition.y - 0.075f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+            semifinalist4 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("semifinalist4"), new Vector3(GUIcamera.transform.localPosition.x - screenAspectFactor * 0.45f * screenWidth, GUIcamera.transform.localPosition.y - 0.375f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        }
+        if (tournamentRound >= 3)
+        {
+            finalist1 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("finalist1"), new Vector3(GUIcamera.transform.localPosition.x, GUIcamera.transform.localPosition.y + 0.375f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+            finalist2 = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("finalist2"), new Vector3(GUIcamera.transform.localPosition.x, GUIcamera.transform.localPosition.y - 0.225f * screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+        }
     }
 
+    /// <summary>
+    /// The direct light, which the screen before may have switched off; loadTournamentResources
+    /// and loadCareerHomeResources then place it and set its colour.
+    /// </summary>
     public virtual void setupLighting()
     {
-        throw new NotImplementedException("issue 9: setupLighting");
+        directLight.SetActiveRecursively(true);
     }
 
     /// <summary>
@@ -426,6 +542,8 @@ public partial class mainScreenController : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator training1() { return new CareerCheerTrainingGenerator(this).GetEnumerator(); }
 
     [Serializable]
     internal sealed class TrainingLaunchGenerator : GenericGenerator<WaitForSeconds>

@@ -640,69 +640,107 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
         this.applauseAudio.audio.Play();
     }
 
+    /// <summary>
+    /// claps4 and claps5 are the final's bigger crowd at a small venue: the stadium crowd's clip in
+    /// place of the small crowd's, claps5 on both sources. The stadium and pro venues' claps play
+    /// their crowd's clip on one source or both, each at its own pitch and volume, louder for the
+    /// bigger tiers (applause).
+    /// </summary>
     public virtual void claps4()
     {
-        throw new NotImplementedException("issue 7: claps4");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 0.8f;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void claps5()
     {
-        throw new NotImplementedException("issue 7: claps5");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 1;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.applauseAudio2.audio.pitch = 0.95f;
+        this.applauseAudio2.audio.volume = 1;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void stadiumClaps1()
     {
-        throw new NotImplementedException("issue 7: stadiumClaps1");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 0.5f;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void stadiumClaps2()
     {
-        throw new NotImplementedException("issue 7: stadiumClaps2");
+        this.applauseAudio2.audio.pitch = 0.95f;
+        this.applauseAudio2.audio.volume = 0.5f;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void stadiumClaps3()
     {
-        throw new NotImplementedException("issue 7: stadiumClaps3");
+        this.applauseAudio.audio.pitch = 1.05f;
+        this.applauseAudio.audio.volume = 0.6f;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void stadiumClaps4()
     {
-        throw new NotImplementedException("issue 7: stadiumClaps4");
+        this.applauseAudio2.audio.pitch = 1;
+        this.applauseAudio2.audio.volume = 0.8f;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void stadiumClaps5()
     {
-        throw new NotImplementedException("issue 7: stadiumClaps5");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 1;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.applauseAudio2.audio.pitch = 0.95f;
+        this.applauseAudio2.audio.volume = 1;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
     }
 
     public virtual void proClaps1()
     {
-        throw new NotImplementedException("issue 7: proClaps1");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 0.8f;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     public virtual void proClaps2()
     {
-        throw new NotImplementedException("issue 7: proClaps2");
+        this.applauseAudio2.audio.pitch = 1;
+        this.applauseAudio2.audio.volume = 0.6f;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     public virtual void proClaps3()
     {
-        throw new NotImplementedException("issue 7: proClaps3");
+        this.applauseAudio2.audio.pitch = 1.05f;
+        this.applauseAudio2.audio.volume = 0.6f;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     public virtual void proClaps4()
     {
-        throw new NotImplementedException("issue 7: proClaps4");
+        this.applauseAudio.audio.pitch = 0.95f;
+        this.applauseAudio.audio.volume = 1;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     public virtual void proClaps5()
     {
-        throw new NotImplementedException("issue 7: proClaps5");
+        this.applauseAudio.audio.pitch = 1;
+        this.applauseAudio.audio.volume = 1;
+        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     public virtual void proClaps6()
     {
-        throw new NotImplementedException("issue 7: proClaps6");
+        this.applauseAudio2.audio.pitch = 1.05f;
+        this.applauseAudio2.audio.volume = 0.9f;
+        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
     }
 
     #endregion

@@ -301,6 +301,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  bool faceOpponent;
 	public  bool fadeApplauseEnabled;
 	public  bool fadeInIntro;
+	public  bool fadeOutEnabled;
 	public  GameObject fadeInPlane;
 	public  GameObject featuresText;
 	public  GameObject featuresTextB;
@@ -610,6 +611,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  Transform strokeChooseTransform;
 	public  GameObject swipeShotsText;
 	public  Vector3 swipeStartPos;
+	public  Vector3 swipeBeganPos;
 	public  Vector3 swipeEndPos;
 	public  int dPadFingerId = -1;
 	public  int targetIndex;

@@ -334,12 +334,20 @@ public partial class mainScreenController : MonoBehaviour
         if (pauseSelected == false)
         {
             // Leaving the training page goes back to career home, not through goBack. The skill
-            // icons are destroyed first because loadCareerHomeResources builds that screen from
-            // scratch.
+            // icons and the page's buttons and labels go first because loadCareerHomeResources
+            // builds that screen from scratch.
             if (isTrainingPage)
             {
                 transitionIndex = 0;
                 DestroySkillsSprites();
+                Destroy(selectSkillText);
+                Destroy(trainingCreditsText);
+                speedTrainingHiRes.SetActiveRecursively(false);
+                powerTrainingHiRes.SetActiveRecursively(false);
+                topspinTrainingHiRes.SetActiveRecursively(false);
+                serveTrainingHiRes.SetActiveRecursively(false);
+                accuracyTrainingHiRes.SetActiveRecursively(false);
+                trainButtonHiRes.SetActiveRecursively(false);
                 goBackSpriteHiRes.SetActiveRecursively(false);
                 trainingRequested = false;
                 isTraining = false;

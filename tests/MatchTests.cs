@@ -1,78 +1,27 @@
-using System;
-using System.IO;
 using UnityEngine;
 using Xunit;
 
 // A quick match as the player joins it: the quick-play screen's level button, then swipes fed
 // through the touch screen as the player program's swipe and dpad commands feed them.
-public class MatchTests : IDisposable
+public class MatchTests : PlayerTestBase
 {
-	readonly string prefsDir;
-	readonly string oldPrefsDir;
 	mainScreenController game;
-
-	public MatchTests()
-	{
-		prefsDir = Path.Combine(Path.GetTempPath(), "tennis-prefs-" + Guid.NewGuid().ToString("N"));
-		oldPrefsDir = Environment.GetEnvironmentVariable("PLAYERPREFS_DIR");
-		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", prefsDir);
-	}
-
-	public void Dispose()
-	{
-		Environment.SetEnvironmentVariable("PLAYERPREFS_DIR", oldPrefsDir);
-		if (Directory.Exists(prefsDir))
-			Directory.Delete(prefsDir, true);
-	}
 
 	// From the intro: quick play, the beginner level, until the first serve is set up.
 	void StartBeginnerMatch()
 	{
-		game = Player.Scene.Build();
-		UnityEngine.Random.seed = 7;
-		Engine.Run(2.5f);
-		Press("instantPlay");
-		Engine.Run(2);
-		Press("instantBeginner");
-		RunUntil(() => game.levelLaunched && ReadyToServe());
-	}
-
-	void Press(string handler)
-	{
-		game.gameObject.SendMessage(handler);
-		Engine.Run(Engine.FrameTime);
-	}
-
-	// As the player's swipe command: the gesture's frames and the one after it.
-	void Swipe(float x1, float y1, float x2, float y2)
-	{
-		Engine.Run((Player.Touches.Swipe(x1, y1, x2, y2) + 1) * Engine.FrameTime);
-	}
-
-	void RunUntil(Func<bool> done, float seconds = 20)
-	{
-		for (int frame = 0; frame * Engine.FrameTime < seconds && !done(); frame++)
-			Engine.Step();
-		Assert.True(done(), "the game did not get there in " + seconds + " s");
+		game = Start(7);
+		PlayQuickMatch(game, "instantBeginner");
 	}
 
 	bool ReadyToServe()
 	{
-		return game.serveMode && !game.tossed;
+		return ReadyToServe(game);
 	}
 
 	string Screen()
 	{
 		return Player.ScreenText.Describe(game);
-	}
-
-	// A swipe up tosses the ball; one at full bar, a second later, serves it. The serving swipe
-	// leans right by dx pixels: straight up aims at the middle of the box, 300 aims off it.
-	void Serve(float dx)
-	{
-		Swipe(400, 100, 400, 300);
-		Engine.Run(0.9f);
-		Swipe(400, 100, 400 + dx, 300);
 	}
 
 	// The player's serve, then on to the next serve set up.

@@ -51,4 +51,49 @@ public abstract class PlayerTestBase : IDisposable
 	{
 		return Engine.SceneObjects.Count(g => g.name == name && g.active);
 	}
+
+	// Starts the program with UnityEngine.Random seeded, so that a match plays the same each time.
+	protected static mainScreenController Start(int seed)
+	{
+		mainScreenController game = Player.Scene.Build();
+		UnityEngine.Random.seed = seed;
+		Engine.Run(2.5f);
+		return game;
+	}
+
+	// From the intro: quick play and the level's button, until the first serve is set up.
+	protected static void PlayQuickMatch(mainScreenController game, string level)
+	{
+		Press(game, "instantPlay");
+		Engine.Run(2);
+		Press(game, level);
+		RunUntil(() => game.levelLaunched && ReadyToServe(game));
+	}
+
+	// As the player's swipe command: the gesture's frames and the one after it.
+	protected static void Swipe(float x1, float y1, float x2, float y2)
+	{
+		Engine.Run((Player.Touches.Swipe(x1, y1, x2, y2) + 1) * Engine.FrameTime);
+	}
+
+	protected static void RunUntil(Func<bool> done, float seconds = 20)
+	{
+		for (int frame = 0; frame * Engine.FrameTime < seconds && !done(); frame++)
+			Engine.Step();
+		Xunit.Assert.True(done(), "the game did not get there in " + seconds + " s");
+	}
+
+	protected static bool ReadyToServe(mainScreenController game)
+	{
+		return game.serveMode && !game.tossed;
+	}
+
+	// A swipe up tosses the ball; one at full bar, a second later, serves it. The serving swipe
+	// leans right by dx pixels: straight up aims at the middle of the box, 300 aims off it.
+	protected static void Serve(float dx)
+	{
+		Swipe(400, 100, 400, 300);
+		Engine.Run(0.9f);
+		Swipe(400, 100, 400 + dx, 300);
+	}
 }
