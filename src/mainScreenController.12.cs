@@ -601,6 +601,10 @@ public partial class mainScreenController : MonoBehaviour
 			topspinShotButton.SetActiveRecursively(false);
 			moveRightButtonHiRes.SetActiveRecursively(false);
 			moveLeftButtonHiRes.SetActiveRecursively(false);
+			// The drills' swipe hints (the power and topspin drills).
+			flatSwipeHiRes.SetActiveRecursively(false);
+			topspinSwipeHiRes.SetActiveRecursively(false);
+			topspin2SwipeHiRes.SetActiveRecursively(false);
 			optionsSpriteHiRes.SetActiveRecursively(false);
 			directLight.SetActiveRecursively(false);
 			levelLaunched = false;
@@ -623,6 +627,8 @@ public partial class mainScreenController : MonoBehaviour
 		goBackSelected = false;
 		// So is the exit from a match, which exitToIntro guards with exitSelected.
 		exitSelected = false;
+		// The career home after a drill (1003) leaves its labels as they are (launchCareerHome).
+		comingFromTraining = (transitionIndex == 1003);
 		switch (transitionIndex) {
 		case 5: case 7: case 1008: case 1013: case 1027: case 1033:
 			StartCoroutine(loadIntroResources());

@@ -213,8 +213,8 @@ public partial class mainScreenController : MonoBehaviour {
 	//instructions
 	
 	public virtual void instructions () {
-		// instructionsSelected is cleared in unpauseGame, so instructions open again only after
-		// the game is unpaused.
+		// instructionsSelected is cleared when the instructions go back to the pause menu
+		// (removeInstructionsResources) or the game is unpaused, so a second tap opens nothing.
 		if (!instructionsSelected){
 			instructionsSelected = true;
 			isInstructions = true;
@@ -372,11 +372,12 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 	
 	public virtual void endChallenge () {
-		// The player may toss again. An AI serve that nextServe held back while the challenge was
-		// under way starts now; a serve not yet set up starts from nextServe as usual.
+		// The player may toss again. An AI serve that nextServe or changeOver held back while the
+		// challenge was under way starts now; one not yet set up, or a change of ends still under
+		// way, starts it as usual.
 		challengeOver = false;
 		challengeTimerEnabled = false;
-		if (levelLaunched) {
+		if (levelLaunched && !changingSides) {
 			if (playerPositionsIndex == 2) StartCoroutine(intializeAIserveDuece());
 			else if (playerPositionsIndex == 3) StartCoroutine(intializeAIserveAd());
 		}

@@ -385,6 +385,9 @@ public partial class mainScreenController : MonoBehaviour
 			fadeInPlane.renderer.material.color = fadeOutAlpha;
 		}
 		
+		// A drill's countdown, clock and ball machine (updateTraining).
+		if(levelLaunched && trainingIndex != 0 && !gamePaused) updateTraining();
+		
 		// Touch input in a level. With the d-pad shown (controls 0), a touch that comes down in the
 		// lower left quarter of the screen is on the d-pad: its knob follows the finger from the
 		// pad's centre, the d-pad routine runs on each frame of it, and the knob goes back to the
@@ -968,6 +971,11 @@ public partial class mainScreenController : MonoBehaviour
 	}
 	
 	public virtual void awardPoint() {
+		// A drill keeps no score (trainingPointOver).
+		if(trainingIndex != 0){
+			trainingPointOver();
+			return;
+		}
 		// Points 0 to 4 stand for 0, 15, 30, 40 and advantage (displayScore). Advantage against
 		// advantage is deuce, 40-40, again. Four points with two to spare win the game, and the
 		// next game starts from 0-0.

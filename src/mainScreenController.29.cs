@@ -11,15 +11,16 @@ public virtual IEnumerator loadTestRallyResources (){
 	// chosen camera angle, the scoreboard up in a match. launchTestRally then sets up the players,
 	// the score and the first serve.
 	isTestRally = true;
-	// A match starts not over; a replayed one (replayMatchYes1) from no games.
-	gameOver = false;
-	if ( replayingMatch ) {
-		playerGameScore = 0;
-		aiGameScore = 0;
-	}
 	directLight.SetActiveRecursively( true );
 	if ( trainingIndex == 0 ) {
 		scoreboardGUI.SetActiveRecursively( true );
+		// A match starts not over (a drill keeps gameOver its own way); a replayed one
+		// (replayMatchYes1) from no games.
+		gameOver = false;
+		if ( replayingMatch ) {
+			playerGameScore = 0;
+			aiGameScore = 0;
+		}
 	}
 	setCameraAngle ();
 	StartCoroutine( launchTestRally () );

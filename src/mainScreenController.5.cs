@@ -944,6 +944,156 @@ public partial class mainScreenController : MonoBehaviour
 		yield return null;
 	}
 	/// <summary>
+	/// A drill's frame (from Update while its level runs). After "Ready!" the countdown shows
+	/// countdownTime less the seconds gone (3, 2, 1) and at 0 the drill starts (startTraining).
+	/// The drill's clock, speedTimer, then runs until it is won or lost: the speed and power drills
+	/// fail after 30 s, the topspin drill after 45 s. The ball machine fires every 150 frames (3 s
+	/// at 50 a second), and the accuracy drill is won at 15 hits kept in play (21 at level 2).
+	/// </summary>
+	public virtual void updateTraining()
+	{
+		if (countdownToStart)
+		{
+			countdownTimer = countdownTimer + Time.deltaTime;
+			countdown = countdownTime - (int)countdownTimer;
+			if (countdown <= 0)
+			{
+				countdownToStart = false;
+				messageToUser.guiText.text = string.Empty;
+				startTraining();
+			}
+			else if (countdown < countdownTime)
+			{
+				messageToUser.guiText.text = countdown.ToString();
+			}
+		}
+		if (speedTimerEnabled)
+		{
+			speedTimer = speedTimer + Time.deltaTime;
+			float trainingTime = 30;
+			if (trainingIndex == 31 || trainingIndex == 32)
+			{
+				trainingTime = 45;
+			}
+			if (speedTimer >= trainingTime)
+			{
+				speedTimerEnabled = false;
+				if (trainingIndex == 1 || trainingIndex == 2)
+				{
+					speedTrainingFailure();
+				}
+				else if (trainingIndex == 11 || trainingIndex == 12)
+				{
+					powerTrainingFailure();
+				}
+				else
+				{
+					topspinTrainingFailure();
+				}
+			}
+		}
+		if (ballMachineEnabled && !gameOver)
+		{
+			ballMachineTimer = checked(ballMachineTimer + 1);
+			if (ballMachineTimer >= 150)
+			{
+				pointOn = true;
+				fireBallMachine();
+			}
+		}
+		if (!gameOver && ((trainingIndex == 41 && numHits >= 15) || (trainingIndex == 42 && numHits >= 21)))
+		{
+			if (trainingIndex == 41)
+			{
+				StartCoroutine(accuracyTrainingSuccess());
+			}
+			else
+			{
+				StartCoroutine(accuracy2TrainingSuccess());
+			}
+		}
+	}
+	/// <summary>
+	/// The countdown is over and the drill for trainingIndex begins: the speed drill lights its
+	/// first target and starts its clock; the accuracy drill's practice rally starts, its hits
+	/// counted from none; the machine drills (power 11 and 12, topspin 31 and 32) start the ball
+	/// machine and their clock, the power drill checking its pins twice a second. The serve drill
+	/// has no countdown (launchPlayerServeTraining starts it).
+	/// </summary>
+	public virtual void startTraining()
+	{
+		trainingOn = true;
+		if (trainingIndex == 1 || trainingIndex == 2)
+		{
+			StartCoroutine(instanceSpeedTarget());
+			speedTimerEnabled = true;
+		}
+		else if (trainingIndex == 41 || trainingIndex == 42)
+		{
+			numHits = 0;
+			pointOn = true;
+			if (trainingIndex == 41)
+			{
+				practiceRallyStart();
+			}
+			else
+			{
+				practiceRallyStart2();
+			}
+		}
+		else
+		{
+			if (trainingIndex == 11 || trainingIndex == 12)
+			{
+				InvokeRepeating("checkPins", 0.5f, 0.5f);
+			}
+			ballMachineEnabled = true;
+			speedTimerEnabled = true;
+			pointOn = true;
+			fireBallMachine();
+		}
+	}
+	/// <summary>
+	/// A drill's ball is out of play (awardPoint), and nothing is scored. A serve of the serve
+	/// drill is spent: the next comes from the deuce court while 5 or more are left, then from the
+	/// ad court, and the drill fails when none is left. The accuracy drill's rally is over, which
+	/// fails it. The machine drills go on with the machine's next ball.
+	/// </summary>
+	public virtual void trainingPointOver()
+	{
+		pointOn = false;
+		pointEnded = true;
+		if (!gameOver)
+		{
+			if (trainingIndex == 21 || trainingIndex == 22)
+			{
+				numServes = checked(numServes - 1);
+				destroyBalls();
+				StartCoroutine(destroyBallMarker());
+				if (numServes >= 5)
+				{
+					playerServeTrainingDuece();
+				}
+				else if (numServes > 0)
+				{
+					playerServeTrainingAd();
+				}
+				else
+				{
+					serveTrainingFailure();
+				}
+			}
+			else if (trainingIndex == 41)
+			{
+				accuracyTrainingFailure();
+			}
+			else if (trainingIndex == 42)
+			{
+				accuracy2TrainingFailure();
+			}
+		}
+	}
+	/// <summary>
 	/// This resets every rally, stroke and serve flag left over from match play, then places the
 	/// player at x = -34.6 facing +90° and moves the AI out of view (y = -200). That way no
 	/// leftover state triggers strokes or point logic during the drill.
@@ -1263,22 +1413,26 @@ public partial class mainScreenController : MonoBehaviour
 			targetTriggerred = false;
 		}
 	}
+	/// <summary>
+	/// The level-2 speed drill (trainingIndex 2) runs as level 1 does; its win gives speed skill 2.
+	/// </summary>
 	public virtual void intializePlayerSpeed2Training()
 	{
-		throw new NotImplementedException("issue 10: intializePlayerSpeed2Training");
+		intializePlayerSpeedTraining();
 	}
 	public virtual IEnumerator switchSpeed2Target()
 	{
-		throw new NotImplementedException("issue 10: switchSpeed2Target");
+		return switchSpeedTarget();
 	}
 	public virtual IEnumerator speedTrainingSuccess()
 	{
-		// The game is saved right after setting playerSpeedSkill to 1. The next trainNow1 call
-		// then takes the second-tier branch once tiersIndex is at least 6.
+		// The game is saved right after setting playerSpeedSkill to the drill's level, 1 or 2
+		// (trainingIndex 1 or 2). After level 1 the next trainNow1 call takes the second-tier
+		// branch once tiersIndex is at least 6.
 		optionsSpriteHiRes.SetActiveRecursively(false);
 		gameOver = true;
 		trainingSuccess = true;
-		playerSpeedSkill = 1;
+		playerSpeedSkill = trainingIndex;
 		saveGame();
 		GetComponent<AudioSource>().pitch = 1.1f;
 		GetComponent<AudioSource>().volume = 0.9f;

@@ -208,9 +208,9 @@ public partial class mainScreenController:  MonoBehaviour
         gameOver = true;
         serveTrainingBounced = false;
         trainingSuccess = true;
-        // The drill sets serve skill to 1, not adding to it, so repeating a won drill keeps it at
-        // 1.
-        playerServeSkill = 1;
+        // The drill sets serve skill to its level, 1 or 2 (trainingIndex 21 or 22), not adding to
+        // it, so repeating a won drill keeps it there.
+        playerServeSkill = trainingIndex - 20;
         // saveGame skips career values while tournamentIndex is 101, 102 or 103, so in those modes
         // this skill is not written to disk.
         saveGame();
@@ -561,12 +561,16 @@ public partial class mainScreenController:  MonoBehaviour
         resettingCareer = false;
     }
 
+    /// <summary>
+    /// The level-2 serve drill (trainingIndex 22) runs as level 1 does; its win gives serve skill
+    /// 2.
+    /// </summary>
     public virtual void intializePlayerServe2Training()
     {
-        throw new System.NotImplementedException("issue 10: intializePlayerServe2Training");
+        intializePlayerServeTraining();
     }
     public virtual IEnumerator switchServe2Target()
     {
-        throw new System.NotImplementedException("issue 10: switchServe2Target");
+        return switchServeTarget();
     }
 }

@@ -345,9 +345,13 @@ public partial class mainScreenController : MonoBehaviour
 		StartCoroutine (launchPlayerPowerTraining ());
 	}
 	
+		/// <summary>
+		/// The level-2 power drill (trainingIndex 12) runs as level 1 does; its win gives power
+		/// skill 2.
+		/// </summary>
 		public virtual void intializePlayerPower2Training()
 	{
-		throw new NotImplementedException("issue 10: intializePlayerPower2Training");
+		intializePlayerPowerTraining ();
 	}
 	
 		public virtual IEnumerator launchPlayerPowerTraining()
@@ -471,11 +475,12 @@ public partial class mainScreenController : MonoBehaviour
 			
 				tennisBall1.rigidbody.isKinematic = false;
 				tennisBall1.rigidbody.velocity = new Vector3 (0, 0, 0);
-				// For index 11 the force is x -280 to -310, y 50 and z 10 to 50. Index 31 uses the
-				// random z of -20 to 19 instead. Any other index leaves the ball unpushed.
-				if(trainingIndex == 11)
+				// For the power drill (index 11 or 12) the force is x -280 to -310, y 50 and z 10
+				// to 50. The topspin drill (31 or 32) uses the random z of -20 to 19 instead. Any
+				// other index leaves the ball unpushed.
+				if(trainingIndex == 11 || trainingIndex == 12)
 					tennisBall1.rigidbody.AddForce (-280 - UnityEngine.Random.value * 30, 50,  10 + UnityEngine.Random.value * 40);
-				else if(trainingIndex == 31)
+				else if(trainingIndex == 31 || trainingIndex == 32)
 					tennisBall1.rigidbody.AddForce (-280 - UnityEngine.Random.value * 30, 50,  zAdjust);
 			} else {
 				if (isTestRally == false)
@@ -622,8 +627,9 @@ public partial class mainScreenController : MonoBehaviour
 		ballMachineEnabled = false;
 		
 		trainingSuccess = true;
-		// The skill is set before saveGame so the saved game keeps it.
-		playerPowerSkill = 1;
+		// The skill is set before saveGame so the saved game keeps it: the drill's level, 1 or 2
+		// (trainingIndex 11 or 12).
+		playerPowerSkill = trainingIndex - 10;
 		
 		saveGame ();
 		
@@ -813,9 +819,12 @@ public partial class mainScreenController : MonoBehaviour
 		StartCoroutine (launchPlayerTopspinTraining ());
 	}
 	
+		/// <summary>
+		/// The topspin drill under the name restartTraining gives it.
+		/// </summary>
 		public virtual void intializePlayerSpinTraining()
 	{
-		throw new NotImplementedException("issue 10: intializePlayerSpinTraining");
+		intializePlayerTopspinTraining ();
 	}
 	
 }

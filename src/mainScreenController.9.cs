@@ -254,8 +254,9 @@ public partial class mainScreenController : MonoBehaviour
     
     
     /// <summary>
-    /// Marks the drill as passed. It stops the point, sets playerSpinSkill to 1 and saves before
-    /// any waits. Then it plays the celebration and calls trainingNoFunction 3 s later.
+    /// Marks the drill as passed. It stops the point, sets playerSpinSkill to the drill's level (1
+    /// or 2, trainingIndex 31 or 32) and saves before any waits. Then it plays the celebration and
+    /// calls trainingNoFunction 3 s later.
     /// </summary>
     public IEnumerator topspinTrainingSuccess()
     {  
@@ -272,7 +273,7 @@ public partial class mainScreenController : MonoBehaviour
         trainingSuccess = true;
         // The skill is written and saved before the 3 s celebration, so it is stored before the
         // waits begin.
-        playerSpinSkill = 1;
+        playerSpinSkill = trainingIndex - 30;
         saveGame();
 
         audio.pitch = 1.1f;
@@ -586,12 +587,18 @@ public partial class mainScreenController : MonoBehaviour
         playerBallBounced = false;
         aiBallBounced = false;
     }
+    /// <summary>
+    /// The level-2 topspin drill (trainingIndex 32) runs as level 1 does, under its own swipe
+    /// hint; its win gives spin skill 2.
+    /// </summary>
     public virtual void intializePlayerTopspin2Training()
     {
-        throw new System.NotImplementedException("issue 10: intializePlayerTopspin2Training");
+        intializePlayerTopspinTraining();
+        topspinSwipeHiRes.SetActiveRecursively(false);
+        topspin2SwipeHiRes.SetActiveRecursively(true);
     }
     public virtual IEnumerator switchTopspin2Target()
     {
-        throw new System.NotImplementedException("issue 10: switchTopspin2Target");
+        return switchTopspinTarget();
     }
 }

@@ -47,6 +47,14 @@ public abstract class PlayerTestBase : IDisposable
 		return Player.ScreenText.Describe(game);
 	}
 
+	// As the player's trigger command: OnTriggerEnter on the object carrying that script, as the
+	// physics engine raises it, then one frame.
+	protected static void Trigger(string script)
+	{
+		Player.Program.ObjectCarrying(script).SendMessage("OnTriggerEnter");
+		Engine.Run(Engine.FrameTime);
+	}
+
 	protected static int CountShown(string name)
 	{
 		return Engine.SceneObjects.Count(g => g.name == name && g.active);

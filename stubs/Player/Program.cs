@@ -107,7 +107,8 @@ namespace Player
 			return false;
 		}
 
-		static GameObject ObjectCarrying(string script)
+		// Also the tests' trigger and collide: the same object the command reaches.
+		public static GameObject ObjectCarrying(string script)
 		{
 			Type type = typeof(mainScreenController).Assembly.GetType(script);
 			if (type is null || !typeof(MonoBehaviour).IsAssignableFrom(type))

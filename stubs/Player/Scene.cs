@@ -64,6 +64,10 @@ namespace Player
 			FillReferences(controller);
 			foreach (string sprite in GuiSprites)
 				Field(controller, sprite).transform.parent = controller.guiHiRes.transform;
+			// The ball prefab's rigidbody. The ball machine and the drills' practice feed push the
+			// ball (AddForce, about -300 along the court over one 0.02 s step); at this mass it goes
+			// at about 35, as fast as a stroke, over the net into the player's half.
+			controller.tennisBallPrefabIphone.rigidbody.mass = 0.17f;
 
 			foreach (Type script in TriggerScripts) {
 				// Made inactive so that Awake waits until the Inspector field is set, as a scene
