@@ -619,123 +619,21 @@ public override bool MoveNext (){
 
 /// <summary>
 /// Resets the rally as intializePlayerServeDuece does and puts the AI on its deuce court (z 2.6, on
-/// its right), the player waiting to receive in the middle of the deuce box's side (z -9). The AI
+/// its right), the player waiting to receive in the middle of the deuce box's side (z -9), or both
+/// mirrored for the ad court (AI at z -2.6, player at z 9). The AI
 /// tosses after the 1.5 seconds autoServe waits for in AI-against-AI play, and served is set at
 /// the top of the toss a second later, as a serve at full bar; the ball is then struck on the next
 /// fixed step (serveBall).
 /// </summary>
 public virtual IEnumerator intializeAIserveDuece (){
-	topspinOverride = false;
-	resettingCamera = true;
-	StartCoroutine( hideLine () );
-	stopRunning = false;
-	ace = false;
-	smashIt = false;
-	playerRacquet.renderer.enabled = true;
-	aiRacquet.renderer.enabled = true;
-	needAutoTap = false;
-	sendToMidCourt = false;
-	StartCoroutine( stopPowerMeter () );
-	faceOpponent = false;
-	assistedRun = false;
-	aiReacting = false;
-	foostepsAudioAI.audio.Stop();
-	foostepsAudio.audio.Stop();
-	fadeApplauseEnabled = false;
-	aiIdleAnimation = false;
-	numHits = 0;
-	aiDontReact = true;
-	playerDontReact = true;
-	playerLostPoint = false;
-	playerIdleAnimation = false;
-	playerOverhead = false;
-	destroyBallTimer = 0;
-	startDestroyBallTimer = false;
-	forceDestroyBall = false;
-	serveCalledOut = false;
-	serveIn = false;
-	needServeCall = true;
-	doubleCheckedStroke = false;
-	doubleCheckedStrokeAI = false;
-	aiDidntReach = false;
-	aiMovementOverride = false;
-	aiStretched = false;
-	playerDidntReach = false;
-	playerMovementOverride = false;
-	playerStretched = false;
-	aiHaveStrategy = false;
-	is2Fingers = false;
-	isSlice = false;
-	isLob = false;
-	isDropshot = false;
-	isSliceAI = false;
-	isTopspinAI = false;
-	isLobAI = false;
-	isDropshotAI = false;
-	playerPositionsIndex = 2;
-	windingUp = false;
-	netCord = false;
-	netHit = false;
-	served = false;
-	simpleAItransform.position = new Vector3( 34.6f, 0.1f, 2.6f );
-	playerCharacterTransform.position = new Vector3( -34.6f, 0.1f, -9f );
-	tapPlaneTransform.position = new Vector3( -34.6f, 0.5f, -9f );
-	serveMode = true;
-	playerCharacterTransform.localEulerAngles = new Vector3( playerCharacterTransform.localEulerAngles.x, 90f, playerCharacterTransform.localEulerAngles.z );
-	simpleAItransform.localEulerAngles = new Vector3( simpleAItransform.localEulerAngles.x, 270f, simpleAItransform.localEulerAngles.z );
-	tossed = false;
-	aiReturning = false;
-	ballBounced = false;
-	playerBallBounced = false;
-	aiBallBounced = false;
-	playerRacquetTransform.localPosition = new Vector3( 0.282f, -0.286f, 0.141f );
-	playerRacquetTransform.localEulerAngles = new Vector3( 2.72f, 169.7f, 99.5f );
-	aiRacquetTransform.localPosition = new Vector3( 0.194f, -0.191f, 0.07f );
-	aiDistanceFromBall = 1000;
-	playerDistanceFromBall = 1000;
-	aiMovementIndex = 0;
-	aiIdleAfterStroke ();
-	if ( aiRacquetPrepped ) {
-		animationTargetAI.Stop ();
-	}
-	aiRacquetPrepped = false;
-	aiWalk.layer = 0;
-	aiStrutWalk.layer = 0;
-	countQueues = countQueues + 1;
-	resetAIstrokes ();
-	resetPlayerStrokes ();
-	aiStrokeComplete = false;
-	playerStrokeComplete = false;
-	playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3( 0f, 0.5f, 0f );
-	playerCoarseMoveTarget = playerBallLandingTransform.position;
-	ballLandingTransform.position = simpleAItransform.position + new Vector3( 0f, 0.5f, 0f );
-	aiCoarseMoveTarget = ballLandingTransform.position;
-	displayScore ();
-	matchLaunch = false;
-	isLet = false;
-	hitNetWinner = false;
-	if ( !changingSides ) {
-		hideAd ();
-	}
-	yield return new WaitForSeconds( 1.5f );
-	// The toss leaves the AI's hand as the player's does (ballToss), unless the match is over.
-	if ( levelLaunched && !gameOver ) {
-		destroyBalls ();
-		instanceBall ();
-		clocksSinceHit = 0;
-		gravityStartClockCount = 0;
-		gravityStopClockCount = 0;
-		tennisBall1.rigidbody.velocity = new Vector3( 0f, 11.591f, 0f );
-		tossed = true;
-	}
-	yield return new WaitForSeconds( 1f );
-	served = true;
+	return aiServe(2, 2.6f, -9f);
 }
 
-/// <summary>
-/// intializeAIserveDuece mirrored for the ad court: the AI at z -2.6, the player waiting at z 9.
-/// </summary>
 public virtual IEnumerator intializeAIserveAd (){
+	return aiServe(3, -2.6f, 9f);
+}
+
+public virtual IEnumerator aiServe (int positionsIndex, float aiZ, float playerZ){
 	topspinOverride = false;
 	resettingCamera = true;
 	StartCoroutine( hideLine () );
@@ -783,14 +681,14 @@ public virtual IEnumerator intializeAIserveAd (){
 	isTopspinAI = false;
 	isLobAI = false;
 	isDropshotAI = false;
-	playerPositionsIndex = 3;
+	playerPositionsIndex = positionsIndex;
 	windingUp = false;
 	netCord = false;
 	netHit = false;
 	served = false;
-	simpleAItransform.position = new Vector3( 34.6f, 0.1f, -2.6f );
-	playerCharacterTransform.position = new Vector3( -34.6f, 0.1f, 9f );
-	tapPlaneTransform.position = new Vector3( -34.6f, 0.5f, 9f );
+	simpleAItransform.position = new Vector3( 34.6f, 0.1f, aiZ );
+	playerCharacterTransform.position = new Vector3( -34.6f, 0.1f, playerZ );
+	tapPlaneTransform.position = new Vector3( -34.6f, 0.5f, playerZ );
 	serveMode = true;
 	playerCharacterTransform.localEulerAngles = new Vector3( playerCharacterTransform.localEulerAngles.x, 90f, playerCharacterTransform.localEulerAngles.z );
 	simpleAItransform.localEulerAngles = new Vector3( simpleAItransform.localEulerAngles.x, 270f, simpleAItransform.localEulerAngles.z );
