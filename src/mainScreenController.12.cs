@@ -601,10 +601,17 @@ public partial class mainScreenController : MonoBehaviour
 			topspinShotButton.SetActiveRecursively(false);
 			moveRightButtonHiRes.SetActiveRecursively(false);
 			moveLeftButtonHiRes.SetActiveRecursively(false);
-			// The drills' swipe hints (the power and topspin drills).
+			// The drills' swipe hints (the power and topspin drills), and a failed drill's retry
+			// question, declined (trainingNoFunction).
 			flatSwipeHiRes.SetActiveRecursively(false);
 			topspinSwipeHiRes.SetActiveRecursively(false);
 			topspin2SwipeHiRes.SetActiveRecursively(false);
+			trainingYesButtonHiRes.SetActiveRecursively(false);
+			trainingNoButtonHiRes.SetActiveRecursively(false);
+			Destroy(tryAgainSprite);
+			// A drill's ball machine and pin check stop with the level, as at a drill's win.
+			ballMachineEnabled = false;
+			CancelInvoke("checkPins");
 			optionsSpriteHiRes.SetActiveRecursively(false);
 			directLight.SetActiveRecursively(false);
 			levelLaunched = false;

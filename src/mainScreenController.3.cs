@@ -600,6 +600,10 @@ public partial class mainScreenController : MonoBehaviour
             messageToUser3.guiText.text = "Super Star";
         goBackSpriteHiRes.SetActiveRecursively(true);
         StartCoroutine(launchCareerHome());
+        // Back from a drill (1003) launchCareerHome leaves the buttons and labels alone: the
+        // training page comes back in their place.
+        if (comingFromTraining)
+            trainingPage();
         yield return null;
     }
 

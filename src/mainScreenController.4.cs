@@ -217,15 +217,15 @@ public partial class mainScreenController : MonoBehaviour
 			//particle for speed training this time
 			GameObject particleRef = (GameObject)Instantiate(Resources.Load("1creditParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + speedTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			creditParticle = particleRef;
-			particleRef.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		else {
 			//particle for free repeat training (paid for already)
 			GameObject particleRef2 = (GameObject)Instantiate(Resources.Load("repeatParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + speedTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			repeatParticle = particleRef2;
-			particleRef2.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef2.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		
 		//show trainButtonHiRes
@@ -253,15 +253,15 @@ public partial class mainScreenController : MonoBehaviour
 			//particle for power training this time
 			GameObject particleRef = (GameObject)Instantiate(Resources.Load("1creditParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + powerTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			creditParticle = particleRef;
-			particleRef.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		else {
 			//particle for free repeat training (paid for already)
 			GameObject particleRef2 = (GameObject)Instantiate(Resources.Load("repeatParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + powerTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			repeatParticle = particleRef2;
-			particleRef2.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef2.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		
 		//show trainButtonHiRes
@@ -290,15 +290,15 @@ public partial class mainScreenController : MonoBehaviour
 			//particle for serve training this time
 			GameObject particleRef = (GameObject)Instantiate(Resources.Load("1creditParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + serveTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			creditParticle = particleRef;
-			particleRef.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		else {
 			//particle for free repeat training (paid for already)
 			GameObject particleRef2 = (GameObject)Instantiate(Resources.Load("repeatParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + serveTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			repeatParticle = particleRef2;
-			particleRef2.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef2.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		
 		//show trainButtonHiRes
@@ -327,15 +327,15 @@ public partial class mainScreenController : MonoBehaviour
 			//particle for topspin training this time
 			GameObject particleRef = (GameObject)Instantiate(Resources.Load("1creditParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + topspinTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			creditParticle = particleRef;
-			particleRef.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		else {
 			//particle for free repeat training (paid for already)
 			GameObject particleRef2 = (GameObject)Instantiate(Resources.Load("repeatParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + topspinTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			repeatParticle = particleRef2;
-			particleRef2.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef2.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		
 		//show trainButtonHiRes
@@ -363,15 +363,15 @@ public partial class mainScreenController : MonoBehaviour
 			//particle for accuracy training this time
 			GameObject particleRef = (GameObject)Instantiate(Resources.Load("1creditParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + accuracyTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			creditParticle = particleRef;
-			particleRef.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		else {
 			//particle for free repeat training (paid for already)
 			GameObject particleRef2 = (GameObject)Instantiate(Resources.Load("repeatParticle"), new Vector3((screenAspectFactor * -0.9f * screenWidth), GUIcamera.transform.localPosition.y + accuracyTrainingHiRes.transform.localPosition.y + (-0.01f * screenWidth), 20), Quaternion.Euler(0, 0, 0));
 			repeatParticle = particleRef2;
-			particleRef2.particleEmitter.maxSize = 0.7f * screenWidth;
-			particleRef2.particleEmitter.minSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().maxSize = 0.7f * screenWidth;
+			particleRef2.GetComponent<ParticleEmitter>().minSize = 0.7f * screenWidth;
 		}
 		
 		//show trainButtonHiRes

@@ -947,8 +947,9 @@ public partial class mainScreenController : MonoBehaviour
 	/// A drill's frame (from Update while its level runs). After "Ready!" the countdown shows
 	/// countdownTime less the seconds gone (3, 2, 1) and at 0 the drill starts (startTraining).
 	/// The drill's clock, speedTimer, then runs until it is won or lost: the speed and power drills
-	/// fail after 30 s, the topspin drill after 45 s. The ball machine fires every 150 frames (3 s
-	/// at 50 a second), and the accuracy drill is won at 15 hits kept in play (21 at level 2).
+	/// fail after 30 s, the topspin drill after 45 s, and the ball machine stops with them. The
+	/// ball machine fires every 150 frames (3 s at 50 a second), and the accuracy drill is won at
+	/// 15 hits kept in play (21 at level 2).
 	/// </summary>
 	public virtual void updateTraining()
 	{
@@ -978,6 +979,7 @@ public partial class mainScreenController : MonoBehaviour
 			if (speedTimer >= trainingTime)
 			{
 				speedTimerEnabled = false;
+				ballMachineEnabled = false;
 				if (trainingIndex == 1 || trainingIndex == 2)
 				{
 					speedTrainingFailure();

@@ -9,16 +9,6 @@ using Xunit;
 // called in, as a winning return would score them.
 public class CareerTests : PlayerTestBase
 {
-	static mainScreenController StartUnlocked()
-	{
-		mainScreenController game = Start(7);
-		IABAndroid.answerPaid(true);
-		PressAndWait(game, "openProShop");
-		Press(game, "buyNow");
-		PressAndWait(game, "goBackOnce");
-		return game;
-	}
-
 	// On the player's serve: a toss and, at full bar, a serve down the middle (an ace) or two
 	// wide of the box (a double fault). On the AI's: its serve goes by, or is won.
 	static void PlayPoint(mainScreenController game, bool win)

@@ -69,6 +69,18 @@ public abstract class PlayerTestBase : IDisposable
 		return game;
 	}
 
+	// Starts seeded with the full game bought: the billing stand-in answers this test paid, and
+	// the pro shop's Buy Now unlocks the career.
+	protected static mainScreenController StartUnlocked()
+	{
+		mainScreenController game = Start(7);
+		IABAndroid.answerPaid(true);
+		PressAndWait(game, "openProShop");
+		Press(game, "buyNow");
+		PressAndWait(game, "goBackOnce");
+		return game;
+	}
+
 	// From the intro: quick play and the level's button, until the first serve is set up.
 	protected static void PlayQuickMatch(mainScreenController game, string level)
 	{

@@ -114,7 +114,7 @@ namespace UnityEngine
 			Broadcast("LateUpdate");
 
 			foreach (GameObject g in objects.ToArray()) {
-				if (g.destroyed || !g.isActive || g.GetComponent(typeof(Camera)) is null)
+				if (g.destroyed || !g.isActive || g.Find(typeof(Camera)) is null)
 					continue;
 				foreach (Component c in g.components.ToArray()) {
 					MonoBehaviour mb = c as MonoBehaviour;

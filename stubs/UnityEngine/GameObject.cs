@@ -69,7 +69,7 @@ namespace UnityEngine
 			if (componentType == typeof(Transform))
 				return tr;
 			foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true)) {
-				if (!(req.type is null) && GetComponent(req.type) is null)
+				if (!(req.type is null) && Find(req.type) is null)
 					AddComponent(req.type);
 			}
 			Component c = (Component)Activator.CreateInstance(componentType, true);
@@ -86,7 +86,16 @@ namespace UnityEngine
 			return (T)GetComponent(typeof(T));
 		}
 
+		// A placeholder has whatever engine component is asked of it; scripts it has only when added.
 		public Component GetComponent(Type type)
+		{
+			Component c = Find(type);
+			if (c is null && placeholder && !typeof(MonoBehaviour).IsAssignableFrom(type))
+				c = AddComponent(type);
+			return c;
+		}
+
+		internal Component Find(Type type)
 		{
 			foreach (Component c in components)
 				if (!c.destroyed && type.IsInstanceOfType(c))
@@ -96,7 +105,7 @@ namespace UnityEngine
 
 		Component GetOrAdd(Type type)
 		{
-			Component c = GetComponent(type);
+			Component c = Find(type);
 			return c is null ? AddComponent(type) : c;
 		}
 
