@@ -635,61 +635,6 @@ public partial class mainScreenController : MonoBehaviour {
 	/// </summary>
 	public virtual void instructions2ButtonsLanguages()
 	{
-		Transform temp = null;
-		if (languageIndex == 0)
-		{
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
-			temp.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 1)
-		{
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
-			temp.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 2)
-		{
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
-			temp.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 3)
-		{
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsChinese");
-			temp.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 4)
-		{
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsEnglish");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsJapanese");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsKorean");
-			temp.gameObject.SetActiveRecursively(false);
-			temp = instructions1ButtonHiRes.transform.Find("previousInstructionsFrench");
-			temp.gameObject.SetActiveRecursively(false);
-		}
+		hideOtherLanguages(instructions1ButtonHiRes, "previousInstructions");
 	}
 }
