@@ -860,9 +860,11 @@ public partial class mainScreenController : MonoBehaviour
 			serveTarget.z = serveTarget.z + UnityEngine.Random.Range(-1f, 1f)*(8 - 3*aiAccuracySkill);
 			servePace = 30 + 5*aiPowerSkill;
 			isPlayerTurn = true;
-			// The receiver runs for it (auto-run, from the serve's landing mark).
+			// The receiver runs for it (auto-run, from the serve's landing mark). Struck in
+			// FixedUpdate, before this frame's Update counts, the serve starts the count a frame
+			// lower than a stroke does, so that Update reads the mark instanceBallMarker works out.
 			getBallLandingPlayer = true;
-			ballLandingPlayerCount = 0;
+			ballLandingPlayerCount = -1;
 		}
 		// The server's stroke is over, and the player may move.
 		playerStrokeComplete = true;

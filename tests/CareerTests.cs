@@ -4,13 +4,20 @@ using Xunit;
 
 // The career, from the program's start, through the buttons the player presses. The career is
 // the full game's: each test makes the billing stand-in answer paid and buys it in the pro shop.
-// Matches are played with the player's swipes; the points the player wins while the AI serves,
-// which need the rally (issue 7), are scored through the game's own awardPoint once the serve is
-// called in, as a winning return would score them.
+// Matches are played with the player's swipes alone, as the player program types them: aces on
+// his serve, and on the AI's a return swiped as the serve is struck that the AI cannot reach.
 public class CareerTests : PlayerTestBase
 {
-	// On the player's serve: a toss and, at full bar, a serve down the middle (an ace) or two
-	// wide of the box (a double fault). On the AI's: its serve goes by, or is won.
+	// On the player's serve: a toss and, at full bar, a serve down the middle (an ace) or two wide of
+	// the box (a double fault). On the AI's: its serve goes by, or the player returns it for a
+	// winner. He swipes as the serve is struck, early enough for the shot timer's full power ("Swipe
+	// Early for MAX power!"), and auto-run takes him to the ball. The swipe is short and leans 290
+	// pixels away from the AI, right (toward -z) when it served from its deuce court (z 2.6), left
+	// from its ad court (z -2.6): setAim aims it 11 past the net, short of the service line (18.2),
+	// and 10.9 to that side, in by the sideline (11.2); at full pace it clears the net. The AI reads
+	// it three quarters of a second on (aiStrategy) and runs for it from its baseline, but the ball
+	// is by before it comes within reach, and bounces twice: the player's point. A serve crossing his
+	// baseline too wide for auto-run to chase (ballIntersect) goes by, the AI's point.
 	static void PlayPoint(mainScreenController game, bool win)
 	{
 		if (game.playerPositionsIndex <= 1) {
@@ -20,13 +27,24 @@ public class CareerTests : PlayerTestBase
 				RunUntil(() => !game.serveMode);
 			}
 		} else {
-			RunUntil(() => game.pointOn && !game.needServeCall);
+			RunUntil(() => game.pointOn);
 			if (win) {
-				game.playerLostPoint = false;
-				game.awardPoint();
+				Swipe(400, 100, game.playerPositionsIndex == 2 ? 690 : 110, 195);
+				RunUntil(() => !game.pointOn);
+				// Unless the serve was out or out of his reach, his return won the point.
+				if (game.numHits > 0) {
+					Assert.Equal(1, game.numHits);
+					Assert.False(game.playerLostPoint);
+				}
 			}
 		}
 		RunUntil(() => ReadyToServe(game));
+	}
+
+	// Four games, two clear, win the match (displayScore).
+	static bool MatchOver(mainScreenController game)
+	{
+		return (game.playerGameScore >= 4 || game.aiGameScore >= 4) && Math.Abs(game.playerGameScore - game.aiGameScore) >= 2;
 	}
 
 	// Play Match, every point won or lost, until the match is over and its screen gone.
@@ -35,8 +53,8 @@ public class CareerTests : PlayerTestBase
 		Press(game, "playMatch");
 		RunUntil(() => game.levelLaunched && ReadyToServe(game));
 		Assert.Contains("text scoreBoardText2: 0\\n0", Player.ScreenText.Describe(game));
-		for (int point = 0; game.playerGameScore < 4 && game.aiGameScore < 4; point++) {
-			Assert.True(point < 16, "the match went on past 16 points");
+		for (int serve = 0; !MatchOver(game); serve++) {
+			Assert.True(serve < 40, "the match went on past 40 serves");
 			PlayPoint(game, win);
 		}
 		RunUntil(() => !game.levelLaunched);
