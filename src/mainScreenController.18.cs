@@ -385,9 +385,6 @@ public partial class mainScreenController : MonoBehaviour
 			fadeInPlane.renderer.material.color = fadeOutAlpha;
 		}
 		
-		// A drill's countdown, clock and ball machine (updateTraining).
-		if(levelLaunched && trainingIndex != 0 && !gamePaused) updateTraining();
-		
 		// Touch input in a level. With the d-pad shown (controls 0), a touch that comes down in the
 		// lower left quarter of the screen is on the d-pad: its knob follows the finger from the
 		// pad's centre, the d-pad routine runs on each frame of it, and the knob goes back to the
@@ -439,6 +436,11 @@ public partial class mainScreenController : MonoBehaviour
 					ballLandingTransform.position = ballMarkerPosition + new Vector3(0, 0.5f, 0);
 				}
 			}
+			
+			// A drill's countdown, clock and ball machine (updateTraining), after the landing reads
+			// above, as a stroke is: a ball it feeds has its mark read two frames on, once
+			// instanceBallMarker has worked it out.
+			if(trainingIndex != 0) updateTraining();
 			
 			// Side steps before a point (moveRight, moveLeft): the player walks along the baseline to
 			// the spot they put the tap plane on, and the step is over once he stands there.
