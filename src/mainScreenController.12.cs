@@ -609,9 +609,20 @@ public partial class mainScreenController : MonoBehaviour
 			trainingYesButtonHiRes.SetActiveRecursively(false);
 			trainingNoButtonHiRes.SetActiveRecursively(false);
 			Destroy(tryAgainSprite);
+			// A won drill's Level Up!, where the language shows it as a picture (clearText takes
+			// the English and French one).
+			Destroy(levelUpText);
 			// A drill's ball machine and pin check stop with the level, as at a drill's win.
 			ballMachineEnabled = false;
 			CancelInvoke("checkPins");
+			// A drill quit from its pause menu (1008, 1034) still shows its target, and the Training
+			// button's careerSelected waits for a career home that does not come: the intro's
+			// buttons would do nothing.
+			foreach (GameObject target in new[] { speedTarget1, speedTarget2, speedTarget3, speedTarget4, speedTarget5,
+				speedTarget6, speedTarget7, speedTarget8, speedTarget9, serveTarget1, serveTarget2, serveTarget3,
+				serveTarget4, serveTarget5, serveTarget6 })
+				target.SetActiveRecursively(false);
+			careerSelected = false;
 			optionsSpriteHiRes.SetActiveRecursively(false);
 			directLight.SetActiveRecursively(false);
 			levelLaunched = false;

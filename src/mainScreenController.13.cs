@@ -125,8 +125,8 @@ public virtual IEnumerator launchHelpScreen () {
 }
 
 /// <summary>
-/// The selection flag ignores repeated taps until removeHelpScreen2Resources clears it. Transition
-/// index 1016 selects this screen in transitionManager.
+/// The selection flag ignores repeated taps until helpScreen2Start clears it a second after the
+/// page is built. Transition index 1016 selects this screen in transitionManager.
 /// </summary>
 public virtual void helpScreen2(){
 	if(!helpScreen2Selected){

@@ -1016,13 +1016,15 @@ public partial class mainScreenController : MonoBehaviour
 		// an even count as at the start (launchTestRally), the court the points of the game:
 		// deuce on an even count, ad on an odd one. After a fault or a let the score is the same,
 		// and so is the court. The AI's serve waits for a challenge under way (endChallenge). At a
-		// change of ends the serve comes after it (changeOver, changeOver1).
+		// change of ends the serve comes after it (changeOver, changeOver1). Once the match is over
+		// (displayScore, at the set-up after its last point), a point still played behind its
+		// result or replay question sets up no further serve.
 		yield return new WaitForSeconds(2);
 		destroyBalls();
 		StartCoroutine(destroyBallMarker());
 		if((playerGameScore + aiGameScore)%2 == 0) playerPositionsIndex = (playerScore + aiScore)%2;
 		else playerPositionsIndex = 2 + (playerScore + aiScore)%2;
-		if(levelLaunched){
+		if(levelLaunched && !gameOver){
 			if(changingSides)
 				changeOver();
 			else if(playerPositionsIndex == 0)

@@ -1237,7 +1237,8 @@ public virtual void displayScore() {
    if (challengeRequestInvoked && message_over40InvokedObj != null) message_over40InvokedObj.SetActiveRecursively(false);
    // The score is announced only in tournaments 11, 12, 21 to 24, 102 and 103, only while
    // announced is false, and not while a challenge request is open. A let, a match point or a
-   // decided match does not stop it. This method reads announced but never sets it.
+   // decided match does not stop it. announceScore sets announced, and awardPoint clears it for
+   // the next point.
    if ((((tournamentIndex==11 || tournamentIndex==12) || (tournamentIndex==21 || tournamentIndex==22)) || (tournamentIndex==23 || tournamentIndex==24)) || (tournamentIndex==102 || tournamentIndex==103)) if (!(announced) && !(challengeRequestInvoked)) announceScore();
    
    // There are three GUIText columns: side labels, games and points. Their x offsets are -237,

@@ -640,14 +640,14 @@ public partial class mainScreenController : MonoBehaviour
 	/// <summary>
 	/// The pattern of the label helpers above, for one button whose children are named stem plus
 	/// language: the children of the four languages not chosen are hidden and the chosen one is
-	/// left as it is. Like them, an index outside 0 to 4 hides nothing.
+	/// left as it is. Like them, an index outside 0 to 4 hides nothing. A button whose labels start
+	/// at another language than English (first) hides nothing for the languages before it.
 	/// </summary>
-	public virtual void hideOtherLanguages(GameObject button, string stem)
+	public virtual void hideOtherLanguages(GameObject button, string stem, int first = 0)
 	{
-		string[] languages = {"English", "Japanese", "Korean", "French", "Chinese"};
-		if (languageIndex >= 0 && languageIndex < languages.Length)
-			for (int i = 0; i < languages.Length; i++)
+		if (languageIndex >= first && languageIndex < languageNames.Length)
+			for (int i = first; i < languageNames.Length; i++)
 				if (i != languageIndex)
-					button.transform.Find(stem + languages[i]).gameObject.SetActiveRecursively(false);
+					button.transform.Find(stem + languageNames[i]).gameObject.SetActiveRecursively(false);
 	}
 }

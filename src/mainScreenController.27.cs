@@ -155,48 +155,12 @@ public partial class mainScreenController : MonoBehaviour
 	/// The intro's upgrade button for languages other than English. English (index 0) uses the
 	/// separate proShopButton, so proShopButtonTranslated carries only the Japanese, Korean, French
 	/// and Chinese labels (children prefixed proShop); for index 1 to 4 the three others are
-	/// hidden. Indices 0, 5 and 6 match no branch and change nothing. Not to be confused with
-	/// proShopButtonLanguages above, which handles the buy and restore buttons.
+	/// hidden. Indices 0, 5 and 6 change nothing. Not to be confused with proShopButtonLanguages
+	/// above, which handles the buy and restore buttons.
 	/// </summary>
 	public virtual void  proShopButtonLanguage ()
 	{
-		Transform hiResButton;
-		if (languageIndex == 1)
-		{
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 2)
-		{
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 3)
-		{
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopChinese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 4)
-		{
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopJapanese");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopKorean");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		    hiResButton = proShopButtonTranslated.transform.Find("proShopFrench");
-		    hiResButton.gameObject.SetActiveRecursively(false);
-		}
+		hideOtherLanguages(proShopButtonTranslated, "proShop", 1);
 	}
 	
 	/// <summary>
@@ -745,45 +709,15 @@ public partial class mainScreenController : MonoBehaviour
 	/// Undoes trainingFailedButtonLanguages once the drill has restarted: the one label it left on,
 	/// the current language's, is hidden too, so no label of the Yes/No buttons stays on while the
 	/// buttons are away. The next failure shows the buttons again with SetActiveRecursively(true),
-	/// which brings every label back before trainingFailedButtonLanguages picks one.
+	/// which brings every label back before trainingFailedButtonLanguages picks one. Only
+	/// restartTraining calls it, and nothing starts restartTraining: retryTraining restarts a drill.
 	/// </summary>
 	public virtual void resetTrainingFailedButtonLanguages()
 	{
-		Transform hiResButton = null;
-		if (languageIndex == 0)
+		if (languageIndex >= 0 && languageIndex < languageNames.Length)
 		{
-			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesEnglish");
-			hiResButton.gameObject.SetActiveRecursively(false);
-			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoEnglish");
-			hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 1)
-		{
-			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesJapanese");
-			hiResButton.gameObject.SetActiveRecursively(false);
-			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoJapanese");
-			hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 2)
-		{
-			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesKorean");
-			hiResButton.gameObject.SetActiveRecursively(false);
-			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoKorean");
-			hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 3)
-		{
-			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesFrench");
-			hiResButton.gameObject.SetActiveRecursively(false);
-			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoFrench");
-			hiResButton.gameObject.SetActiveRecursively(false);
-		}
-		if (languageIndex == 4)
-		{
-			hiResButton = trainingYesButtonHiRes.transform.Find("trainingYesChinese");
-			hiResButton.gameObject.SetActiveRecursively(false);
-			hiResButton = trainingNoButtonHiRes.transform.Find("trainingNoChinese");
-			hiResButton.gameObject.SetActiveRecursively(false);
+			trainingYesButtonHiRes.transform.Find("trainingYes" + languageNames[languageIndex]).gameObject.SetActiveRecursively(false);
+			trainingNoButtonHiRes.transform.Find("trainingNo" + languageNames[languageIndex]).gameObject.SetActiveRecursively(false);
 		}
 	}
 }

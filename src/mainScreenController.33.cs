@@ -648,99 +648,78 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void claps4()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 0.8f;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio, "stadiumApplause", 1, 0.8f);
     }
 
     public virtual void claps5()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 1;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
-        this.applauseAudio2.audio.pitch = 0.95f;
-        this.applauseAudio2.audio.volume = 1;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.stadiumClaps5();
     }
 
     public virtual void stadiumClaps1()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 0.5f;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio, "stadiumApplause", 1, 0.5f);
     }
 
     public virtual void stadiumClaps2()
     {
-        this.applauseAudio2.audio.pitch = 0.95f;
-        this.applauseAudio2.audio.volume = 0.5f;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio2, "stadiumApplause", 0.95f, 0.5f);
     }
 
     public virtual void stadiumClaps3()
     {
-        this.applauseAudio.audio.pitch = 1.05f;
-        this.applauseAudio.audio.volume = 0.6f;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio, "stadiumApplause", 1.05f, 0.6f);
     }
 
     public virtual void stadiumClaps4()
     {
-        this.applauseAudio2.audio.pitch = 1;
-        this.applauseAudio2.audio.volume = 0.8f;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio2, "stadiumApplause", 1, 0.8f);
     }
 
     public virtual void stadiumClaps5()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 1;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
-        this.applauseAudio2.audio.pitch = 0.95f;
-        this.applauseAudio2.audio.volume = 1;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("stadiumApplause"));
+        this.playApplause(this.applauseAudio, "stadiumApplause", 1, 1);
+        this.playApplause(this.applauseAudio2, "stadiumApplause", 0.95f, 1);
     }
 
     public virtual void proClaps1()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 0.8f;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio, "proApplause", 1, 0.8f);
     }
 
     public virtual void proClaps2()
     {
-        this.applauseAudio2.audio.pitch = 1;
-        this.applauseAudio2.audio.volume = 0.6f;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio2, "proApplause", 1, 0.6f);
     }
 
     public virtual void proClaps3()
     {
-        this.applauseAudio2.audio.pitch = 1.05f;
-        this.applauseAudio2.audio.volume = 0.6f;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio2, "proApplause", 1.05f, 0.6f);
     }
 
     public virtual void proClaps4()
     {
-        this.applauseAudio.audio.pitch = 0.95f;
-        this.applauseAudio.audio.volume = 1;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio, "proApplause", 0.95f, 1);
     }
 
     public virtual void proClaps5()
     {
-        this.applauseAudio.audio.pitch = 1;
-        this.applauseAudio.audio.volume = 1;
-        this.applauseAudio.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio, "proApplause", 1, 1);
     }
 
     public virtual void proClaps6()
     {
-        this.applauseAudio2.audio.pitch = 1.05f;
-        this.applauseAudio2.audio.volume = 0.9f;
-        this.applauseAudio2.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load("proApplause"));
+        this.playApplause(this.applauseAudio2, "proApplause", 1.05f, 0.9f);
+    }
+
+    /// <summary>
+    /// One source's claps: the crowd's clip, once, at that pitch and volume.
+    /// </summary>
+    public virtual void playApplause(UnityEngine.GameObject source, string clip, float pitch, float volume)
+    {
+        source.audio.pitch = pitch;
+        source.audio.volume = volume;
+        source.audio.PlayOneShot((UnityEngine.AudioClip)UnityEngine.Resources.Load(clip));
     }
 
     #endregion

@@ -6,8 +6,8 @@ public partial class mainScreenController : MonoBehaviour {
 	internal sealed partial class hy : GenericGenerator<WaitForSeconds> {
 		internal sealed partial class hz : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			/// <summary>
-			/// Steps the second help page as a coroutine: first build the page, then wait one
-			/// second, then clear backToHelp1Selected and stop.
+			/// Steps the first help page (helpScreenStart) as a coroutine: first build the page,
+			/// then wait one second, then clear backToHelp1Selected and stop.
 			/// </summary>
 			public override bool MoveNext() {
 				// The first call comes in with a state other than 1 or 2 and falls through to

@@ -49,7 +49,7 @@ public partial class mainScreenController : MonoBehaviour {
 			// The text prefab keeps this spawn position, because no localPosition follows for it.
 			// Resources.Load returns null for a name missing from every Resources folder, and
 			// Instantiate then throws. That ends the coroutine here, so helpScreen2Selected is
-			// never set.
+			// never cleared.
 			swipeShotsText=(GameObject)Instantiate(Resources.Load("swipeShotsTextJapanese"), new Vector3((GUIcamera.transform.localPosition.x)-(screenAspectFactor*1.51f*screenWidth), (GUIcamera.transform.localPosition.y)+(0.65f*screenWidth), 10), Quaternion.Euler(0,0,0));
 			// Text image scale depends on screenWidth only, while the gesture sprites are also
 			// multiplied by screenAspectFactor. With screenWidth 1000 this text scales to 0.51 at

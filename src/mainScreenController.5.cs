@@ -665,6 +665,8 @@ public partial class mainScreenController : MonoBehaviour
 	public  bool waitForBall;
 	public  bool wasTopspinHit;
 	public  GameObject wouldLikeSpriteHiRes;
+	// The label children's language suffixes, by languageIndex 0 to 4 (hideOtherLanguages).
+	public static readonly string[] languageNames = {"English", "Japanese", "Korean", "French", "Chinese"};
 	public virtual IEnumerator trainNow1()
 	{
 		trainingPaidFor();

@@ -319,8 +319,8 @@ public partial class mainScreenController : MonoBehaviour
         {
             intializePlayerAccuracyTraining();
         }
-        // Puts the Yes/No button labels back after the drill has restarted, undoing
-        // trainingFailedButtonLanguages.
+        // Hides the one Yes/No button label trainingFailedButtonLanguages left on, now that the
+        // drill has restarted.
         resetTrainingFailedButtonLanguages();
     }
 

@@ -190,15 +190,6 @@ public class MatchTests : PlayerTestBase
 		RunUntil(() => ReadyToServe() || game.changingSides);
 	}
 
-	// OnTriggerEnter on the object carrying the script, as the physics raises it (trigger command).
-	static void Trigger<T>() where T : Component
-	{
-		foreach (GameObject carrier in Engine.SceneObjects)
-			if (!(carrier.GetComponent<T>() is null))
-				carrier.SendMessage("OnTriggerEnter");
-		Engine.Run(Engine.FrameTime);
-	}
-
 	[Fact]
 	public void InARallyThePlayerAndTheAIReturnEachOthersBallsUntilOneIsNotReturned()
 	{
@@ -219,7 +210,7 @@ public class MatchTests : PlayerTestBase
 		Assert.True(game.enablePowerTimer);
 		RunUntil(() => game.tennisBall1Transform.position.x < -10);
 		Assert.Equal(1, game.numHits);
-		Trigger<triggerHitAllowed>();
+		Trigger("triggerHitAllowed");
 		Assert.Equal(2, game.numHits);
 		Assert.False(game.isPlayerTurn);
 		Assert.False(game.enablePowerTimer);
@@ -309,7 +300,7 @@ public class MatchTests : PlayerTestBase
 		RunUntil(() => ReadyToServe() && game.playerPositionsIndex < 2, 60);
 		Serve(0);
 		RunUntil(() => game.pointOn);
-		Trigger<netClearance>();
+		Trigger("netClearance");
 		Assert.True(game.netCord);
 		RunUntil(() => !game.needServeCall);
 		Assert.True(game.isLet);

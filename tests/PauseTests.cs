@@ -134,11 +134,7 @@ public class PauseTests : PlayerTestBase
 	{
 		// The advanced level, for a player ranked under 50, comes with three challenges; the full
 		// game, bought at the pro shop, offers it.
-		mainScreenController game = Start(7);
-		IABAndroid.answerPaid(true);
-		PressAndWait(game, "openProShop");
-		Press(game, "buyNow");
-		PressAndWait(game, "goBackOnce");
+		mainScreenController game = StartUnlocked();
 		PlayQuickMatch(game, "instantAdvanced");
 		Assert.Contains("text moreGUItext: When you see the camera,\\ntap to challenge call.\\nYou have 3 challenges.", Player.ScreenText.Describe(game));
 		RunUntil(() => !game.revealingChallenges);

@@ -63,10 +63,8 @@ public abstract class PlayerTestBase : IDisposable
 	// Starts the program with UnityEngine.Random seeded, so that a match plays the same each time.
 	protected static mainScreenController Start(int seed)
 	{
-		mainScreenController game = Player.Scene.Build();
 		UnityEngine.Random.seed = seed;
-		Engine.Run(2.5f);
-		return game;
+		return Start();
 	}
 
 	// Starts seeded with the full game bought: the billing stand-in answers this test paid, and

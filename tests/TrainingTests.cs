@@ -34,9 +34,8 @@ public class TrainingTests : PlayerTestBase
 	[Fact]
 	public void TheTrainingPageOpensFromTheCareerHomeWithTheCredits()
 	{
-		mainScreenController game = StartUnlocked();
-		PressAndWait(game, "career");
-		string screen = PressAndWait(game, "training");
+		mainScreenController game = OpenTrainingPage(StartUnlocked());
+		string screen = Player.ScreenText.Describe(game);
 		Assert.Equal(0, CountShown("careerMan(Clone)"));
 		Assert.False(game.competeButtonHiRes.active);
 		Assert.True(game.speedTrainingHiRes.active && game.powerTrainingHiRes.active && game.serveTrainingHiRes.active

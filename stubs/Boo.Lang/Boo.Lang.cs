@@ -72,21 +72,6 @@ namespace Boo.Lang.Runtime
 	public static class RuntimeServices
 	{
 		// Boo's "+" on operands of unknown type: here always string concatenation.
-		public static string op_Addition(string lhs, string rhs)
-		{
-			return lhs + rhs;
-		}
-
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return lhs + rhs;
-		}
-
-		public static string op_Addition(object lhs, string rhs)
-		{
-			return lhs + rhs;
-		}
-
 		public static string op_Addition(object lhs, object rhs)
 		{
 			return string.Concat(lhs, rhs);

@@ -24,7 +24,7 @@ namespace Player
 			Console.OutputEncoding = System.Text.Encoding.UTF8;
 			mainScreenController controller = Scene.Build();
 			int errorsSeen = 0;
-			Run(StartSeconds);
+			Engine.Run(StartSeconds);
 			Print(controller, ref errorsSeen);
 
 			string line;
@@ -44,7 +44,7 @@ namespace Player
 						Console.WriteLine("error: wait takes a number of seconds");
 						continue;
 					}
-					Run(seconds);
+					Engine.Run(seconds);
 				} else if (verb == "trigger" || verb == "collide") {
 					GameObject target = arg == null ? null : ObjectCarrying(arg);
 					if (target == null) {
@@ -52,7 +52,7 @@ namespace Player
 						continue;
 					}
 					target.SendMessage(verb == "trigger" ? "OnTriggerEnter" : "OnCollisionEnter");
-					Run(Engine.FrameTime);
+					Engine.Run(Engine.FrameTime);
 				} else if (verb == "swipe" || verb == "dpad") {
 					int count = verb == "swipe" ? 4 : 2;
 					float[] values = new float[count];
@@ -65,26 +65,18 @@ namespace Player
 					}
 					int frames = verb == "swipe" ? Touches.Swipe(values[0], values[1], values[2], values[3]) : Touches.DPad(values[0], values[1]);
 					// One frame more: the game's input routines act on the frame after the finger lifts.
-					Run((frames + 1) * Engine.FrameTime);
+					Engine.Run((frames + 1) * Engine.FrameTime);
 				} else {
 					if (words.Length > 1 || !IsHandler(verb)) {
 						Console.WriteLine("error: unknown command or handler: " + line);
 						continue;
 					}
 					controller.gameObject.SendMessage(verb);
-					Run(Engine.FrameTime);
+					Engine.Run(Engine.FrameTime);
 				}
 				Print(controller, ref errorsSeen);
 			}
 			return 0;
-		}
-
-		// Runs frames for that long, stopping early when the game asks to quit.
-		static void Run(float seconds)
-		{
-			int frames = (int)Math.Ceiling(seconds / Engine.FrameTime - 1e-3);
-			for (int i = 0; i < frames && !Engine.QuitRequested; i++)
-				Engine.Step();
 		}
 
 		static void Print(mainScreenController controller, ref int errorsSeen)

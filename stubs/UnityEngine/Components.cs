@@ -191,12 +191,6 @@ namespace UnityEngine
 			positions[index] = position;
 		}
 
-		// Reads back a position set by SetPosition (zero if never set).
-		public Vector3 GetPosition(int index)
-		{
-			return index < positions.Count ? positions[index] : Vector3.zero;
-		}
-
 		internal override void AfterClone()
 		{
 			base.AfterClone();

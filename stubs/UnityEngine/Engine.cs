@@ -71,10 +71,11 @@ namespace UnityEngine
 			Resources.ClearCache();
 		}
 
+		// Runs frames for that long, stopping early when the game asks to quit.
 		public static void Run(float seconds)
 		{
 			int frames = (int)Math.Ceiling(seconds / FrameTime - 1e-3);
-			for (int i = 0; i < frames; i++)
+			for (int i = 0; i < frames && !QuitRequested; i++)
 				Step();
 		}
 
@@ -204,11 +205,6 @@ namespace UnityEngine
 			if (!(routine is null))
 				StartCoroutine(mb, routine);
 			return true;
-		}
-
-		internal static bool CallMessage(MonoBehaviour mb, string name)
-		{
-			return Call(mb, name);
 		}
 
 		// Awake runs once, when the behaviour is first on an active in-scene object.

@@ -125,7 +125,7 @@ namespace UnityEngine
 			bool found = false;
 			foreach (Component c in components.ToArray()) {
 				MonoBehaviour mb = c as MonoBehaviour;
-				if (!(mb is null) && !mb.destroyed && Engine.CallMessage(mb, methodName))
+				if (!(mb is null) && !mb.destroyed && Engine.Call(mb, methodName))
 					found = true;
 			}
 			if (!found)

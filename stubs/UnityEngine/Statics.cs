@@ -8,7 +8,6 @@ namespace UnityEngine
 	{
 		public static float time { get { return (float)Engine.time; } }
 		public static float deltaTime { get { return Engine.deltaTime; } }
-		public static float fixedDeltaTime { get { return Engine.FrameTime; } }
 
 		// 0 pauses game time; frames still run.
 		public static float timeScale
