@@ -647,8 +647,9 @@ public partial class mainScreenController : MonoBehaviour
 
     /// <summary>
     /// The career home's Training button: the same cheer, quicker (training1), then the training
-    /// page, which hides the home's buttons. careerSelected holds until the career home shows
-    /// again.
+    /// page. careerSelected holds until the career home shows again; the home's buttons go at
+    /// once, as at Compete, since a home shown under a second ago clears careerSelected
+    /// (launchCareerHome) while the cheer plays.
     /// </summary>
     public virtual void training()
     {
@@ -656,6 +657,8 @@ public partial class mainScreenController : MonoBehaviour
         {
             careerSelected = true;
             isCareerHome = false;
+            competeButtonHiRes.SetActiveRecursively(false);
+            trainingButtonHiRes.SetActiveRecursively(false);
             StartCoroutine(training1());
         }
     }
