@@ -66,10 +66,12 @@ public partial class mainScreenController : MonoBehaviour {
 				Destroy(cameraAngleText);
 			}
 			goBackSelected = false;
-			// Two frame waits use unscaled frames, so hideAd runs two frames after play resumes.
+			// Two frame waits use unscaled frames, so hideAd runs two frames after play resumes. A
+			// match left from the pause menu (exitToIntro, openProShop) is gone by then, and the
+			// screen it leads to keeps its banner.
 			yield return null;
 			yield return null;
-			hideAd();
+			if (levelLaunched) hideAd();
 		}
 	}
 

@@ -1001,6 +1001,8 @@ public partial class mainScreenController : MonoBehaviour
 			playerScore = 0;
 			aiScore = 0;
 		}
+		// A won game is saved at once: a match left under way goes on from it (continueMatch).
+		if(playerScore + aiScore == 0) saveGame();
 		// A game won on an odd count of games changes ends before the next serve (nextServe),
 		// unless it won the match (displayScore's rule). The new score is for the umpire to call
 		// (announceScore), and the crowd claps the point (applause).

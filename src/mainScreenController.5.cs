@@ -264,8 +264,8 @@ public partial class mainScreenController : MonoBehaviour
 	public  int controlsIndex = 0; // set in the scene: the d-pad and flat-shot button, the scheme intializePlayerServeDuece shows for 0
 	public  GameObject copyrightSpriteHiRes;
 	public  GameObject creditParticle;
-	public  string[] creditsArray;
-	public  int creditsArraySize;
+	public  string[] creditsArray = {"Sample Studio 2011"}; // set in the scene: the credits' lines, the studio line the intro shows
+	public  int creditsArraySize = 1; // set in the scene: the lines of creditsArray that roll
 	public  GameObject creditsBox;
 	public  GameObject creditsButtonHiRes;
 	public  bool creditsScreenSelected;

@@ -158,6 +158,30 @@ public class CareerTests : PlayerTestBase
 	}
 
 	[Fact]
+	public void AMatchLeftAtThreeGamesToLoveIsContinuedAtThreeLoveAfterARestart()
+	{
+		mainScreenController game = StartUnlocked();
+		PressAndWait(game, "career");
+		PressAndWait(game, "compete", 2);
+		Press(game, "playMatch");
+		RunUntil(() => game.levelLaunched && ReadyToServe(game));
+		while (game.playerGameScore + game.aiGameScore < 3)
+			PlayPoint(game, true);
+
+		game = Start();
+		PressAndWait(game, "career");
+		PressAndWait(game, "compete", 2);
+		Assert.True(game.continueMatchButtonHiRes.active);
+		Press(game, "continueMatch");
+		RunUntil(() => game.levelLaunched && game.pointOn);
+		string screen = Player.ScreenText.Describe(game);
+		Assert.Contains("text scoreBoardText2: 3\\n0", screen);
+		// Three games played: the AI serves.
+		Assert.Contains("text scoreBoardText: p1  \\nCOM-", screen);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void ResetCareerPutsTheRankingAndTheDrawBackToANewCareers()
 	{
 		mainScreenController game = StartUnlocked();

@@ -59,12 +59,14 @@ public class MenuTests : PlayerTestBase
 		mainScreenController game = Start();
 		PressAndWait(game, "optionsScreen");
 
-		PressAndWait(game, "creditsScreen", 3);
+		string screen = PressAndWait(game, "creditsScreen", 3);
 		Assert.Equal(1, CountShown("creditsScreenText(Clone)"));
 		Assert.Equal(1, CountShown("creditsBoxPrefab(Clone)"));
 		Assert.False(game.helpScreenButtonHiRes.active);
+		Assert.Contains("text creditsText(Clone): Sample Studio 2011", screen);
 
-		PressAndWait(game, "goBackOnce");
+		screen = PressAndWait(game, "goBackOnce");
+		Assert.DoesNotContain("creditsText(Clone)", screen);
 		Assert.Equal(0, CountShown("creditsScreenText(Clone)"));
 		Assert.Equal(1, CountShown("optionsScreenText(Clone)"));
 		Assert.True(game.creditsButtonHiRes.active);

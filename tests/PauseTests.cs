@@ -103,7 +103,12 @@ public class PauseTests : PlayerTestBase
 		Assert.Equal(1, CountShown("tennisDudeIntro(Clone)"));
 		Assert.True(game.rallyButtonHiRes.active);
 		Assert.Contains("text textBoxText: Sample Studio 2011", screen);
+		// The banner, as on every intro, and on the quick-play screen after it.
+		Assert.Contains("ad banner", screen);
 		// Nothing of the match holds the intro's buttons back.
+		screen = PressAndWait(game, "instantPlay");
+		Assert.Equal(1, CountShown("instantPlayText(Clone)"));
+		Assert.Contains("ad banner", screen);
 		PressAndWait(game, "openProShop");
 		Assert.Equal(1, CountShown("proShopText(Clone)"));
 		Assert.Empty(Engine.Errors);

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: assets (AudioClip, AnimationClip, Material, Texture2D, Font),
-// Resources (loads blank assets by name from the Resources folder) and PlayerPrefs (kept in a file).
+// Resources (loads blank assets by name from the Resources folder, a prefab with the tag its file
+// names) and PlayerPrefs (kept in a file).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,11 +49,16 @@ namespace UnityEngine
 			Object found;
 			if (cache.TryGetValue(path, out found))
 				return found;
-			string ext = FindExtension(path);
+			string file = FindFile(path);
+			string ext = file == null ? null : Path.GetExtension(file).ToLowerInvariant();
 			switch (ext) {
 				case ".prefab":
 					GameObject prefab = new GameObject(path, false);
 					prefab.placeholder = true;
+					// A blank prefab may say its tag in a line "tag: <name>"; Instantiate's copy keeps it.
+					foreach (string line in File.ReadAllLines(file))
+						if (line.StartsWith("tag:"))
+							prefab.tag = line.Substring(4).Trim();
 					found = prefab;
 					break;
 				case ".wav": found = new AudioClip(path); break;
@@ -76,7 +82,7 @@ namespace UnityEngine
 		{
 		}
 
-		static string FindExtension(string path)
+		static string FindFile(string path)
 		{
 			string root = Path.Combine(AppContext.BaseDirectory, "Resources");
 			string dir = Path.GetDirectoryName(Path.Combine(root, path));
@@ -90,9 +96,9 @@ namespace UnityEngine
 				if (ext != ".prefab" && ext != ".wav" && ext != ".anim" && ext != ".mat" && ext != ".png" && ext != ".ttf")
 					continue;
 				if (stem == file)
-					return ext;
+					return f;
 				if (loose == null && string.Equals(stem, file, StringComparison.OrdinalIgnoreCase))
-					loose = ext;
+					loose = f;
 			}
 			return loose;
 		}
