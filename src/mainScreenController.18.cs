@@ -390,8 +390,10 @@ public partial class mainScreenController : MonoBehaviour
 		// pad's centre, the d-pad routine runs on each frame of it, and the knob goes back to the
 		// centre when the finger lifts. Any other touch is a swipe: longer than minSwipeDist, from
 		// where the finger came down (swipeBeganPos) to where it lifted, it runs the swing routine,
-		// whose aiming line starts at the racquet (swipeStartPos, renderLine). A second finger down
-		// beside a swiping one, off the d-pad, makes the stroke a lob.
+		// whose aiming line starts at the racquet (swipeStartPos, renderLine). Its moved touches
+		// add up, from where it came down, in swipeMovedSum: how far they bend away from the
+		// straight line tells a curved swipe (playerStroke). A second finger down beside a swiping
+		// one, off the d-pad, makes the stroke a lob.
 		if(levelLaunched && !gamePaused){
 			for(int i = 0; i < Input.touchCount; i++){
 				Touch touch = Input.GetTouch(i);
@@ -406,8 +408,10 @@ public partial class mainScreenController : MonoBehaviour
 				}
 				else if(touch.phase == TouchPhase.Began){
 					swipeBeganPos = new Vector3(touch.position.x, touch.position.y, 0);
+					swipeMovedSum = Vector3.zero;
 					if(Input.touchCount > 1 && dPadFingerId == -1) is2Fingers = true;
 				}
+				else if(touch.phase == TouchPhase.Moved) swipeMovedSum = swipeMovedSum + new Vector3(touch.position.x, touch.position.y, 0) - swipeBeganPos;
 				else if(touch.phase == TouchPhase.Ended){
 					swipeEndPos = new Vector3(touch.position.x, touch.position.y, 0);
 					if(Vector3.Distance(swipeBeganPos, swipeEndPos) > minSwipeDist){
@@ -510,14 +514,16 @@ public partial class mainScreenController : MonoBehaviour
 			// Nothing collides, so where this step takes the ball tells whether it meets the net
 			// or the court. The net is 2.55 high (0.914 m, the baseline's 33.2 standing for
 			// 11.885 m): a ball crossing x 0 below it drops there; one within a ball's width
-			// (0.09) above brushes the tape and goes on as a net cord.
+			// (0.09) above brushes the tape and goes on as a net cord. The height is the one at
+			// x 0, along this step, not the one a step past the net.
 			Vector3 nextBallPosition = tennisBall1Transform.position + ballVelocity*Time.deltaTime;
 			if(pointOn && !netHit && (tennisBall1Transform.position.x < 0) != (nextBallPosition.x < 0)){
-				if(nextBallPosition.y < 2.55f){
+				float netCrossingY = tennisBall1Transform.position.y - ballVelocity.y*tennisBall1Transform.position.x/ballVelocity.x;
+				if(netCrossingY < 2.55f){
 					netHit = true;
 					tennisBall1.rigidbody.velocity = new Vector3(0, ballVelocity.y, 0);
 				}
-				else if(nextBallPosition.y < 2.64f) netCord = true;
+				else if(netCrossingY < 2.64f) netCord = true;
 			}
 			if(nextBallPosition.y <= 0 && ballVelocity.y < 0) ballBounce();
 		}
@@ -1078,11 +1084,13 @@ public partial class mainScreenController : MonoBehaviour
 	public virtual IEnumerator playerStroke() {
 		// The swiped stroke meets the ball, for the aim of the swipe (setAim). Its power is the
 		// shot timer's, full a second or more after the swipe ("Swipe Early for MAX power!"). Two
-		// fingers make it a lob, a swipe down a slice, the topspin button topspin, any other swipe
-		// a flat shot. Flat flies at a tenth of powerX, 250 and 50 a level of power skill and up
-		// to 100 more by the timer, on the gravity clocks of the drills' shots; topspin a tenth
-		// slower, dipping early on a stronger clock; a slice a quarter slower, floating on none;
-		// a lob high and slow. The AI reads the shot by where it is aimed.
+		// fingers make it a lob, a swipe down a slice, a curved swipe (its moved touches, on the
+		// whole, off the straight line by more than a fifth of their way along it) or the topspin
+		// button topspin, any other swipe a flat shot. Flat flies at a tenth of powerX, 250 and 50
+		// a level of power skill and up to 100 more by the timer, on the gravity clocks of the
+		// drills' shots; topspin a tenth slower, dipping early on a stronger clock; a slice a
+		// quarter slower, floating on none; a lob high and slow. The AI reads the shot by where it
+		// is aimed.
 		float power = powerMeterTimer;
 		if(power > 1) power = 1;
 		StartCoroutine(stopPowerMeter());
@@ -1090,7 +1098,8 @@ public partial class mainScreenController : MonoBehaviour
 		racquetPrepped = false;
 		isLob = is2Fingers;
 		isSlice = !isLob && swipeEndPos.y < swipeBeganPos.y;
-		wasTopspinHit = !isLob && !isSlice && topspinOverride;
+		Vector3 swipeLine = (swipeEndPos - swipeBeganPos).normalized;
+		wasTopspinHit = !isLob && !isSlice && (topspinOverride || Vector3.Distance(swipeMovedSum, swipeLine*Vector3.Dot(swipeMovedSum, swipeLine)) > 0.2f*Vector3.Dot(swipeMovedSum, swipeLine));
 		is2Fingers = false;
 		powerX = 250 + 50*playerPowerSkill + 100*power;
 		float pace = powerX/10;

@@ -613,6 +613,7 @@ public partial class mainScreenController : MonoBehaviour
 	public  Vector3 swipeStartPos;
 	public  Vector3 swipeBeganPos;
 	public  Vector3 swipeEndPos;
+	public  Vector3 swipeMovedSum;
 	public  int dPadFingerId = -1;
 	public  int targetIndex;
 	public  GameObject tennisBall1;

@@ -251,6 +251,53 @@ public class MatchTests : PlayerTestBase
 		Assert.Empty(Engine.Errors);
 	}
 
+	// A swipe up at the AI's ball as it comes, bent by bend pixels, with one finger or two, until
+	// the stroke meets it.
+	void SwipeAtTheAIsBall(float bend, int fingers)
+	{
+		RunUntil(() => BallComing() && game.tennisBall1.rigidbody.velocity.x < 0);
+		int hits = game.numHits;
+		Swipe(400, 100, 400, 300, bend, fingers);
+		RunUntil(() => game.numHits > hits);
+	}
+
+	// The strokes as the help page teaches them: a straight swipe hits flat, a curved one topspin,
+	// two fingers up a lob.
+	[Fact]
+	public void AStraightSwipeHitsFlatACurvedOneTopspinAndTwoFingersUpLob()
+	{
+		StartBeginnerMatch();
+		ServeUntilTheAIReturns();
+		SwipeAtTheAIsBall(0, 1);
+		Assert.False(game.wasTopspinHit || game.isLob);
+		SwipeAtTheAIsBall(60, 1);
+		Assert.True(game.wasTopspinHit);
+		SwipeAtTheAIsBall(0, 2);
+		Assert.True(game.isLob);
+		Assert.False(game.wasTopspinHit);
+		Assert.Empty(Engine.Errors);
+	}
+
+	// At the advanced level (the full game's) a full-bar straight serve clears the net: the point
+	// is played, not a let, and the score moves.
+	[Fact]
+	public void AdvancedFullBarStraightServesArePlayedAndScore()
+	{
+		game = StartUnlocked();
+		PlayQuickMatch(game, "instantAdvanced");
+		// The challenge hint stays up for its seven seconds before the first toss.
+		RunUntil(() => !game.revealingChallenges);
+		for (int point = 0; point < 2; point++) {
+			Serve(0);
+			RunUntil(() => game.pointOn);
+			RunUntil(() => !game.pointOn);
+			Assert.False(game.isLet);
+			RunUntil(ReadyToServe);
+		}
+		Assert.DoesNotContain("text scoreBoardText3: 0\\n0", Screen());
+		Assert.Empty(Engine.Errors);
+	}
+
 	// The side that played the ball last wins the point when it is not returned, and loses it when
 	// its ball comes down out or short of the net. A serve over the tape is played again.
 	[Fact]

@@ -88,10 +88,10 @@ public abstract class PlayerTestBase : IDisposable
 		RunUntil(() => game.levelLaunched && ReadyToServe(game));
 	}
 
-	// As the player's swipe command: the gesture's frames and the one after it.
-	protected static void Swipe(float x1, float y1, float x2, float y2)
+	// As the player's swipe and swipe2 commands: the gesture's frames and the one after it.
+	protected static void Swipe(float x1, float y1, float x2, float y2, float bend = 0, int fingers = 1)
 	{
-		Engine.Run((Player.Touches.Swipe(x1, y1, x2, y2) + 1) * Engine.FrameTime);
+		Engine.Run((Player.Touches.Swipe(x1, y1, x2, y2, bend, fingers) + 1) * Engine.FrameTime);
 	}
 
 	protected static void RunUntil(Func<bool> done, float seconds = 20)

@@ -132,12 +132,11 @@ public class TrainingTests : PlayerTestBase
 			}
 			break;
 		case "selectTopspin":
-			// Four topspin shots off the ball machine, into the two targets by turns.
-			Press(game, "topspinShot");
+			// Four topspin shots off the ball machine, curved swipes into the two targets by turns.
 			for (int target = 1; target <= 4; target++) {
 				Assert.True(target % 2 == 1 ? game.serveTarget1.active : game.serveTarget2.active);
 				RunUntil(() => game.pointOn && game.isPlayerTurn && game.tennisBall1Active);
-				Swipe(400, 100, 420, 300);
+				Swipe(400, 100, 420, 300, 60);
 				RunUntil(() => !game.isPlayerTurn, 5);
 				Assert.True(game.wasTopspinHit);
 				Trigger("topspinTargetTrigger");

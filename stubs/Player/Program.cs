@@ -4,8 +4,10 @@
 //   wait <seconds>     lets the game run
 //   trigger <script>   OnTriggerEnter on the object carrying that script
 //   collide <script>   OnCollisionEnter on the object carrying that script
-//   swipe <x1> <y1> <x2> <y2>   a finger down at (x1, y1), moved over a few frames, up at (x2, y2)
-//                      (screen pixels from the lower left)
+//   swipe <x1> <y1> <x2> <y2> [bend]   a finger down at (x1, y1), moved over a few frames, up at
+//                      (x2, y2) (screen pixels from the lower left); the path's middle off the
+//                      straight line by bend pixels, to the left of its way (right if negative)
+//   swipe2 <x1> <y1> <x2> <y2> [bend]   the same with two fingers side by side
 //   dpad <dx> <dy>     a drag on the d-pad by (dx, dy) pixels from its centre
 //   quit               ends the program (so does the end of input, or the game quitting)
 using System;
@@ -53,17 +55,17 @@ namespace Player
 					}
 					target.SendMessage(verb == "trigger" ? "OnTriggerEnter" : "OnCollisionEnter");
 					Engine.Run(Engine.FrameTime);
-				} else if (verb == "swipe" || verb == "dpad") {
-					int count = verb == "swipe" ? 4 : 2;
-					float[] values = new float[count];
-					bool ok = words.Length == count + 1;
-					for (int i = 0; ok && i < count; i++)
+				} else if (verb == "swipe" || verb == "swipe2" || verb == "dpad") {
+					int count = verb == "dpad" ? 2 : 4;
+					float[] values = new float[count + 1];
+					bool ok = words.Length == count + 1 || verb != "dpad" && words.Length == count + 2;
+					for (int i = 0; ok && i < words.Length - 1; i++)
 						ok = float.TryParse(words[i + 1], NumberStyles.Float, CultureInfo.InvariantCulture, out values[i]);
 					if (!ok) {
-						Console.WriteLine(verb == "swipe" ? "error: swipe takes x1 y1 x2 y2 in pixels" : "error: dpad takes dx dy in pixels");
+						Console.WriteLine(verb == "dpad" ? "error: dpad takes dx dy in pixels" : "error: " + verb + " takes x1 y1 x2 y2 [bend] in pixels");
 						continue;
 					}
-					int frames = verb == "swipe" ? Touches.Swipe(values[0], values[1], values[2], values[3]) : Touches.DPad(values[0], values[1]);
+					int frames = verb == "dpad" ? Touches.DPad(values[0], values[1]) : Touches.Swipe(values[0], values[1], values[2], values[3], values[4], verb == "swipe2" ? 2 : 1);
 					// One frame more: the game's input routines act on the frame after the finger lifts.
 					Engine.Run((frames + 1) * Engine.FrameTime);
 				} else {

@@ -1,5 +1,6 @@
-// Stands in for the phone's touch screen: a swipe or a drag on the d-pad becomes the touches of a
-// few frames, queued on the engine's Input.feed (the player's swipe and dpad commands; the tests).
+// Stands in for the phone's touch screen: a swipe (straight or curved, with one finger or two) or a
+// drag on the d-pad becomes the touches of a few frames, queued on the engine's Input.feed (the
+// player's swipe, swipe2 and dpad commands; the tests).
 using UnityEngine;
 
 namespace Player
@@ -10,16 +11,29 @@ namespace Player
 		const int MoveFrames = 3;
 
 		// A finger comes down at (x1, y1), moves over a few frames and lifts at (x2, y2), in screen
-		// pixels from the lower left. Returns the frames the gesture takes.
-		public static int Swipe(float x1, float y1, float x2, float y2)
+		// pixels from the lower left. Its path's middle leaves the straight line by bend pixels, to
+		// the left of its way (right if negative), in an arc. With two fingers a second one swipes
+		// beside it, 60 pixels to its right. Returns the frames the gesture takes.
+		public static int Swipe(float x1, float y1, float x2, float y2, float bend = 0, int fingers = 1)
 		{
-			Input.feed.Enqueue(new[] { new Touch(0, new Vector2(x1, y1), TouchPhase.Began) });
+			Vector3 side = new Vector3(y1 - y2, x2 - x1, 0).normalized * bend;
+			Enqueue(fingers, x1, y1, TouchPhase.Began);
 			for (int i = 1; i <= MoveFrames; i++) {
 				float t = (float)i / (MoveFrames + 1);
-				Input.feed.Enqueue(new[] { new Touch(0, new Vector2(x1 + (x2 - x1) * t, y1 + (y2 - y1) * t), TouchPhase.Moved) });
+				float arc = Mathf.Sin(Mathf.PI * t);
+				Enqueue(fingers, x1 + (x2 - x1) * t + side.x * arc, y1 + (y2 - y1) * t + side.y * arc, TouchPhase.Moved);
 			}
-			Input.feed.Enqueue(new[] { new Touch(0, new Vector2(x2, y2), TouchPhase.Ended) });
+			Enqueue(fingers, x2, y2, TouchPhase.Ended);
 			return MoveFrames + 2;
+		}
+
+		// One frame's touches: each finger at (x, y), the next 60 pixels to the right.
+		static void Enqueue(int fingers, float x, float y, TouchPhase phase)
+		{
+			Touch[] touches = new Touch[fingers];
+			for (int f = 0; f < fingers; f++)
+				touches[f] = new Touch(f, new Vector2(x + 60 * f, y), phase);
+			Input.feed.Enqueue(touches);
 		}
 
 		// A drag on the d-pad by (dx, dy) pixels from its centre. The game takes a touch that comes
