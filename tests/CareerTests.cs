@@ -182,7 +182,7 @@ public class CareerTests : PlayerTestBase
 	}
 
 	[Fact]
-	public void ResetCareerPutsTheRankingAndTheDrawBackToANewCareers()
+	public void ResetGamePutsTheRankingAndTheDrawBackToANewCareers()
 	{
 		mainScreenController game = StartUnlocked();
 		PressAndWait(game, "career");
@@ -191,7 +191,11 @@ public class CareerTests : PlayerTestBase
 		PressAndWait(game, "goBackOnce");
 		Assert.Contains("Semifinal", Player.ScreenText.Describe(game));
 
-		PressAndWait(game, "resetCareerInitiate");
+		// The options' Reset Game, from the intro.
+		PressAndWait(game, "goBackOnce");
+		PressAndWait(game, "optionsScreen");
+		PressAndWait(game, "resetGameInitiate");
+		PressAndWait(game, "resetYesFunction");
 		Assert.Equal(1, CountShown("tennisDudeIntro(Clone)"));
 		Assert.Equal(1000, PlayerPrefs.GetInt("playerRanking"));
 		Assert.Equal(0, PlayerPrefs.GetInt("isTournamentGoingIndex"));

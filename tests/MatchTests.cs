@@ -222,9 +222,8 @@ public class MatchTests : PlayerTestBase
 		Assert.True(game.tennisBall1.rigidbody.velocity.x < 0);
 
 		// The player meets this one in his own reach, auto-run taking him there, with topspin
-		// from the topspin button.
-		Press(game, "topspinShot");
-		Return(200);
+		// from a curved swipe.
+		Swipe(400, 100, 400, 300, 60);
 		RunUntil(() => game.numHits == 4 || !game.pointOn);
 		Assert.Equal(4, game.numHits);
 		Assert.True(game.wasTopspinHit);

@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 
 // Shared by the tests that go through the game as the player does: saved settings in a temporary
-// PLAYERPREFS_DIR, the scene built by the player's Scene builder, button presses sent by name.
+// PLAYERPREFS_DIR, the scene built by the player's Scene builder, presses of shown buttons.
 public abstract class PlayerTestBase : IDisposable
 {
 	readonly string prefsDir;
@@ -32,11 +32,12 @@ public abstract class PlayerTestBase : IDisposable
 		return game;
 	}
 
-	// A button press, as the player sends it: the message by name, then one frame.
+	// A tap on a shown button that sends the handler, as the player's press; fails the test when
+	// no such button is on screen.
 	protected static void Press(mainScreenController game, string handler)
 	{
-		game.gameObject.SendMessage(handler);
-		Engine.Run(Engine.FrameTime);
+		string error = Player.Program.Press(game, handler);
+		Xunit.Assert.True(error is null, error);
 	}
 
 	// Presses, then lets the screen switch finish.

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -61,6 +63,22 @@ public class ProShopTests : PlayerTestBase
 		Assert.Contains("text textBoxText: Restore\\nfailed\\nto\\ncomplete.", Player.ScreenText.Describe(game));
 		Assert.False(game.fullGameUnlocked);
 		Assert.True(game.restorePurchasesButton.active);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void TheIntroRefusesWhatNoShownButtonSendsAndSavesNothing()
+	{
+		mainScreenController game = Start();
+		foreach (string handler in new[] { "purchaseSuccessful", "career", "instantAdvanced" })
+			Assert.Equal("error: no button on screen sends " + handler, Player.Program.Press(game, handler));
+		Engine.Run(2);
+		Assert.False(File.Exists(Path.Combine(Environment.GetEnvironmentVariable("PLAYERPREFS_DIR"), "playerprefs.txt")));
+
+		game = Start();
+		Assert.False(game.careerButtonHiRes.active);
+		Assert.True(game.proShopButton.active);
+		Assert.Contains("ad banner", Player.ScreenText.Describe(game));
 		Assert.Empty(Engine.Errors);
 	}
 

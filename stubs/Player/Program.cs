@@ -1,6 +1,6 @@
 // Stands in for the Unity player: loads the scene, runs the frame loop and takes the player's
 // input as typed commands, one a line, printing what the screen shows after each.
-//   <handler>          a GUI button press: the message the button sends to mainController
+//   <handler>          a tap on a shown button that sends this message to mainController (Buttons)
 //   wait <seconds>     lets the game run
 //   trigger <script>   OnTriggerEnter on the object carrying that script
 //   collide <script>   OnCollisionEnter on the object carrying that script
@@ -12,7 +12,6 @@
 //   quit               ends the program (so does the end of input, or the game quitting)
 using System;
 using System.Globalization;
-using System.Reflection;
 using UnityEngine;
 
 namespace Player
@@ -69,12 +68,11 @@ namespace Player
 					// One frame more: the game's input routines act on the frame after the finger lifts.
 					Engine.Run((frames + 1) * Engine.FrameTime);
 				} else {
-					if (words.Length > 1 || !IsHandler(verb)) {
-						Console.WriteLine("error: unknown command or handler: " + line);
+					string error = words.Length > 1 ? "error: unknown command: " + line : Press(controller, verb);
+					if (error != null) {
+						Console.WriteLine(error);
 						continue;
 					}
-					controller.gameObject.SendMessage(verb);
-					Engine.Run(Engine.FrameTime);
 				}
 				Print(controller, ref errorsSeen);
 			}
@@ -92,13 +90,18 @@ namespace Player
 				Console.WriteLine("(the game quit)");
 		}
 
-		// A button sends a message by name to a parameterless method of the controller.
-		static bool IsHandler(string name)
+		// Also the tests' press: a tap on a shown button that sends this handler, then one frame.
+		// Returns null, or the error when no active button sends it (and then nothing happens).
+		public static string Press(mainScreenController controller, string handler)
 		{
-			foreach (MethodInfo m in typeof(mainScreenController).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
-				if (m.Name == name && m.GetParameters().Length == 0)
-					return true;
-			return false;
+			for (int i = 0; i < Buttons.Sends.GetLength(0); i++) {
+				if (Buttons.Sends[i, 1] != handler || !Scene.Field(controller, Buttons.Sends[i, 0]).active)
+					continue;
+				controller.gameObject.SendMessage(handler);
+				Engine.Run(Engine.FrameTime);
+				return null;
+			}
+			return "error: no button on screen sends " + handler;
 		}
 
 		// Also the tests' trigger and collide: the same object the command reaches.

@@ -98,7 +98,7 @@ namespace Player
 			}
 		}
 
-		static GameObject Field(mainScreenController controller, string name)
+		public static GameObject Field(mainScreenController controller, string name)
 		{
 			return (GameObject)typeof(mainScreenController).GetField(name).GetValue(controller);
 		}
