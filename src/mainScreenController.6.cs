@@ -351,8 +351,9 @@ public partial class mainScreenController : MonoBehaviour
                 goBackSpriteHiRes.SetActiveRecursively(false);
                 trainingRequested = false;
                 isTraining = false;
-                // The coroutine only starts here, so isTrainingPage is cleared in the same call
-                // before the next frame runs it.
+                // Back passes no transitionManagerHandoff, so the flag a drill left is cleared
+                // here, or the career home would build the training page again.
+                comingFromTraining = false;
                 StartCoroutine(loadCareerHomeResources());
                 isTrainingPage = false;
                 return;

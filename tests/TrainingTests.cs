@@ -174,6 +174,30 @@ public class TrainingTests : PlayerTestBase
 	}
 
 	[Fact]
+	public void BackFromTheTrainingPageAfterADrillLeadsToTheCareerHomeAndThenTheIntro()
+	{
+		mainScreenController game = OpenTrainingPage(StartUnlocked());
+		PressAndWait(game, "selectSpeed");
+		Press(game, "trainNow");
+		WaitForTheDrill(game);
+		RunUntil(() => game.trainingNoButtonHiRes.active, 31);
+		PressAndWait(game, "trainingNoFunction");
+		Assert.True(game.speedTrainingHiRes.active && game.goBackSpriteHiRes.active);
+		string screen = PressAndWait(game, "goBackOnce");
+		Assert.Equal(1, CountShown("careerMan(Clone)"));
+		Assert.True(game.competeButtonHiRes.active && game.goBackSpriteHiRes.active);
+		Assert.False(game.speedTrainingHiRes.active);
+		Assert.Equal(0, CountShown("tennisBallSpriteOffPrefab(Clone)") + CountShown("tennisBallSpriteOnPrefab(Clone)"));
+		Assert.Contains("text messageToUser: Current Rank: ", screen);
+
+		PressAndWait(game, "goBackOnce");
+		Assert.Equal(0, CountShown("careerMan(Clone)"));
+		Assert.Equal(1, CountShown("tennisDudeIntro(Clone)"));
+		Assert.True(game.careerButtonHiRes.active);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
 	public void AFailedDrillStartsAgainOnYesAndOnNoTheTrainingPageShows()
 	{
 		mainScreenController game = OpenTrainingPage(StartUnlocked());
