@@ -1,11 +1,12 @@
+using System;
 using System.Linq;
 using UnityEngine;
 using Xunit;
 
 // The training page and the drills, from the program's start, through the buttons the player
 // presses. The career is the full game's, bought in the pro shop (StartUnlocked). What the physics
-// engine raises is raised as the player's trigger command does (Trigger): a target reached or hit;
-// and the power drill's pins fly up as struck pins do.
+// engine raises is raised as the player's trigger command does (Trigger): a target reached or hit.
+// The power drill's pins are knocked up by the struck ball itself, in the physics stand-in.
 public class TrainingTests : PlayerTestBase
 {
 	static mainScreenController OpenTrainingPage(mainScreenController game)
@@ -110,14 +111,15 @@ public class TrainingTests : PlayerTestBase
 			}
 			break;
 		case "selectPower":
-			// The ball machine's ball, swiped at the pins, knocks all three over.
+			// Three balls off the ball machine, each swiped at a pin (its lean across, its length
+			// to bounce just short of the pin), knock the three pins up one by one.
 			Assert.True(game.flatSwipeHiRes.active);
-			RunUntil(() => game.pointOn && game.isPlayerTurn && game.tennisBall1Active);
-			Swipe(400, 100, 400, 300);
-			RunUntil(() => !game.isPlayerTurn, 5);
-			Assert.False(game.trainingSuccess);
-			foreach (GameObject pin in new[] { game.bowlingPin1, game.bowlingPin2, game.bowlingPin3 })
-				pin.transform.position = pin.transform.position + new Vector3(0, 1, 0);
+			foreach (var (x, y, down) in new (float, float, Func<bool>)[] { (280, 326, () => game.pin1down),
+				(320, 347, () => game.pin2down), (240, 347, () => game.pin3down) }) {
+				RunUntil(() => game.pointOn && game.isPlayerTurn && game.tennisBall1Active);
+				Swipe(400, 100, x, y);
+				RunUntil(down, 4);
+			}
 			break;
 		case "selectServe":
 			// Five serves into the lit target out of nine.
@@ -194,6 +196,27 @@ public class TrainingTests : PlayerTestBase
 		Assert.Equal(0, CountShown("careerMan(Clone)"));
 		Assert.Equal(1, CountShown("tennisDudeIntro(Clone)"));
 		Assert.True(game.careerButtonHiRes.active);
+		Assert.Empty(Engine.Errors);
+	}
+
+	[Fact]
+	public void SwipesWideOfThePinsLeaveThemStandingAndThePowerDrillFailsAtItsTime()
+	{
+		mainScreenController game = OpenTrainingPage(StartUnlocked());
+		PressAndWait(game, "selectPower");
+		Press(game, "trainNow");
+		WaitForTheDrill(game);
+		// Straight up: down the middle of the court, wide of the pins.
+		for (int ball = 1; ball <= 3; ball++) {
+			RunUntil(() => game.pointOn && game.isPlayerTurn && game.tennisBall1Active);
+			Swipe(400, 100, 400, 347);
+			RunUntil(() => !game.isPlayerTurn, 5);
+		}
+		RunUntil(() => game.trainingYesButtonHiRes.active, 30);
+		Assert.Equal(1, CountShown("tryAgainSprite(Clone)"));
+		Assert.True(new[] { game.bowlingPin1, game.bowlingPin2, game.bowlingPin3 }.All(pin => pin.transform.position.y == 0));
+		Assert.False(game.pin1down || game.pin2down || game.pin3down || game.trainingSuccess);
+		Assert.Equal(0, PlayerPrefs.GetInt("playerPowerSkill"));
 		Assert.Empty(Engine.Errors);
 	}
 

@@ -68,6 +68,12 @@ namespace Player
 			// ball (AddForce, about -300 along the court over one 0.02 s step); at this mass it goes
 			// at about 35, as fast as a stroke, over the net into the player's half.
 			controller.tennisBallPrefabIphone.rigidbody.mass = 0.17f;
+			// The power drill's pins stand on the court with rigidbodies of their own, for the ball
+			// to knock up (launchPlayerPowerTraining sets them up, checkPins reads their height).
+			foreach (GameObject pin in new[] { controller.bowlingPin1, controller.bowlingPin2, controller.bowlingPin3 }) {
+				pin.active = true;
+				pin.AddComponent<Rigidbody>();
+			}
 
 			foreach (Type script in TriggerScripts) {
 				// Made inactive so that Awake waits until the Inspector field is set, as a scene

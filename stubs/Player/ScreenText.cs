@@ -53,13 +53,14 @@ namespace Player
 			return sb.ToString();
 		}
 
-		// The controller's own object and the trigger objects are part of the scene, not of what
-		// the code shows.
+		// The controller's own object, the trigger objects and the power drill's pins are part of
+		// the scene, not of what the code shows.
 		static bool IsScenery(GameObject g, mainScreenController controller)
 		{
 			for (Transform t = g.transform; !(t is null); t = t.parent) {
 				GameObject root = t.gameObject;
-				if (root == controller.gameObject)
+				if (root == controller.gameObject || root == controller.bowlingPin1 || root == controller.bowlingPin2
+					|| root == controller.bowlingPin3)
 					return true;
 				foreach (Type script in Scene.TriggerScripts)
 					if (root.name == script.Name && !(root.GetComponent(script) is null))

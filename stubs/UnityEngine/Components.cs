@@ -325,7 +325,31 @@ namespace UnityEngine
 				v = v + gravity * dt;
 			force = Vector3.zero;
 			velocity = v;
-			transform.position = transform.position + v * dt;
+			Vector3 from = transform.position;
+			transform.position = from + v * dt;
+			// A body under gravity comes to rest on the ground (y 0), as on the court's collider.
+			if (useGravity && transform.position.y < 0) {
+				transform.position = new Vector3(transform.position.x, 0, transform.position.z);
+				velocity = Vector3.zero;
+			}
+			Push(from);
 		}
+
+		// The contact the engine would raise, without colliders: a body that comes within reach
+		// (about a bowling pin's height) of another in this step passes it its momentum along the
+		// ground, onward, and as much upward.
+		void Push(Vector3 from)
+		{
+			Vector3 onward = new Vector3(velocity.x, 0, velocity.z) * mass;
+			foreach (GameObject g in Engine.objects.ToArray()) {
+				Rigidbody other = g.destroyed || !g.isActive ? null : g.Find(typeof(Rigidbody)) as Rigidbody;
+				if (other is null || other == this || other.isKinematic || Vector3.Distance(from, other.transform.position) <= Reach
+					|| Vector3.Distance(transform.position, other.transform.position) > Reach)
+					continue;
+				other.velocity = other.velocity + (onward + new Vector3(0, onward.magnitude, 0)) / other.mass;
+			}
+		}
+
+		const float Reach = 1;
 	}
 }
