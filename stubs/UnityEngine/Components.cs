@@ -341,7 +341,7 @@ namespace UnityEngine
 		void Push(Vector3 from)
 		{
 			Vector3 onward = new Vector3(velocity.x, 0, velocity.z) * mass;
-			foreach (GameObject g in Engine.objects.ToArray()) {
+			foreach (GameObject g in Engine.objects) {
 				Rigidbody other = g.destroyed || !g.isActive ? null : g.Find(typeof(Rigidbody)) as Rigidbody;
 				if (other is null || other == this || other.isKinematic || Vector3.Distance(from, other.transform.position) <= Reach
 					|| Vector3.Distance(transform.position, other.transform.position) > Reach)
