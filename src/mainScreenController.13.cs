@@ -105,7 +105,7 @@ public virtual IEnumerator launchHelpScreen () {
 		helpTextGui2.guiText.lineSpacing = Mathf.Lerp(0.45f, 0.6f, t);
 		helpTextGui6.guiText.lineSpacing = Mathf.Lerp(0.45f, 0.6f, t);
 		if(t<1) yield return new WaitForSeconds(0.005f);
-		if(t>=1){
+		if(t+0.45f>1.0f){
 			if(fontIndex==1){
 				helpTextGui2.guiText.font = loResFont;
 				helpTextGui6.guiText.font = loResFont;
@@ -222,7 +222,7 @@ public virtual IEnumerator launchHelpScreen2 () {
 		helpTextGui2.guiText.lineSpacing = Mathf.Lerp(0.45f, 0.6f, t);
 		helpTextGui6.guiText.lineSpacing = Mathf.Lerp(0.45f, 0.6f, t);
 		if(t<1) yield return new WaitForSeconds(0.005f);
-		if(t>=1){
+		if(t+0.45f>1.0f){
 			if(fontIndex==1){
 				helpTextGui2.guiText.font = loResFont;
 				helpTextGui6.guiText.font = loResFont;
