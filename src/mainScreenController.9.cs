@@ -195,6 +195,7 @@ public partial class mainScreenController : MonoBehaviour
 	         
 	                // A non-topspin contact never raises targetTriggerred, so later contacts are
 	                // not blocked while this branch waits. Each one rewrites the message.
+	                Destroy(useTopspinText);
 	                if(languageIndex == 0)
 	                {
 	           
@@ -237,6 +238,7 @@ public partial class mainScreenController : MonoBehaviour
 	            targetTriggerred = false;
 	            
 	            yield return new WaitForSeconds(2f);
+	            Destroy(useTopspinText);
 	            
 	          
 	 	    

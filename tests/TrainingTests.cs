@@ -175,6 +175,31 @@ public class TrainingTests : PlayerTestBase
 		Assert.Empty(Engine.Errors);
 	}
 
+	// In Japanese the topspin drill's prompt for a flat shot is a sprite: one at a time, gone with
+	// the prompt's time.
+	[Fact]
+	public void AFlatShotInTheTopspinDrillShowsOnePromptUntilItsTime()
+	{
+		mainScreenController game = StartUnlocked();
+		PressAndWait(game, "languageSelect");
+		PressAndWait(game, "japanese");
+		OpenTrainingPage(game);
+		PressAndWait(game, "selectTopspin");
+		Press(game, "trainNow");
+		WaitForTheDrill(game);
+		for (int shot = 1; shot <= 2; shot++) {
+			RunUntil(() => game.pointOn && game.isPlayerTurn && game.tennisBall1Active);
+			Swipe(400, 100, 420, 300);
+			RunUntil(() => !game.isPlayerTurn, 5);
+			Assert.False(game.wasTopspinHit);
+			Trigger("topspinTargetTrigger");
+			Assert.Equal(1, CountShown("useTopspinTextJapanese(Clone)"));
+		}
+		Engine.Run(2.5f);
+		Assert.Equal(0, CountShown("useTopspinTextJapanese(Clone)"));
+		Assert.Empty(Engine.Errors);
+	}
+
 	[Fact]
 	public void BackFromTheTrainingPageAfterADrillLeadsToTheCareerHomeAndThenTheIntro()
 	{
