@@ -12,7 +12,7 @@ public partial class mainScreenController : MonoBehaviour
 		// Waits one frame, so the fuzz spawns where the ball is on the next frame.
 		yield return null;
 		GameObject knockFuzz = null;
-		knockFuzz = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("knockOffFuzz"), tennisBall1Transform.position, Quaternion.Euler( (float)0, (float)0, (float)0 ));
+		knockFuzz = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("knockOffFuzz"), tennisBall1Transform.position, Quaternion.Euler( 0, 0, 0 ));
 		ParticleEmitter knockFuzzEmitter = (ParticleEmitter)knockFuzz.GetComponent( typeof(ParticleEmitter) );
 		// worldVelocity returns a copy, so each axis is read, changed and written back. The fuzz
 		// drifts at 10% of the ball's x and z speed, e.g. a ball moving 20 on z gives 2. y keeps
@@ -93,7 +93,7 @@ public partial class mainScreenController : MonoBehaviour
 		hiResFontMaterialChinese.color = new Color(1, 1, 1);
 		hiResFontMaterialChinese2.color = new Color(0, 0.149f, 0.345f);
 		clearText(  );
-		backgroundSprite = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blueGradientBackground"), new Vector3(screenAspectFactor * -1.1f * screenWidth, (GUIcamera.transform.localPosition.y + 1.75f * screenWidth), 210), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+		backgroundSprite = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("blueGradientBackground"), new Vector3(screenAspectFactor * -1.1f * screenWidth, (GUIcamera.transform.localPosition.y + 1.75f * screenWidth), 210), Quaternion.Euler( 0, 0, 0 ));
 		backgroundSprite.transform.position = new Vector3(screenAspectFactor * -1.1f * screenWidth, (GUIcamera.transform.localPosition.y + 1.75f * screenWidth), 210);
 		// Scales with screen width, e.g. screenWidth 1000 gives 133 by 90.
 		backgroundSprite.transform.localScale = new Vector3(133 * screenWidth / 1000, 90 * screenWidth / 1000, 1);
@@ -101,27 +101,27 @@ public partial class mainScreenController : MonoBehaviour
 		// though the background still loads.
 		if( languageIndex == 0 ) 
 		{
-			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsText"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.9f * screenWidth), 10), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsText"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.9f * screenWidth), 10), Quaternion.Euler( 0, 0, 0 ));
 			gamePrefsText.transform.localScale = new Vector3(0.99f * screenWidth / 1000, 0.99f * screenWidth / 1000, 1);
 		}
 		else if( languageIndex == 1 ) 
 		{
-			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextJapanese"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( 0, 0, 0 ));
 			gamePrefsText.transform.localScale = new Vector3(0.99f * screenWidth / 1000, 0.99f * screenWidth / 1000, 1);
 		}
 		else if( languageIndex == 2 ) 
 		{
-			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextKorean"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextKorean"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( 0, 0, 0 ));
 			gamePrefsText.transform.localScale = new Vector3(0.99f * screenWidth / 1000, 0.99f * screenWidth / 1000, 1);
 		}
 		else if( languageIndex == 3 ) 
 		{
-			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextFrench"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.9f * screenWidth), 10), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextFrench"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.9f * screenWidth), 10), Quaternion.Euler( 0, 0, 0 ));
 			gamePrefsText.transform.localScale = new Vector3(0.99f * screenWidth / 1000, 0.99f * screenWidth / 1000, 1);
 		}
 		else if( languageIndex == 4 ) 
 		{
-			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextChinese"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( (float)0, (float)0, (float)0 ));
+			gamePrefsText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("gamePrefsTextChinese"), new Vector3(GUIcamera.transform.localPosition.x, (GUIcamera.transform.localPosition.y + 0.8f * screenWidth), 10), Quaternion.Euler( 0, 0, 0 ));
 			gamePrefsText.transform.localScale = new Vector3(0.99f * screenWidth / 1000, 0.99f * screenWidth / 1000, 1);
 		}
 		StartCoroutine_Auto(  launchGamePrefs() );

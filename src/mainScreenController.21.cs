@@ -38,7 +38,7 @@ public partial class mainScreenController : MonoBehaviour
 			this.difficultyIndex = 2;
 			if (this.languageIndex == 0)
 			{
-				this.messageToUser3.guiText.pixelOffset = new Vector2((float) (110 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+				this.messageToUser3.guiText.pixelOffset = new Vector2(110 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 				this.messageToUser3.guiText.text = "Med".ToString();
 			}
 			else
@@ -48,7 +48,7 @@ public partial class mainScreenController : MonoBehaviour
 					Object.Destroy(this.difficultyText);
 					// The offset -80 hides the GUIText under the prefab label. Switching back to a
 					// text language resets it to the visible y of 5.
-					this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+					this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 					this.messageToUser3.guiText.text = System.String.Empty.ToString();
 					// The prefab is placed relative to the GUI camera with screenWidth fractions,
 					// so it tracks any resolution. The Japanese labels sit at 0.65 of the width;
@@ -62,7 +62,7 @@ public partial class mainScreenController : MonoBehaviour
 					if (this.languageIndex == 2)
 					{
 						Object.Destroy(this.difficultyText);
-						this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+						this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 						this.messageToUser3.guiText.text = System.String.Empty.ToString();
 						this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyMediumTextKorean"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 						this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -71,7 +71,7 @@ public partial class mainScreenController : MonoBehaviour
 					{
 						if (this.languageIndex == 3)
 						{
-							this.messageToUser3.guiText.pixelOffset = new Vector2((float) (117 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+							this.messageToUser3.guiText.pixelOffset = new Vector2(117 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 							this.messageToUser3.guiText.text = "Moyen".ToString();
 						}
 						else
@@ -79,7 +79,7 @@ public partial class mainScreenController : MonoBehaviour
 							if (this.languageIndex == 4)
 							{
 								Object.Destroy(this.difficultyText);
-								this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+								this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 								this.messageToUser3.guiText.text = System.String.Empty.ToString();
 								this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyMediumTextChinese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 								this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -96,7 +96,7 @@ public partial class mainScreenController : MonoBehaviour
 				this.difficultyIndex = 3;
 				if (this.languageIndex == 0)
 				{
-					this.messageToUser3.guiText.pixelOffset = new Vector2((float) (110 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+					this.messageToUser3.guiText.pixelOffset = new Vector2(110 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 					this.messageToUser3.guiText.text = "Hard".ToString();
 				}
 				else
@@ -104,7 +104,7 @@ public partial class mainScreenController : MonoBehaviour
 					if (this.languageIndex == 1)
 					{
 						Object.Destroy(this.difficultyText);
-						this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+						this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 						this.messageToUser3.guiText.text = System.String.Empty.ToString();
 						this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyHardTextJapanese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.65 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 						this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -114,7 +114,7 @@ public partial class mainScreenController : MonoBehaviour
 						if (this.languageIndex == 2)
 						{
 							Object.Destroy(this.difficultyText);
-							this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+							this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 							this.messageToUser3.guiText.text = System.String.Empty.ToString();
 							this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyHardTextKorean"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 							this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -123,7 +123,7 @@ public partial class mainScreenController : MonoBehaviour
 						{
 							if (this.languageIndex == 3)
 							{
-								this.messageToUser3.guiText.pixelOffset = new Vector2((float) (126 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+								this.messageToUser3.guiText.pixelOffset = new Vector2(126 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 								this.messageToUser3.guiText.text = "Difficile".ToString();
 							}
 							else
@@ -131,7 +131,7 @@ public partial class mainScreenController : MonoBehaviour
 								if (this.languageIndex == 4)
 								{
 									Object.Destroy(this.difficultyText);
-									this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+									this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 									this.messageToUser3.guiText.text = System.String.Empty.ToString();
 									this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyHardTextChinese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 									this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -146,7 +146,7 @@ public partial class mainScreenController : MonoBehaviour
 				this.difficultyIndex = 1;
 				if (this.languageIndex == 0)
 				{
-					this.messageToUser3.guiText.pixelOffset = new Vector2((float) (110 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+					this.messageToUser3.guiText.pixelOffset = new Vector2(110 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 					this.messageToUser3.guiText.text = "Easy".ToString();
 				}
 				else
@@ -154,7 +154,7 @@ public partial class mainScreenController : MonoBehaviour
 					if (this.languageIndex == 1)
 					{
 						Object.Destroy(this.difficultyText);
-						this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+						this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 						this.messageToUser3.guiText.text = System.String.Empty.ToString();
 						this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyEasyTextJapanese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.65 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 						this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -164,7 +164,7 @@ public partial class mainScreenController : MonoBehaviour
 						if (this.languageIndex == 2)
 						{
 							Object.Destroy(this.difficultyText);
-							this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+							this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 							this.messageToUser3.guiText.text = System.String.Empty.ToString();
 							this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyEasyTextKorean"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 							this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -173,7 +173,7 @@ public partial class mainScreenController : MonoBehaviour
 						{
 							if (this.languageIndex == 3)
 							{
-								this.messageToUser3.guiText.pixelOffset = new Vector2((float) (117 / this.resolutionFactorWidth), (float) (5 / this.resolutionFactorHeight));
+								this.messageToUser3.guiText.pixelOffset = new Vector2(117 / this.resolutionFactorWidth, 5 / this.resolutionFactorHeight);
 								this.messageToUser3.guiText.text = "Facile".ToString();
 							}
 							else
@@ -181,7 +181,7 @@ public partial class mainScreenController : MonoBehaviour
 								if (this.languageIndex == 4)
 								{
 									Object.Destroy(this.difficultyText);
-									this.messageToUser3.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+									this.messageToUser3.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 									this.messageToUser3.guiText.text = System.String.Empty.ToString();
 									this.difficultyText = (GameObject) Object.Instantiate(Resources.Load("difficultyEasyTextChinese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y + 0.01 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 									this.difficultyText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -208,7 +208,7 @@ public partial class mainScreenController : MonoBehaviour
 		if (!this.pointOn)
 		{
 			this.getScreenRes();
-			this.screenAverage = (float) (((this.screenHeight + this.screenWidth) / 2));
+			this.screenAverage = (this.screenHeight + this.screenWidth) / 2;
 			// The 0.6 scale ties the aspect factor to screen shape. At 1280x720 it is 0.6 * 1.778,
 			// about 1.067; at 800x480 it is 0.6 * 1.667 = 1.0.
 			this.screenAspectFactor = (float) ((0.600000023841858 * (this.screenWidth / this.screenHeight)));
@@ -250,9 +250,9 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		this.screenWidth = (float) Screen.width;
 		this.screenHeight = (float) Screen.height;
-		this.resolutionFactorWidth = (float) (800 / this.screenWidth);
-		this.resolutionFactorHeight = (float) (480 / this.screenHeight);
-		this.resolutionFactorAverage = (float) ((this.resolutionFactorWidth + this.resolutionFactorHeight) / 2);
+		this.resolutionFactorWidth = 800 / this.screenWidth;
+		this.resolutionFactorHeight = 480 / this.screenHeight;
+		this.resolutionFactorAverage = (this.resolutionFactorWidth + this.resolutionFactorHeight) / 2;
 		if (this.screenHeight < 480)
 		{
 			this.fontIndex = 1;
@@ -279,7 +279,7 @@ public partial class mainScreenController : MonoBehaviour
 	public virtual System.Collections.IEnumerator sizeAndPositionSprites()
 	{
 		Vector3 goBackPosition = this.goBackSpriteHiRes.transform.localPosition;
-		goBackPosition.x = (float) (this.screenAspectFactor * 1.48f * this.screenWidth);
+		goBackPosition.x = this.screenAspectFactor * 1.48f * this.screenWidth;
 		this.goBackSpriteHiRes.transform.localPosition = goBackPosition;
 		yield return null;
 	}
@@ -437,7 +437,7 @@ public partial class mainScreenController : MonoBehaviour
 			this.cameraAngleIndex = 1;
 			if (this.languageIndex == 0)
 			{
-				this.messageToUser4.guiText.pixelOffset = new Vector2((float) (115 / this.resolutionFactorWidth), (float) (-36 / this.resolutionFactorHeight));
+				this.messageToUser4.guiText.pixelOffset = new Vector2(115 / this.resolutionFactorWidth, -36 / this.resolutionFactorHeight);
 				this.messageToUser4.guiText.text = "Court".ToString();
 			}
 			else
@@ -445,7 +445,7 @@ public partial class mainScreenController : MonoBehaviour
 				if (this.languageIndex == 1)
 				{
 					Object.Destroy(this.cameraAngleText);
-					this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+					this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 					this.messageToUser4.guiText.text = System.String.Empty.ToString();
 					this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleCourtTextJapanese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.75 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 					this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -455,7 +455,7 @@ public partial class mainScreenController : MonoBehaviour
 					if (this.languageIndex == 2)
 					{
 						Object.Destroy(this.cameraAngleText);
-						this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+						this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 						this.messageToUser4.guiText.text = System.String.Empty.ToString();
 						this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleCourtTextKorean"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 						this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -464,7 +464,7 @@ public partial class mainScreenController : MonoBehaviour
 					{
 						if (this.languageIndex == 3)
 						{
-							this.messageToUser4.guiText.pixelOffset = new Vector2((float) (115 / this.resolutionFactorWidth), (float) (-36 / this.resolutionFactorHeight));
+							this.messageToUser4.guiText.pixelOffset = new Vector2(115 / this.resolutionFactorWidth, -36 / this.resolutionFactorHeight);
 							this.messageToUser4.guiText.text = "court".ToString();
 						}
 						else
@@ -472,7 +472,7 @@ public partial class mainScreenController : MonoBehaviour
 							if (this.languageIndex == 4)
 							{
 								Object.Destroy(this.cameraAngleText);
-								this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+								this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 								this.messageToUser4.guiText.text = System.String.Empty.ToString();
 								this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleCourtTextChinese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 								this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -489,7 +489,7 @@ public partial class mainScreenController : MonoBehaviour
 				this.cameraAngleIndex = 0;
 				if (this.languageIndex == 0)
 				{
-					this.messageToUser4.guiText.pixelOffset = new Vector2((float) (115 / this.resolutionFactorWidth), (float) (-36 / this.resolutionFactorHeight));
+					this.messageToUser4.guiText.pixelOffset = new Vector2(115 / this.resolutionFactorWidth, -36 / this.resolutionFactorHeight);
 					this.messageToUser4.guiText.text = "Above".ToString();
 				}
 				else
@@ -497,7 +497,7 @@ public partial class mainScreenController : MonoBehaviour
 					if (this.languageIndex == 1)
 					{
 						Object.Destroy(this.cameraAngleText);
-						this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+						this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 						this.messageToUser4.guiText.text = System.String.Empty.ToString();
 						this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleAboveTextJapanese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.709999978542328 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 						this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -507,7 +507,7 @@ public partial class mainScreenController : MonoBehaviour
 						if (this.languageIndex == 2)
 						{
 							Object.Destroy(this.cameraAngleText);
-							this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+							this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 							this.messageToUser4.guiText.text = System.String.Empty.ToString();
 							this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleAboveTextKorean"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 							this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);
@@ -516,7 +516,7 @@ public partial class mainScreenController : MonoBehaviour
 						{
 							if (this.languageIndex == 3)
 							{
-								this.messageToUser4.guiText.pixelOffset = new Vector2((float) (135 / this.resolutionFactorWidth), (float) (-36 / this.resolutionFactorHeight));
+								this.messageToUser4.guiText.pixelOffset = new Vector2(135 / this.resolutionFactorWidth, -36 / this.resolutionFactorHeight);
 								this.messageToUser4.guiText.text = "Au-dessus".ToString();
 							}
 							else
@@ -524,7 +524,7 @@ public partial class mainScreenController : MonoBehaviour
 								if (this.languageIndex == 4)
 								{
 									Object.Destroy(this.cameraAngleText);
-									this.messageToUser4.guiText.pixelOffset = new Vector2((float) (0 / this.resolutionFactorWidth), (float) (-80 / this.resolutionFactorHeight));
+									this.messageToUser4.guiText.pixelOffset = new Vector2(0 / this.resolutionFactorWidth, -80 / this.resolutionFactorHeight);
 									this.messageToUser4.guiText.text = System.String.Empty.ToString();
 									this.cameraAngleText = (GameObject) Object.Instantiate(Resources.Load("cameraAngleAboveTextChinese"), new Vector3((float) (this.GUIcamera.transform.localPosition.x + 0.61 * this.screenWidth), (float) (this.GUIcamera.transform.localPosition.y - 0.255 * this.screenWidth), (float) 10), Quaternion.Euler((float) 0, (float) 0, (float) 0));
 									this.cameraAngleText.transform.localScale = new Vector3((float) ((0.550000011920929 * this.screenWidth) / 1000), (float) ((0.550000011920929 * this.screenWidth) / 1000), (float) 1);

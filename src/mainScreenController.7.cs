@@ -20,19 +20,19 @@ public partial class mainScreenController:  MonoBehaviour
         served = false;
         this.animationTarget.CrossFade("serveIdle", 0.2f, PlayMode.StopAll);
         // The AI is parked at y -200, out of play, during serve drills.
-        this.simpleAItransform.position = new Vector3(34, -200, (float)8.6);
-        this.playerCharacterTransform.position = new Vector3((float)-34.6, 0.1f, (float)-2.6);
-        this.tapPlaneTransform.position = new Vector3((float)-34.6, 0.5f, (float)-2.6);
+        this.simpleAItransform.position = new Vector3(34, -200, 8.6f);
+        this.playerCharacterTransform.position = new Vector3(-34.6f, 0.1f, -2.6f);
+        this.tapPlaneTransform.position = new Vector3(-34.6f, 0.5f, -2.6f);
         serveMode = true;
-        this.playerCharacterTransform.localEulerAngles = new Vector3(this.playerCharacterTransform.localEulerAngles.x, (float)90, this.playerCharacterTransform.localEulerAngles.z);
-        this.simpleAItransform.localEulerAngles = new Vector3(this.simpleAItransform.localEulerAngles.x, (float)270, this.simpleAItransform.localEulerAngles.z);
+        this.playerCharacterTransform.localEulerAngles = new Vector3(this.playerCharacterTransform.localEulerAngles.x, 90, this.playerCharacterTransform.localEulerAngles.z);
+        this.simpleAItransform.localEulerAngles = new Vector3(this.simpleAItransform.localEulerAngles.x, 270, this.simpleAItransform.localEulerAngles.z);
         tossed = false;
         aiReturning = false;
         ballBounced = false;
         playerBallBounced = false;
         aiBallBounced = false;
-        this.playerRacquetTransform.localPosition = new Vector3((float)0.282, (float)-0.286, (float)0.141);
-        this.playerRacquetTransform.localEulerAngles = new Vector3((float)2.72, (float)169.7, (float)99.5);
+        this.playerRacquetTransform.localPosition = new Vector3(0.282f, -0.286f, 0.141f);
+        this.playerRacquetTransform.localEulerAngles = new Vector3(2.72f, 169.7f, 99.5f);
         // Both distances start large, so nothing counts as near the ball until real distances are
         // measured.
         aiDistanceFromBall = 1000;
@@ -71,19 +71,19 @@ public partial class mainScreenController:  MonoBehaviour
     	netHit = false;
     	served = false;
     	this.animationTarget.CrossFade("serveIdle", 0.2f, PlayMode.StopAll);
-        this.simpleAItransform.position = new Vector3(34, -200, (float)8.6);
-        this.playerCharacterTransform.position = new Vector3((float)-34.6, 0.1f, (float)2.6);
-        this.tapPlaneTransform.position = new Vector3((float)-34.6, 0.5f, (float)2.6);
+        this.simpleAItransform.position = new Vector3(34, -200, 8.6f);
+        this.playerCharacterTransform.position = new Vector3(-34.6f, 0.1f, 2.6f);
+        this.tapPlaneTransform.position = new Vector3(-34.6f, 0.5f, 2.6f);
         serveMode = true;
-        this.playerCharacterTransform.localEulerAngles = new Vector3(this.playerCharacterTransform.localEulerAngles.x, (float)90, this.playerCharacterTransform.localEulerAngles.z);
-        this.simpleAItransform.localEulerAngles = new Vector3(this.simpleAItransform.localEulerAngles.x, (float)270, this.simpleAItransform.localEulerAngles.z);
+        this.playerCharacterTransform.localEulerAngles = new Vector3(this.playerCharacterTransform.localEulerAngles.x, 90, this.playerCharacterTransform.localEulerAngles.z);
+        this.simpleAItransform.localEulerAngles = new Vector3(this.simpleAItransform.localEulerAngles.x, 270, this.simpleAItransform.localEulerAngles.z);
         tossed = false;
         aiReturning = false;
         ballBounced = false;
         playerBallBounced = false;
         aiBallBounced = false;
-        this.playerRacquetTransform.localPosition = new Vector3((float)0.282, (float)-0.286, (float)0.141);
-        this.playerRacquetTransform.localEulerAngles = new Vector3((float)2.72, (float)169.7, (float)99.5);
+        this.playerRacquetTransform.localPosition = new Vector3(0.282f, -0.286f, 0.141f);
+        this.playerRacquetTransform.localEulerAngles = new Vector3(2.72f, 169.7f, 99.5f);
         aiDistanceFromBall = 1000;
         playerDistanceFromBall = 1000;
         aiMovementIndex = 0;
