@@ -4,8 +4,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public partial class mainScreenController : MonoBehaviour {
-    internal sealed partial class jv : Boo.Lang.GenericGenerator<object> {
-        internal sealed partial class jw : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
+    internal sealed partial class loadGamePrefsResourcesGenerator : Boo.Lang.GenericGenerator<object> {
+        internal sealed partial class loadGamePrefsResourcesEnumerator : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
             internal mainScreenController adk;
 
             public override bool MoveNext() {
@@ -67,14 +67,14 @@ public partial class mainScreenController : MonoBehaviour {
     }
 
     [Serializable]
-    internal sealed class jx : Boo.Lang.GenericGenerator<object> {
+    internal sealed class removeGamePrefsResourcesGenerator : Boo.Lang.GenericGenerator<object> {
         internal mainScreenController controller;
 
         [Serializable]
-        internal sealed class jy : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
+        internal sealed class removeGamePrefsResourcesEnumerator : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
             internal mainScreenController controller;
 
-            public jy(mainScreenController self_) {
+            public removeGamePrefsResourcesEnumerator(mainScreenController self_) {
                 controller = self_;
             }
 
@@ -114,35 +114,35 @@ public partial class mainScreenController : MonoBehaviour {
             }
         }
 
-        public jx(mainScreenController self_) {
+        public removeGamePrefsResourcesGenerator(mainScreenController self_) {
             controller = self_;
         }
 
         public override IEnumerator<object> GetEnumerator() {
             // Each enumeration gets a fresh enumerator bound to the same controller.
-            return new mainScreenController.jx.jy(controller);
+            return new mainScreenController.removeGamePrefsResourcesGenerator.removeGamePrefsResourcesEnumerator(controller);
         }
     }
 
     [Serializable]
-    internal sealed partial class jz : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed partial class gamePrefsWaitALittleGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal mainScreenController adn;
 
         [Serializable]
-        internal sealed partial class ka : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+        internal sealed partial class gamePrefsWaitALittleEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             internal mainScreenController ado;
 
-            public ka(mainScreenController self_) {
+            public gamePrefsWaitALittleEnumerator(mainScreenController self_) {
                 ado = self_;
             }
         }
 
-        public jz(mainScreenController self_) {
+        public gamePrefsWaitALittleGenerator(mainScreenController self_) {
             adn = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
-            return new mainScreenController.jz.ka(adn);
+            return new mainScreenController.gamePrefsWaitALittleGenerator.gamePrefsWaitALittleEnumerator(adn);
         }
     }
 }
