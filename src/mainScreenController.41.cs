@@ -6,7 +6,7 @@ using UnityEngine;
 public partial class mainScreenController : MonoBehaviour {
     internal sealed partial class loadGamePrefsResourcesGenerator : Boo.Lang.GenericGenerator<object> {
         internal sealed partial class loadGamePrefsResourcesEnumerator : Boo.Lang.GenericGeneratorEnumerator<object>, IEnumerator {
-            internal mainScreenController adk;
+            internal mainScreenController controller;
 
             public override bool MoveNext() {
                 switch (_state) {
@@ -20,47 +20,47 @@ public partial class mainScreenController : MonoBehaviour {
                         YieldDefault(1);
                         return false;
                 }
-                adk.hiResFontMaterial.color = new Color(1, 1, 1);
+                controller.hiResFontMaterial.color = new Color(1, 1, 1);
                 // Each language has a pair of font materials: the first is set to white and the
                 // second to a fixed blue, for all four pairs.
-                adk.hiResFontMaterial2.color = new Color(0f, 0.149f, 0.345f);
-                adk.hiResFontMaterialJapan.color = new Color(1, 1, 1);
-                adk.hiResFontMaterialJapan2.color = new Color(0f, 0.149f, 0.345f);
-                adk.hiResFontMaterialKorean.color = new Color(1, 1, 1);
-                adk.hiResFontMaterialKorean2.color = new Color(0f, 0.149f, 0.345f);
-                adk.hiResFontMaterialChinese.color = new Color(1, 1, 1);
-                adk.hiResFontMaterialChinese2.color = new Color(0f, 0.149f, 0.345f);
+                controller.hiResFontMaterial2.color = new Color(0f, 0.149f, 0.345f);
+                controller.hiResFontMaterialJapan.color = new Color(1, 1, 1);
+                controller.hiResFontMaterialJapan2.color = new Color(0f, 0.149f, 0.345f);
+                controller.hiResFontMaterialKorean.color = new Color(1, 1, 1);
+                controller.hiResFontMaterialKorean2.color = new Color(0f, 0.149f, 0.345f);
+                controller.hiResFontMaterialChinese.color = new Color(1, 1, 1);
+                controller.hiResFontMaterialChinese2.color = new Color(0f, 0.149f, 0.345f);
                 // Old text is cleared before the settings screen's background and title are
                 // created.
-                adk.clearText();
-                adk.backgroundSprite = (GameObject)Instantiate(Resources.Load("blueGradientBackground"), new Vector3(adk.screenAspectFactor * -1.1f * adk.screenWidth, adk.GUIcamera.transform.localPosition.y + 1.75f * adk.screenWidth, 210), Quaternion.Euler(0, 0, 0));
-                adk.backgroundSprite.transform.position = new Vector3(adk.screenAspectFactor * -1.1f * adk.screenWidth, adk.GUIcamera.transform.localPosition.y + 1.75f * adk.screenWidth, 210);
+                controller.clearText();
+                controller.backgroundSprite = (GameObject)Instantiate(Resources.Load("blueGradientBackground"), new Vector3(controller.screenAspectFactor * -1.1f * controller.screenWidth, controller.GUIcamera.transform.localPosition.y + 1.75f * controller.screenWidth, 210), Quaternion.Euler(0, 0, 0));
+                controller.backgroundSprite.transform.position = new Vector3(controller.screenAspectFactor * -1.1f * controller.screenWidth, controller.GUIcamera.transform.localPosition.y + 1.75f * controller.screenWidth, 210);
                 // The scale follows screen width; at a screenWidth of 1000 the background is 133
                 // by 90.
-                adk.backgroundSprite.transform.localScale = new Vector3(133 * adk.screenWidth / 1000, 90 * adk.screenWidth / 1000, 1);
+                controller.backgroundSprite.transform.localScale = new Vector3(133 * controller.screenWidth / 1000, 90 * controller.screenWidth / 1000, 1);
                 // A languageIndex outside 0 to 4 creates no title and leaves gamePrefsText holding
                 // its earlier value.
-                if (adk.languageIndex == 0) {
+                if (controller.languageIndex == 0) {
                     // English and French titles sit 0.9 screen widths above the camera, while
                     // Japanese, Korean and Chinese sit at 0.8.
-                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsText"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.9f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
-                } else if (adk.languageIndex == 1) {
-                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextJapanese"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
-                } else if (adk.languageIndex == 2) {
-                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextKorean"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
-                } else if (adk.languageIndex == 3) {
-                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextFrench"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.9f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
-                } else if (adk.languageIndex == 4) {
-                    adk.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextChinese"), new Vector3(adk.GUIcamera.transform.localPosition.x, adk.GUIcamera.transform.localPosition.y + 0.8f * adk.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-                    adk.gamePrefsText.transform.localScale = new Vector3(0.99f * adk.screenWidth / 1000, 0.99f * adk.screenWidth / 1000, 1);
+                    controller.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsText"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y + 0.9f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    controller.gamePrefsText.transform.localScale = new Vector3(0.99f * controller.screenWidth / 1000, 0.99f * controller.screenWidth / 1000, 1);
+                } else if (controller.languageIndex == 1) {
+                    controller.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    controller.gamePrefsText.transform.localScale = new Vector3(0.99f * controller.screenWidth / 1000, 0.99f * controller.screenWidth / 1000, 1);
+                } else if (controller.languageIndex == 2) {
+                    controller.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    controller.gamePrefsText.transform.localScale = new Vector3(0.99f * controller.screenWidth / 1000, 0.99f * controller.screenWidth / 1000, 1);
+                } else if (controller.languageIndex == 3) {
+                    controller.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextFrench"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y + 0.9f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    controller.gamePrefsText.transform.localScale = new Vector3(0.99f * controller.screenWidth / 1000, 0.99f * controller.screenWidth / 1000, 1);
+                } else if (controller.languageIndex == 4) {
+                    controller.gamePrefsText = (GameObject)Instantiate(Resources.Load("gamePrefsTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+                    controller.gamePrefsText.transform.localScale = new Vector3(0.99f * controller.screenWidth / 1000, 0.99f * controller.screenWidth / 1000, 1);
                 }
                 // launchGamePrefs runs as its own coroutine, and this one finishes after one more
                 // yield.
-                adk.StartCoroutine_Auto(adk.launchGamePrefs());
+                controller.StartCoroutine_Auto(controller.launchGamePrefs());
                 return YieldDefault(2);
             }
         }
@@ -126,23 +126,23 @@ public partial class mainScreenController : MonoBehaviour {
 
     [Serializable]
     internal sealed partial class gamePrefsWaitALittleGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
-        internal mainScreenController adn;
+        internal mainScreenController controller;
 
         [Serializable]
         internal sealed partial class gamePrefsWaitALittleEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
-            internal mainScreenController ado;
+            internal mainScreenController controller;
 
             public gamePrefsWaitALittleEnumerator(mainScreenController self_) {
-                ado = self_;
+                controller = self_;
             }
         }
 
         public gamePrefsWaitALittleGenerator(mainScreenController self_) {
-            adn = self_;
+            controller = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
-            return new mainScreenController.gamePrefsWaitALittleGenerator.gamePrefsWaitALittleEnumerator(adn);
+            return new mainScreenController.gamePrefsWaitALittleGenerator.gamePrefsWaitALittleEnumerator(controller);
         }
     }
 }
