@@ -4,7 +4,7 @@ using System.Collections;
 public partial class mainScreenController : MonoBehaviour {
 
 	
-public virtual IEnumerator launchTestRally() { return new ay(this).GetEnumerator(); }
+public virtual IEnumerator launchTestRally() { return new launchTestRallyGenerator(this).GetEnumerator(); }
 
 public virtual IEnumerator loadTestRallyResources (){
 	// A match or drill on the court, lit by the direct light and seen from behind the player at the
@@ -108,18 +108,18 @@ public virtual void getAIaccuracy (){
 	aiName = "COM";
 }
 
-internal sealed partial class ay : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal sealed partial class launchTestRallyGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 internal mainScreenController  od;
 
-public ay (mainScreenController self_) {
+public launchTestRallyGenerator (mainScreenController self_) {
 	od = self_;
 }
 
 public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
-	return new az(od);
+	return new launchTestRallyEnumerator(od);
 }
 
-internal sealed partial class az : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal sealed partial class launchTestRallyEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 internal bool  oe;
 internal int  of;
 internal GameObject  og;
@@ -128,7 +128,7 @@ internal int  oi;
 internal Vector3  oj;
 internal mainScreenController  ok;
 
-public az (mainScreenController self_) {
+public launchTestRallyEnumerator (mainScreenController self_) {
 	ok = self_;
 }
 
@@ -419,26 +419,26 @@ public override bool MoveNext (){
 
 }
 
-public virtual IEnumerator intializePlayerServeDuece() { return new be(this).GetEnumerator(); }
+public virtual IEnumerator intializePlayerServeDuece() { return new intializePlayerServeDueceGenerator(this).GetEnumerator(); }
 
 /// <summary>
-/// Enumerable wrapper that hands out a new bf for each enumeration, so every run starts from the
+/// Enumerable wrapper that hands out a new intializePlayerServeDueceEnumerator for each enumeration, so every run starts from the
 /// default state.
 /// </summary>
 [System.Serializable]
-internal sealed class be : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal sealed class intializePlayerServeDueceGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 internal mainScreenController  controller;
 
-public be (mainScreenController self_) {
+public intializePlayerServeDueceGenerator (mainScreenController self_) {
 	controller = self_;
 }
 
 public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
-	return new bf(controller);
+	return new intializePlayerServeDueceEnumerator(controller);
 }
 
 [System.Serializable]
-internal sealed class bf : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal sealed class intializePlayerServeDueceEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 internal bool  waiting;
 internal int  playerFacingAngle;
 internal Vector3  playerEulerAngles;
@@ -446,7 +446,7 @@ internal int  aiFacingAngle;
 internal Vector3  aiEulerAngles;
 internal mainScreenController  controller;
 
-public bf (mainScreenController self_) {
+public intializePlayerServeDueceEnumerator (mainScreenController self_) {
 	controller = self_;
 }
 
@@ -741,22 +741,22 @@ public virtual IEnumerator aiServe (int positionsIndex, float aiZ, float playerZ
 	served = true;
 }
 
-public virtual IEnumerator intializePlayerServeAd() { return new bg(this).GetEnumerator(); }
+public virtual IEnumerator intializePlayerServeAd() { return new intializePlayerServeAdGenerator(this).GetEnumerator(); }
 
 [System.Serializable]
-internal sealed partial class bg : Boo.Lang.GenericGenerator<WaitForSeconds> {
+internal sealed partial class intializePlayerServeAdGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 internal mainScreenController  oz;
 
-public bg (mainScreenController self_) {
+public intializePlayerServeAdGenerator (mainScreenController self_) {
 	oz = self_;
 }
 
 public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
-	return new bh(oz);
+	return new intializePlayerServeAdEnumerator(oz);
 }
 
 [System.Serializable]
-internal sealed partial class bh : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+internal sealed partial class intializePlayerServeAdEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 internal bool  pa;
 internal int  pb;
 internal Vector3  pc;
@@ -764,13 +764,13 @@ internal int  pd;
 internal Vector3  pe;
 internal mainScreenController  pf;
 
-public bh (mainScreenController self_) {
+public intializePlayerServeAdEnumerator (mainScreenController self_) {
 	pf = self_;
 }
 
 /// <summary>
 /// Generator step that resets the rally before a serve from the ad court: intializePlayerServeDuece
-/// (bf) mirrored, the player at playerAdPositionZ with index 1 and the AI receiving on its ad side,
+/// (intializePlayerServeDueceEnumerator) mirrored, the player at playerAdPositionZ with index 1 and the AI receiving on its ad side,
 /// at z -6 to -12.
 /// </summary>
 public override bool MoveNext (){
