@@ -109,27 +109,27 @@ public virtual void getAIaccuracy (){
 }
 
 internal sealed partial class launchTestRallyGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
-internal mainScreenController  od;
+internal mainScreenController  controller;
 
 public launchTestRallyGenerator (mainScreenController self_) {
-	od = self_;
+	controller = self_;
 }
 
 public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
-	return new launchTestRallyEnumerator(od);
+	return new launchTestRallyEnumerator(controller);
 }
 
 internal sealed partial class launchTestRallyEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
-internal bool  oe;
-internal int  of;
-internal GameObject  og;
-internal GameObject  oh;
-internal int  oi;
-internal Vector3  oj;
-internal mainScreenController  ok;
+internal bool  waiting;
+internal int  gamesPlayed;
+internal GameObject  arrowPointingLeft;
+internal GameObject  fourGameMatch;
+internal int  tapPlaneDepth;
+internal Vector3  tapPlanePosition;
+internal mainScreenController  controller;
 
 public launchTestRallyEnumerator (mainScreenController self_) {
-	ok = self_;
+	controller = self_;
 }
 
 
@@ -142,138 +142,138 @@ public override bool MoveNext (){
 	switch(_state){
 	default:
 	{
-		ok.StartCoroutine_Auto( ok.stopPowerMeter () );
-		ok.enableServeTimer = false;
-		oe = false;
-		ok.assistedRun = false;
-		oi = 0;
-		oj = ok.tapPlaneTransform.position;
+		controller.StartCoroutine_Auto( controller.stopPowerMeter () );
+		controller.enableServeTimer = false;
+		waiting = false;
+		controller.assistedRun = false;
+		tapPlaneDepth = 0;
+		tapPlanePosition = controller.tapPlaneTransform.position;
 		// Puts the tap plane at z = 0 while keeping its x and y.
-		oj.z = oi;
-		ok.tapPlaneTransform.position = oj;
-		ok.playerMovementIndex = 0;
-		ok.replayingMatch = false;
-		ok.playFromSelected = false;
-		ok.optionsSpriteHiRes.SetActiveRecursively( true );
-		ok.intermediateButton2HiRes.SetActiveRecursively( false );
+		tapPlanePosition.z = tapPlaneDepth;
+		controller.tapPlaneTransform.position = tapPlanePosition;
+		controller.playerMovementIndex = 0;
+		controller.replayingMatch = false;
+		controller.playFromSelected = false;
+		controller.optionsSpriteHiRes.SetActiveRecursively( true );
+		controller.intermediateButton2HiRes.SetActiveRecursively( false );
 		// Must run before the swipe distance below, which divides by the resolution factor it
 		// produces.
-		ok.getScreenRes ();
+		controller.getScreenRes ();
 		// The swipe threshold scales inversely with resolution. A factor of 0.5 gives 35 / 0.5 =
 		// 70.
-		ok.minSwipeDist =  35/ok.resolutionFactorAverage;
-		ok.clearText ();
-		ok.musicOff ();
-		ok.updatePlayer ();
-		ok.updateTarget ();
-		ok.initializeAI ();
-		ok.initializePlayer ();
+		controller.minSwipeDist =  35/controller.resolutionFactorAverage;
+		controller.clearText ();
+		controller.musicOff ();
+		controller.updatePlayer ();
+		controller.updateTarget ();
+		controller.initializeAI ();
+		controller.initializePlayer ();
 		// Default skills and risks apply only outside deploy mode. In deploy mode they come from
 		// getAIaccuracy and getPlayerSkills below.
-		if ( !ok.isDeploying ) {
-			ok.playerPowerSkill = 1;
-			ok.aiPowerSkill = 1;
-			ok.playerSpinSkill = 1;
-			if ( ok.playerSpeedSkill == 0 ) {
-				ok.playerSpeed = 12.5f;
+		if ( !controller.isDeploying ) {
+			controller.playerPowerSkill = 1;
+			controller.aiPowerSkill = 1;
+			controller.playerSpinSkill = 1;
+			if ( controller.playerSpeedSkill == 0 ) {
+				controller.playerSpeed = 12.5f;
 			}
-			if ( ok.aiSpeedSkill == 0 ) {
-				ok.aiSpeed = 12.5f;
+			if ( controller.aiSpeedSkill == 0 ) {
+				controller.aiSpeed = 12.5f;
 			}
-			ok.aiSpinSkill = 0;
+			controller.aiSpinSkill = 0;
 			// aiSpinSkill was zeroed on the line above, so topspinAI is always reset here.
-			if ( ok.aiSpinSkill == 0 ) {
-				ok.topspinAI = 0;
+			if ( controller.aiSpinSkill == 0 ) {
+				controller.topspinAI = 0;
 			}
-			ok.playerAccuracySkill = 0;
-			ok.aiAccuracySkill = 0;
-			ok.playerLobSkill = 0;
-			ok.aiLobSkill = 0;
-			ok.playerDropshotSkill = 0;
-			ok.aiDropshotSkill = 0;
+			controller.playerAccuracySkill = 0;
+			controller.aiAccuracySkill = 0;
+			controller.playerLobSkill = 0;
+			controller.aiLobSkill = 0;
+			controller.playerDropshotSkill = 0;
+			controller.aiDropshotSkill = 0;
 			// The three style weights add up to 1.0.
-			ok.isFlatHitter = 0.33f;
-			ok.isTopspinner = 0.33f;
-			ok.isSlicer = 0.34f;
-			ok.aiAgressiveRating = 0;
-			ok.spinRisk = 0.3f;
-			ok.flatRisk = 0.2f;
-			ok.serveVolleyRisk = 0.1f;
-			ok.chipChargeRisk = 0.1f;
-			ok.dropShotRisk = 0.1f;
-			ok.dropShotChargeRisk = 0.1f;
-			ok.riskChargeRisk = 0.1f;
-			ok.serveIndex = 1;
-			ok.playerPositionsIndex = 3;
-			ok.isPlayerServe = false;
-			ok.StartCoroutine_Auto( ok.intializeAIserveDuece () );
+			controller.isFlatHitter = 0.33f;
+			controller.isTopspinner = 0.33f;
+			controller.isSlicer = 0.34f;
+			controller.aiAgressiveRating = 0;
+			controller.spinRisk = 0.3f;
+			controller.flatRisk = 0.2f;
+			controller.serveVolleyRisk = 0.1f;
+			controller.chipChargeRisk = 0.1f;
+			controller.dropShotRisk = 0.1f;
+			controller.dropShotChargeRisk = 0.1f;
+			controller.riskChargeRisk = 0.1f;
+			controller.serveIndex = 1;
+			controller.playerPositionsIndex = 3;
+			controller.isPlayerServe = false;
+			controller.StartCoroutine_Auto( controller.intializeAIserveDuece () );
 			// isPlayerServe was set false just above, so this always stores true.
-			ok.isPlayerServeLast = ((!ok.isPlayerServe) ? true : false);
+			controller.isPlayerServeLast = ((!controller.isPlayerServe) ? true : false);
 		}
-		ok.resetScore ();
-		ok.levelLaunched = true;
-		if ( ok.isDeploying && ok.trainingIndex == 0 ) {
-			of = 0;
+		controller.resetScore ();
+		controller.levelLaunched = true;
+		if ( controller.isDeploying && controller.trainingIndex == 0 ) {
+			gamesPlayed = 0;
 			// checked makes an overflowing score sum throw instead of wrapping, which would flip
 			// the parity.
-			of = checked( ok.aiGameScore + ok.playerGameScore );
-			ok.getAIaccuracy ();
-			ok.getPlayerSkills ();
+			gamesPlayed = checked( controller.aiGameScore + controller.playerGameScore );
+			controller.getAIaccuracy ();
+			controller.getPlayerSkills ();
 			// The hint appears only while revealChallengesIndex is 0. State 2 sets it to 1 and
 			// saves, so once saved the hint is shown a single time.
-			if ( ok.playerRanking < 50 && ok.revealChallengesIndex == 0 ) {
-				ok.revealingChallenges = true;
+			if ( controller.playerRanking < 50 && controller.revealChallengesIndex == 0 ) {
+				controller.revealingChallenges = true;
 			}
 			// The server follows the parity of games played so far. An even total gives the player
 			// the serve, for example 2-2 gives 4. An odd total gives the AI the serve, for example
 			// 3-2 gives 5.
-			if ( of % 2 == 0 ) {
-				ok.serveIndex = 1;
-				ok.playerPositionsIndex = 0;
-				ok.isPlayerServe = true;
-				if ( !ok.revealingChallenges ) {
-					ok.StartCoroutine_Auto( ok.intializePlayerServeDuece () );
+			if ( gamesPlayed % 2 == 0 ) {
+				controller.serveIndex = 1;
+				controller.playerPositionsIndex = 0;
+				controller.isPlayerServe = true;
+				if ( !controller.revealingChallenges ) {
+					controller.StartCoroutine_Auto( controller.intializePlayerServeDuece () );
 				} else {
-					og = null;
-					og = ( GameObject )Instantiate( Resources.Load( "arrowPointingLeft" ), new Vector3( ( ok.screenAspectFactor * -0.3f * ok.screenWidth), ok.GUIcamera.transform.localPosition.y + (0.83f * ok.screenWidth), 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+					arrowPointingLeft = null;
+					arrowPointingLeft = ( GameObject )Instantiate( Resources.Load( "arrowPointingLeft" ), new Vector3( ( controller.screenAspectFactor * -0.3f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.83f * controller.screenWidth), 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
 					// Sprite scale tracks screen width. A width of 1000 gives 0.8 and a width of
 					// 2000 gives 1.6.
-					og.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
-					ok.optionsSpriteHiRes.SetActiveRecursively( false );
-					ok.challengeDisabled = true;
-					ok.cameraSpriteHiRes.SetActiveRecursively( true );
-					ok.StartCoroutine_Auto( ok.intializePlayerServeDuece () );
-					if ( ok.languageIndex == 0 ) {
-						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / ok.resolutionFactorWidth), (100 / ok.resolutionFactorHeight));
-						ok.moreGUItext.guiText.text = "When you see the camera,\ntap to challenge call.\nYou have 3 challenges.".ToString ();
+					arrowPointingLeft.transform.localScale =  new Vector3 ( ( 0.8f*controller.screenWidth/1000), ( 0.8f*controller.screenWidth/1000 ), 1f );
+					controller.optionsSpriteHiRes.SetActiveRecursively( false );
+					controller.challengeDisabled = true;
+					controller.cameraSpriteHiRes.SetActiveRecursively( true );
+					controller.StartCoroutine_Auto( controller.intializePlayerServeDuece () );
+					if ( controller.languageIndex == 0 ) {
+						controller.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / controller.resolutionFactorWidth), (100 / controller.resolutionFactorHeight));
+						controller.moreGUItext.guiText.text = "When you see the camera,\ntap to challenge call.\nYou have 3 challenges.".ToString ();
 					}
-					else if ( ok.languageIndex == 1 ) {
-						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
-						ok.moreGUItext.guiText.text = string.Empty.ToString ();
-						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextJapanese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
-						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBJapanese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+					else if ( controller.languageIndex == 1 ) {
+						controller.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / controller.resolutionFactorWidth), (145 / controller.resolutionFactorHeight));
+						controller.moreGUItext.guiText.text = string.Empty.ToString ();
+						controller.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextJapanese" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.66f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*controller.screenWidth/1000), ( 0.5f*controller.screenWidth/1000 ), 1f );
+						controller.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBJapanese" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.51f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*controller.screenWidth/1000), ( 0.5f*controller.screenWidth/1000 ), 1f );
 					}
-					else if ( ok.languageIndex == 2 ) {
-						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
-						ok.moreGUItext.guiText.text = string.Empty.ToString ();
-						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextKorean" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
-						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBKorean" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*ok.screenWidth/1000), ( 0.5f*ok.screenWidth/1000 ), 1f );
+					else if ( controller.languageIndex == 2 ) {
+						controller.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / controller.resolutionFactorWidth), (145 / controller.resolutionFactorHeight));
+						controller.moreGUItext.guiText.text = string.Empty.ToString ();
+						controller.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextKorean" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.66f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallText.transform.localScale =  new Vector3 ( ( 0.5f*controller.screenWidth/1000), ( 0.5f*controller.screenWidth/1000 ), 1f );
+						controller.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBKorean" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.51f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.5f*controller.screenWidth/1000), ( 0.5f*controller.screenWidth/1000 ), 1f );
 					}
-					else if ( ok.languageIndex == 3 ) {
-						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / ok.resolutionFactorWidth), (100 / ok.resolutionFactorHeight));
-						ok.moreGUItext.guiText.text = "Lorsque vous voyez la camera, \nappuyez pour contester la decision. \nVous disposez de 3 challenges.".ToString ();
+					else if ( controller.languageIndex == 3 ) {
+						controller.moreGUItext.guiText.pixelOffset = new Vector2 ( (0 / controller.resolutionFactorWidth), (100 / controller.resolutionFactorHeight));
+						controller.moreGUItext.guiText.text = "Lorsque vous voyez la camera, \nappuyez pour contester la decision. \nVous disposez de 3 challenges.".ToString ();
 					}
-					else if ( ok.languageIndex == 4 ) {
-						ok.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / ok.resolutionFactorWidth), (145 / ok.resolutionFactorHeight));
-						ok.moreGUItext.guiText.text = string.Empty.ToString ();
-						ok.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextChinese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.66f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallText.transform.localScale =  new Vector3 ( ( 0.68f*ok.screenWidth/1000), ( 0.68f*ok.screenWidth/1000 ), 1f );
-						ok.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBChinese" ), new Vector3 ( ( ok.GUIcamera.transform.localPosition.x - ok.screenAspectFactor * 0.11f * ok.screenWidth ), ok.GUIcamera.transform.localPosition.y + (0.51f * ok.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
-						ok.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.68f*ok.screenWidth/1000), ( 0.68f*ok.screenWidth/1000 ), 1f );
+					else if ( controller.languageIndex == 4 ) {
+						controller.moreGUItext.guiText.pixelOffset = new Vector2 ( (-120 / controller.resolutionFactorWidth), (145 / controller.resolutionFactorHeight));
+						controller.moreGUItext.guiText.text = string.Empty.ToString ();
+						controller.challengeCallText = ( GameObject )Instantiate( Resources.Load( "challengeCallTextChinese" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.66f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallText.transform.localScale =  new Vector3 ( ( 0.68f*controller.screenWidth/1000), ( 0.68f*controller.screenWidth/1000 ), 1f );
+						controller.challengeCallTextB = ( GameObject )Instantiate( Resources.Load( "challengeCallTextBChinese" ), new Vector3 ( ( controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.11f * controller.screenWidth ), controller.GUIcamera.transform.localPosition.y + (0.51f * controller.screenWidth), 10f ), Quaternion.Euler( 0f, 0f, 0f ) );
+						controller.challengeCallTextB.transform.localScale =  new Vector3 ( ( 0.68f*controller.screenWidth/1000), ( 0.68f*controller.screenWidth/1000 ), 1f );
 					}
 					// Suspends for 7 seconds while the challenge hint stays on screen. On resume,
 					// state 2 removes the hint, and only then does execution fall through to the
@@ -282,9 +282,9 @@ public override bool MoveNext (){
 					return Yield( 2, new WaitForSeconds( 7f ) );
 				}
 			} else {
-				ok.serveIndex = 1;
-				ok.playerPositionsIndex = 0;
-				ok.StartCoroutine_Auto( ok.intializeAIserveDuece () );
+				controller.serveIndex = 1;
+				controller.playerPositionsIndex = 0;
+				controller.StartCoroutine_Auto( controller.intializeAIserveDuece () );
 			}
 		}
 		break;
@@ -292,123 +292,123 @@ public override bool MoveNext (){
 	case 1:
 		return false;
 	case 2:
-		ok.cameraSpriteHiRes.SetActiveRecursively( false );
-		ok.revealingChallenges = false;
+		controller.cameraSpriteHiRes.SetActiveRecursively( false );
+		controller.revealingChallenges = false;
 		// This must be set before saveGame so the stored value keeps the hint from appearing
 		// again.
-		ok.revealChallengesIndex = 1;
-		ok.saveGame ();
-		ok.clearText ();
-		ok.optionsSpriteHiRes.SetActiveRecursively( true );
-		oh = null;
-		if ( ok.languageIndex == 0 ) {
-			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatch" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
-			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		controller.revealChallengesIndex = 1;
+		controller.saveGame ();
+		controller.clearText ();
+		controller.optionsSpriteHiRes.SetActiveRecursively( true );
+		fourGameMatch = null;
+		if ( controller.languageIndex == 0 ) {
+			fourGameMatch = ( GameObject )Instantiate( Resources.Load( "4GameMatch" ), new Vector3 ( 0f, controller.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			fourGameMatch.transform.localScale =  new Vector3 ( ( 0.8f*controller.screenWidth/1000), ( 0.8f*controller.screenWidth/1000 ), 1f );
 		}
-		else if ( ok.languageIndex == 1 ) {
-			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchJapanese" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
-			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		else if ( controller.languageIndex == 1 ) {
+			fourGameMatch = ( GameObject )Instantiate( Resources.Load( "4GameMatchJapanese" ), new Vector3 ( 0f, controller.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			fourGameMatch.transform.localScale =  new Vector3 ( ( 0.8f*controller.screenWidth/1000), ( 0.8f*controller.screenWidth/1000 ), 1f );
 		}
-		else if ( ok.languageIndex == 2 ) {
-			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchKorean" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
-			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		else if ( controller.languageIndex == 2 ) {
+			fourGameMatch = ( GameObject )Instantiate( Resources.Load( "4GameMatchKorean" ), new Vector3 ( 0f, controller.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			fourGameMatch.transform.localScale =  new Vector3 ( ( 0.8f*controller.screenWidth/1000), ( 0.8f*controller.screenWidth/1000 ), 1f );
 		}
-		else if ( ok.languageIndex == 3 ) {
-			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchFrench" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
-			oh.transform.localScale =  new Vector3 ( ( 0.8f*ok.screenWidth/1000), ( 0.8f*ok.screenWidth/1000 ), 1f );
+		else if ( controller.languageIndex == 3 ) {
+			fourGameMatch = ( GameObject )Instantiate( Resources.Load( "4GameMatchFrench" ), new Vector3 ( 0f, controller.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			fourGameMatch.transform.localScale =  new Vector3 ( ( 0.8f*controller.screenWidth/1000), ( 0.8f*controller.screenWidth/1000 ), 1f );
 		}
-		else if ( ok.languageIndex == 4 ) {
-			oh = ( GameObject )Instantiate( Resources.Load( "4GameMatchChinese" ), new Vector3 ( 0f, ok.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
-			oh.transform.localScale =  new Vector3 ( ( 1.2f*ok.screenWidth/1000), ( 1.2f*ok.screenWidth/1000 ), 1f );
+		else if ( controller.languageIndex == 4 ) {
+			fourGameMatch = ( GameObject )Instantiate( Resources.Load( "4GameMatchChinese" ), new Vector3 ( 0f, controller.GUIcamera.transform.localPosition.y, 20f ), Quaternion.Euler( 0f, 0f, 0f ) );
+			fourGameMatch.transform.localScale =  new Vector3 ( ( 1.2f*controller.screenWidth/1000), ( 1.2f*controller.screenWidth/1000 ), 1f );
 		}
-		// og is only created on the hint path, and state 2 is reached only from that path, so it
+		// arrowPointingLeft is only created on the hint path, and state 2 is reached only from that path, so it
 		// exists here.
-		Destroy( og );
-		Destroy( ok.challengeCallText );
-		Destroy( ok.challengeCallTextB );
+		Destroy( arrowPointingLeft );
+		Destroy( controller.challengeCallText );
+		Destroy( controller.challengeCallTextB );
 		break;
 	}
 
 	// Every training index uses the same serve setup: the player serves from index 1, position 0.
 	// Only the drill initializer called differs.
-	if ( ok.isDeploying && ok.trainingIndex == 1 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerSpeedTraining ();
+	if ( controller.isDeploying && controller.trainingIndex == 1 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerSpeedTraining ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 2 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerSpeed2Training ();
+	if ( controller.isDeploying && controller.trainingIndex == 2 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerSpeed2Training ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 11 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerPowerTraining ();
+	if ( controller.isDeploying && controller.trainingIndex == 11 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerPowerTraining ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 12 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerPower2Training ();
+	if ( controller.isDeploying && controller.trainingIndex == 12 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerPower2Training ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 21 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerServeTraining ();
+	if ( controller.isDeploying && controller.trainingIndex == 21 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerServeTraining ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 22 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerServe2Training ();
+	if ( controller.isDeploying && controller.trainingIndex == 22 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerServe2Training ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 31 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerTopspinTraining ();
+	if ( controller.isDeploying && controller.trainingIndex == 31 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerTopspinTraining ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 32 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerTopspin2Training ();
+	if ( controller.isDeploying && controller.trainingIndex == 32 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerTopspin2Training ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 41 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerAccuracyTraining ();
+	if ( controller.isDeploying && controller.trainingIndex == 41 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerAccuracyTraining ();
 	}
-	if ( ok.isDeploying && ok.trainingIndex == 42 ) {
-		ok.getPlayerSkills ();
-		ok.serveIndex = 1;
-		ok.playerPositionsIndex = 0;
-		ok.isPlayerServe = true;
-		ok.intializePlayerAccuracy2Training ();
+	if ( controller.isDeploying && controller.trainingIndex == 42 ) {
+		controller.getPlayerSkills ();
+		controller.serveIndex = 1;
+		controller.playerPositionsIndex = 0;
+		controller.isPlayerServe = true;
+		controller.intializePlayerAccuracy2Training ();
 	}
-	ok.testRallySelected = false;
-	ok.loadMatchRequested = false;
-	ok.loadTraining = false;
-	ok.trainingRequested = false;
-	ok.matchLaunch = true;
+	controller.testRallySelected = false;
+	controller.loadMatchRequested = false;
+	controller.loadTraining = false;
+	controller.trainingRequested = false;
+	controller.matchLaunch = true;
 	// Applause plays only for index 0. The training indices get none.
-	if ( ok.trainingIndex == 0 ) {
-		ok.StartCoroutine_Auto( ok.applause () );
+	if ( controller.trainingIndex == 0 ) {
+		controller.StartCoroutine_Auto( controller.applause () );
 	}
 	// Marks the generator finished, so any later MoveNext lands in state 1 and returns false.
 	YieldDefault( 1 );
@@ -745,27 +745,27 @@ public virtual IEnumerator intializePlayerServeAd() { return new intializePlayer
 
 [System.Serializable]
 internal sealed partial class intializePlayerServeAdGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
-internal mainScreenController  oz;
+internal mainScreenController  controller;
 
 public intializePlayerServeAdGenerator (mainScreenController self_) {
-	oz = self_;
+	controller = self_;
 }
 
 public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator (){
-	return new intializePlayerServeAdEnumerator(oz);
+	return new intializePlayerServeAdEnumerator(controller);
 }
 
 [System.Serializable]
 internal sealed partial class intializePlayerServeAdEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
-internal bool  pa;
-internal int  pb;
-internal Vector3  pc;
-internal int  pd;
-internal Vector3  pe;
-internal mainScreenController  pf;
+internal bool  waiting;
+internal int  playerFacingAngle;
+internal Vector3  playerEulerAngles;
+internal int  aiFacingAngle;
+internal Vector3  aiEulerAngles;
+internal mainScreenController  controller;
 
 public intializePlayerServeAdEnumerator (mainScreenController self_) {
-	pf = self_;
+	controller = self_;
 }
 
 /// <summary>
@@ -776,142 +776,142 @@ public intializePlayerServeAdEnumerator (mainScreenController self_) {
 public override bool MoveNext (){
 	switch(_state){
 	default:
-		pf.topspinOverride = false;
-		pf.resettingCamera = true;
-		pf.renderLineEnabled = false;
-		pf.StartCoroutine_Auto( pf.hideLine () );
-		pf.stopRunning = false;
-		pf.ace = false;
-		pf.smashIt = false;
-		pf.playerRacquet.renderer.enabled = true;
-		pf.aiRacquet.renderer.enabled = true;
-		pf.needAutoTap = false;
-		pf.sendToMidCourt = false;
-		pf.StartCoroutine_Auto( pf.stopPowerMeter () );
-		pf.faceOpponent = false;
-		pa = false;
-		pf.assistedRun = false;
-		pf.aiReacting = false;
-		pf.aiGetintoNet = true;
-		pf.foostepsAudioAI.audio.Stop();
-		pf.foostepsAudio.audio.Stop();
-		pf.fadeApplauseEnabled = false;
-		pf.aiIdleAnimation = false;
-		pf.numHits = 0;
-		pf.aiDontReact = true;
-		pf.playerDontReact = true;
-		pf.playerLostPoint = false;
-		pf.playerIdleAnimation = false;
-		pf.playerOverhead = false;
-		pf.destroyBallTimer = 0;
-		pf.startDestroyBallTimer = false;
-		pf.forceDestroyBall = false;
-		pf.serveCalledOut = false;
-		pf.serveIn = false;
-		pf.needServeCall = true;
-		pf.playerLostPoint = false;
-		pf.doubleCheckedStroke = false;
-		pf.doubleCheckedStrokeAI = false;
-		pf.aiDidntReach = false;
-		pf.aiMovementOverride = false;
-		pf.aiStretched = false;
-		pf.playerDidntReach = false;
-		pf.playerMovementOverride = false;
-		pf.playerStretched = false;
-		pf.aiHaveStrategy = false;
-		pf.is2Fingers = false;
-		pf.isSlice = false;
-		pf.isLob = false;
-		pf.isDropshot = false;
-		pf.isSliceAI = false;
-		pf.isTopspinAI = false;
-		pf.isLobAI = false;
-		pf.isDropshotAI = false;
-		pf.playerPositionsIndex = 1;
-		pf.windingUp = false;
-		pf.netCord = false;
-		pf.netHit = false;
-		pf.served = false;
-		pf.animationTarget.CrossFade (  "serveIdle", 0.2f , PlayMode.StopAll);
+		controller.topspinOverride = false;
+		controller.resettingCamera = true;
+		controller.renderLineEnabled = false;
+		controller.StartCoroutine_Auto( controller.hideLine () );
+		controller.stopRunning = false;
+		controller.ace = false;
+		controller.smashIt = false;
+		controller.playerRacquet.renderer.enabled = true;
+		controller.aiRacquet.renderer.enabled = true;
+		controller.needAutoTap = false;
+		controller.sendToMidCourt = false;
+		controller.StartCoroutine_Auto( controller.stopPowerMeter () );
+		controller.faceOpponent = false;
+		waiting = false;
+		controller.assistedRun = false;
+		controller.aiReacting = false;
+		controller.aiGetintoNet = true;
+		controller.foostepsAudioAI.audio.Stop();
+		controller.foostepsAudio.audio.Stop();
+		controller.fadeApplauseEnabled = false;
+		controller.aiIdleAnimation = false;
+		controller.numHits = 0;
+		controller.aiDontReact = true;
+		controller.playerDontReact = true;
+		controller.playerLostPoint = false;
+		controller.playerIdleAnimation = false;
+		controller.playerOverhead = false;
+		controller.destroyBallTimer = 0;
+		controller.startDestroyBallTimer = false;
+		controller.forceDestroyBall = false;
+		controller.serveCalledOut = false;
+		controller.serveIn = false;
+		controller.needServeCall = true;
+		controller.playerLostPoint = false;
+		controller.doubleCheckedStroke = false;
+		controller.doubleCheckedStrokeAI = false;
+		controller.aiDidntReach = false;
+		controller.aiMovementOverride = false;
+		controller.aiStretched = false;
+		controller.playerDidntReach = false;
+		controller.playerMovementOverride = false;
+		controller.playerStretched = false;
+		controller.aiHaveStrategy = false;
+		controller.is2Fingers = false;
+		controller.isSlice = false;
+		controller.isLob = false;
+		controller.isDropshot = false;
+		controller.isSliceAI = false;
+		controller.isTopspinAI = false;
+		controller.isLobAI = false;
+		controller.isDropshotAI = false;
+		controller.playerPositionsIndex = 1;
+		controller.windingUp = false;
+		controller.netCord = false;
+		controller.netHit = false;
+		controller.served = false;
+		controller.animationTarget.CrossFade (  "serveIdle", 0.2f , PlayMode.StopAll);
 		if ( !(Random.value < 0.25f) ) {
 			if ( !(Random.value < 0.5f) ) {
 				if ( !(Random.value < 0.75f) ) {
-					pf.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
+					controller.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
 				} else {
-					pf.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
+					controller.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 + ( Random.value * 3 ) ) );
 				}
 			} else {
-				pf.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
+				controller.simpleAItransform.position = new Vector3(  ( 34 - ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
 			}
 		} else {
-			pf.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
+			controller.simpleAItransform.position = new Vector3(  ( 34 + ( Random.value * 4 ) ), 0.1f, ( -9 - ( Random.value * 3 ) ) );
 		}
-		pf.playerCharacterTransform.position = new Vector3 ( -34.6f , 0.1f, pf.playerAdPositionZ.z);
-		pf.tapPlaneTransform.position = new Vector3 ( -34.6f , 0.5f, pf.playerAdPositionZ.z);
-		pf.serveMode = true;
-		pb = 90;
-		pc = pf.playerCharacterTransform.localEulerAngles;
-		pc.y = pb;
-		pf.playerCharacterTransform.localEulerAngles = pc;
-		pd = 270;
-		pe = pf.simpleAItransform.localEulerAngles;
-		pe.y = pd;
-		pf.simpleAItransform.localEulerAngles = pe;
-		pf.tossed = false;
-		pf.aiReturning = true;
-		pf.ballBounced = false;
-		pf.playerBallBounced = false;
-		pf.aiBallBounced = false;
-		pf.playerRacquetTransform.localPosition = new Vector3 ( 0.282f , -0.286f, 0.141f);
-		pf.playerRacquetTransform.localEulerAngles = new Vector3 ( 2.72f , 169.7f, 99.5f);
-		pf.aiRacquetTransform.localPosition = new Vector3 ( 0.194f , -0.191f, 0.07f);
-		pf.aiDistanceFromBall = 1000;
-		pf.playerDistanceFromBall = 1000;
-		pf.aiMovementIndex = 0;
-		pf.aiIdleAfterStroke ();
-		if ( pf.aiRacquetPrepped ) {
-			pf.animationTargetAI.Stop ();
+		controller.playerCharacterTransform.position = new Vector3 ( -34.6f , 0.1f, controller.playerAdPositionZ.z);
+		controller.tapPlaneTransform.position = new Vector3 ( -34.6f , 0.5f, controller.playerAdPositionZ.z);
+		controller.serveMode = true;
+		playerFacingAngle = 90;
+		playerEulerAngles = controller.playerCharacterTransform.localEulerAngles;
+		playerEulerAngles.y = playerFacingAngle;
+		controller.playerCharacterTransform.localEulerAngles = playerEulerAngles;
+		aiFacingAngle = 270;
+		aiEulerAngles = controller.simpleAItransform.localEulerAngles;
+		aiEulerAngles.y = aiFacingAngle;
+		controller.simpleAItransform.localEulerAngles = aiEulerAngles;
+		controller.tossed = false;
+		controller.aiReturning = true;
+		controller.ballBounced = false;
+		controller.playerBallBounced = false;
+		controller.aiBallBounced = false;
+		controller.playerRacquetTransform.localPosition = new Vector3 ( 0.282f , -0.286f, 0.141f);
+		controller.playerRacquetTransform.localEulerAngles = new Vector3 ( 2.72f , 169.7f, 99.5f);
+		controller.aiRacquetTransform.localPosition = new Vector3 ( 0.194f , -0.191f, 0.07f);
+		controller.aiDistanceFromBall = 1000;
+		controller.playerDistanceFromBall = 1000;
+		controller.aiMovementIndex = 0;
+		controller.aiIdleAfterStroke ();
+		if ( controller.aiRacquetPrepped ) {
+			controller.animationTargetAI.Stop ();
 		}
-		pf.aiRacquetPrepped = false;
-		pf.aiWalk.layer = 0;
-		pf.aiStrutWalk.layer = 0;
-		pf.animationTargetAI.CrossFade (  "runPrep", 0.7f , PlayMode.StopSameLayer);
-		pf.countQueues = checked(pf.countQueues + 1);
-		pf.aiRunPrep.speed = 0.885f;
-		pf.resetAIstrokes ();
-		pf.resetPlayerStrokes ();
-		pf.aiStrokeComplete = false;
-		pf.playerStrokeComplete = false;
-		pf.playerBallLandingTransform.position = pf.playerCharacterTransform.position + new Vector3 ( 0f , 0.5f, 0f);
-		pf.playerCoarseMoveTarget = pf.playerBallLandingTransform.position;
-		pf.ballLandingTransform.position = pf.simpleAItransform.position + new Vector3 ( 0f , 0.5f, 0f);
-		pf.aiCoarseMoveTarget = pf.ballLandingTransform.position;
-		pf.displayScore ();
-		pf.matchLaunch = false;
-		pf.isLet = false;
-		pf.hitNetWinner = false;
-		if ( pf.controlsIndex == 0 ) {
-			pf.flatShotButton.SetActiveRecursively( true );
-			pf.preventDpad = false;
-			pf.dPadDirVector = Vector2.zero;
+		controller.aiRacquetPrepped = false;
+		controller.aiWalk.layer = 0;
+		controller.aiStrutWalk.layer = 0;
+		controller.animationTargetAI.CrossFade (  "runPrep", 0.7f , PlayMode.StopSameLayer);
+		controller.countQueues = checked(controller.countQueues + 1);
+		controller.aiRunPrep.speed = 0.885f;
+		controller.resetAIstrokes ();
+		controller.resetPlayerStrokes ();
+		controller.aiStrokeComplete = false;
+		controller.playerStrokeComplete = false;
+		controller.playerBallLandingTransform.position = controller.playerCharacterTransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		controller.playerCoarseMoveTarget = controller.playerBallLandingTransform.position;
+		controller.ballLandingTransform.position = controller.simpleAItransform.position + new Vector3 ( 0f , 0.5f, 0f);
+		controller.aiCoarseMoveTarget = controller.ballLandingTransform.position;
+		controller.displayScore ();
+		controller.matchLaunch = false;
+		controller.isLet = false;
+		controller.hitNetWinner = false;
+		if ( controller.controlsIndex == 0 ) {
+			controller.flatShotButton.SetActiveRecursively( true );
+			controller.preventDpad = false;
+			controller.dPadDirVector = Vector2.zero;
 		}
-		if ( pf.controlsIndex == 1 || pf.controlsIndex == 2 ) {
-			pf.moveRightButtonHiRes.SetActiveRecursively( true );
-			pf.moveLeftButtonHiRes.SetActiveRecursively( true );
+		if ( controller.controlsIndex == 1 || controller.controlsIndex == 2 ) {
+			controller.moveRightButtonHiRes.SetActiveRecursively( true );
+			controller.moveLeftButtonHiRes.SetActiveRecursively( true );
 		}
-		if ( pf.isTestAIvsAI ) {
+		if ( controller.isTestAIvsAI ) {
 			return Yield( 2, new WaitForSeconds( 1.5f ) );
 		}
 		break;
 	case 2:
-		pf.StartCoroutine_Auto( pf.autoServe () );
+		controller.StartCoroutine_Auto( controller.autoServe () );
 		break;
 	case 1:
 		return false;
 	}
 
-	if ( !pf.changingSides ) {
-		pf.hideAd ();
+	if ( !controller.changingSides ) {
+		controller.hideAd ();
 	}
 	YieldDefault( 1 );
 	return false;
