@@ -7,9 +7,9 @@ using System.Collections.Generic;
 
 public partial class mainScreenController : MonoBehaviour
 {
-	internal sealed partial class fm : global::Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class powerTrainingSuccessGenerator : global::Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class fn : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
+		internal sealed partial class powerTrainingSuccessEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
 		{
 			internal global::mainScreenController ve;
 
@@ -116,29 +116,29 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator ballIntersect() { return new fo(this).GetEnumerator(); }
+	public virtual IEnumerator ballIntersect() { return new ballIntersectGenerator(this).GetEnumerator(); }
 
 	[Serializable]
-	internal sealed class fo : global::Boo.Lang.GenericGenerator<object>
+	internal sealed class ballIntersectGenerator : global::Boo.Lang.GenericGenerator<object>
 	{
 		internal global::mainScreenController controller;
 
-		public fo(global::mainScreenController self_)
+		public ballIntersectGenerator(global::mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override global::System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new global::mainScreenController.fo.fp(controller);
+			return new global::mainScreenController.ballIntersectGenerator.ballIntersectEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class fp : global::Boo.Lang.GenericGeneratorEnumerator<object>, global::System.Collections.IEnumerator
+		internal sealed class ballIntersectEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<object>, global::System.Collections.IEnumerator
 		{
 			internal global::mainScreenController controller;
 
-			public fp(global::mainScreenController self_)
+			public ballIntersectEnumerator(global::mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -472,26 +472,26 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class fs : global::Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class switchTopspinTargetGenerator : global::Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal global::mainScreenController xm;
 
-		public fs(global::mainScreenController self_)
+		public switchTopspinTargetGenerator(global::mainScreenController self_)
 		{
 			xm = self_;
 		}
 
 		public override global::System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::mainScreenController.fs.ft(xm);
+			return new global::mainScreenController.switchTopspinTargetGenerator.switchTopspinTargetEnumerator(xm);
 		}
 
 		[Serializable]
-		internal sealed partial class ft : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
+		internal sealed partial class switchTopspinTargetEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
 		{
 			internal global::mainScreenController xn;
 
-			public ft(global::mainScreenController self_)
+			public switchTopspinTargetEnumerator(global::mainScreenController self_)
 			{
 				xn = self_;
 			}

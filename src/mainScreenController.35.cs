@@ -7,9 +7,9 @@ using Boo.Lang.Runtime;
 
 public partial class mainScreenController : MonoBehaviour
 {
-    internal sealed partial class fs : GenericGenerator<WaitForSeconds>
+    internal sealed partial class switchTopspinTargetGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class ft : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class switchTopspinTargetEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Each Yield stores the state to resume in and hands Unity the wait. State 0 runs the
