@@ -11,7 +11,7 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		internal sealed partial class powerTrainingSuccessEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
 		{
-			internal global::mainScreenController ve;
+			internal global::mainScreenController controller;
 
 			/// <summary>
 			/// The coroutine advances once per resume. The default state does all the setup, state
@@ -23,91 +23,91 @@ public partial class mainScreenController : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					ve.optionsSpriteHiRes.SetActiveRecursively(false);
-					ve.gameOver = true;
-					ve.CancelInvoke("checkPins");
-					ve.pointOn = false;
-					ve.pointEnded = true;
-					ve.speedTimerEnabled = false;
-					ve.countdownToStart = false;
-					ve.ballMachineEnabled = false;
-					ve.trainingSuccess = true;
-					ve.playerPowerSkill = 1;
+					controller.optionsSpriteHiRes.SetActiveRecursively(false);
+					controller.gameOver = true;
+					controller.CancelInvoke("checkPins");
+					controller.pointOn = false;
+					controller.pointEnded = true;
+					controller.speedTimerEnabled = false;
+					controller.countdownToStart = false;
+					controller.ballMachineEnabled = false;
+					controller.trainingSuccess = true;
+					controller.playerPowerSkill = 1;
 					// Saves right after the power skill is set, before any waits, so the level-up
 					// is stored even if the coroutine is stopped.
-					ve.saveGame();
-					ve.audio.pitch = 1.1f;
-					ve.audio.volume = 0.9f;
-					ve.audio.PlayOneShot((AudioClip)Resources.Load("success_playful_22"));
+					controller.saveGame();
+					controller.audio.pitch = 1.1f;
+					controller.audio.volume = 0.9f;
+					controller.audio.PlayOneShot((AudioClip)Resources.Load("success_playful_22"));
 					// The old level-up object is destroyed before a language branch may
 					// instantiate a new one into the same field.
-					global::UnityEngine.Object.Destroy(ve.tapTheCourtText);
-					global::UnityEngine.Object.Destroy(ve.levelUpText);
-					global::UnityEngine.Object.Destroy(ve.trainingTipText);
-					global::UnityEngine.Object.Destroy(ve.trainingTipTextB);
-					global::UnityEngine.Object.Destroy(ve.swipeAtPinsText);
-					global::UnityEngine.Object.Destroy(ve.curvedSwipeText);
-					global::UnityEngine.Object.Destroy(ve.serveTrainingText);
-					global::UnityEngine.Object.Destroy(ve.keepBallInText);
-					ve.clearText();
+					global::UnityEngine.Object.Destroy(controller.tapTheCourtText);
+					global::UnityEngine.Object.Destroy(controller.levelUpText);
+					global::UnityEngine.Object.Destroy(controller.trainingTipText);
+					global::UnityEngine.Object.Destroy(controller.trainingTipTextB);
+					global::UnityEngine.Object.Destroy(controller.swipeAtPinsText);
+					global::UnityEngine.Object.Destroy(controller.curvedSwipeText);
+					global::UnityEngine.Object.Destroy(controller.serveTrainingText);
+					global::UnityEngine.Object.Destroy(controller.keepBallInText);
+					controller.clearText();
 					// Languages 0 and 3 show the message as GUI text. Languages 1, 2 and 4 blank
 					// that text and spawn a prefab instead, each with its own scale.
-					if (ve.languageIndex == 0)
+					if (controller.languageIndex == 0)
 					{
 						// The offset is scaled down by the resolution factors. For example, a
 						// height factor of 2 gives a vertical offset of 50.
-						ve.messageToUser.guiText.pixelOffset = new Vector2(0 / ve.resolutionFactorWidth, 100 / ve.resolutionFactorHeight);
-						ve.messageToUser.guiText.text = ((object)"Level Up!").ToString();
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = ((object)"Level Up!").ToString();
 					}
-					else if (ve.languageIndex == 1)
+					else if (controller.languageIndex == 1)
 					{
-						ve.messageToUser.guiText.pixelOffset = new Vector2(0 / ve.resolutionFactorWidth, 100 / ve.resolutionFactorHeight);
-						ve.messageToUser.guiText.text = ((object)string.Empty).ToString();
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
 						// The prefab is placed relative to the GUI camera, 0.8 screen widths up,
 						// at depth 10.
-						ve.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(((float)ve.GUIcamera.transform.localPosition.x) - ve.screenAspectFactor * 0.01f * ve.screenWidth, ((float)ve.GUIcamera.transform.localPosition.y) + 0.8f * ve.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
 						// The multiply comes before the divide by 1000, so the result stays a
 						// float. For example, a screenWidth of 1000 gives a scale of 0.45.
-						ve.levelUpText.transform.localScale = new Vector3(0.45f * ve.screenWidth / 1000, 0.45f * ve.screenWidth / 1000, 1);
+						controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
 					}
-					else if (ve.languageIndex == 2)
+					else if (controller.languageIndex == 2)
 					{
-						ve.messageToUser.guiText.pixelOffset = new Vector2(0 / ve.resolutionFactorWidth, 100 / ve.resolutionFactorHeight);
-						ve.messageToUser.guiText.text = ((object)string.Empty).ToString();
-						ve.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(((float)ve.GUIcamera.transform.localPosition.x) - ve.screenAspectFactor * 0.01f * ve.screenWidth, ((float)ve.GUIcamera.transform.localPosition.y) + 0.8f * ve.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-						ve.levelUpText.transform.localScale = new Vector3(0.6f * ve.screenWidth / 1000, 0.6f * ve.screenWidth / 1000, 1);
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
 					}
-					else if (ve.languageIndex == 3)
+					else if (controller.languageIndex == 3)
 					{
-						ve.messageToUser.guiText.pixelOffset = new Vector2(0 / ve.resolutionFactorWidth, 100 / ve.resolutionFactorHeight);
-						ve.messageToUser.guiText.text = ((object)"Passez au niveau superieur!").ToString();
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = ((object)"Passez au niveau superieur!").ToString();
 					}
-					else if (ve.languageIndex == 4)
+					else if (controller.languageIndex == 4)
 					{
-						ve.messageToUser.guiText.pixelOffset = new Vector2(0 / ve.resolutionFactorWidth, 100 / ve.resolutionFactorHeight);
-						ve.messageToUser.guiText.text = ((object)string.Empty).ToString();
-						ve.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(((float)ve.GUIcamera.transform.localPosition.x) - ve.screenAspectFactor * 0.01f * ve.screenWidth, ((float)ve.GUIcamera.transform.localPosition.y) + 0.8f * ve.screenWidth, 10), Quaternion.Euler(0, 0, 0));
-						ve.levelUpText.transform.localScale = new Vector3(0.65f * ve.screenWidth / 1000, 0.65f * ve.screenWidth / 1000, 1);
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, 1);
 					}
-					ve.speedTimerEnabled = false;
+					controller.speedTimerEnabled = false;
 					// Restarts the level-up animation from its start on layer 2, at 0.8 speed, as
 					// the rally pose crossfades in.
-					ve.playerLevelUp.layer = 2;
-					ve.playerLevelUp.speed = 0.8f;
-					ve.playerLevelUp.time = 0;
+					controller.playerLevelUp.layer = 2;
+					controller.playerLevelUp.speed = 0.8f;
+					controller.playerLevelUp.time = 0;
 					// StopSameLayer stops only the animations sharing rallying_1's layer.
-					ve.animationTarget.CrossFade("rallying_1", 0.4f, PlayMode.StopSameLayer);
+					controller.animationTarget.CrossFade("rallying_1", 0.4f, PlayMode.StopSameLayer);
 					// Yield(2, ...) resumes in state 2 after one second.
 					return Yield(2, new WaitForSeconds(1f));
 				case 1:
 					return false;
 				case 2:
-					ve.audio.pitch = 1.1f;
-					ve.audio.volume = 0.4f;
-					ve.audio.PlayOneShot((AudioClip)Resources.Load("yeah"));
+					controller.audio.pitch = 1.1f;
+					controller.audio.volume = 0.4f;
+					controller.audio.PlayOneShot((AudioClip)Resources.Load("yeah"));
 					return Yield(3, new WaitForSeconds(2f));
 				case 3:
-					ve.trainingNoFunction();
+					controller.trainingNoFunction();
 					// Parks the generator in state 1, so any further MoveNext returns false.
 					YieldDefault(1);
 					return false;
@@ -474,26 +474,26 @@ public partial class mainScreenController : MonoBehaviour
 	[Serializable]
 	internal sealed partial class switchTopspinTargetGenerator : global::Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal global::mainScreenController xm;
+		internal global::mainScreenController controller;
 
 		public switchTopspinTargetGenerator(global::mainScreenController self_)
 		{
-			xm = self_;
+			controller = self_;
 		}
 
 		public override global::System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::mainScreenController.switchTopspinTargetGenerator.switchTopspinTargetEnumerator(xm);
+			return new global::mainScreenController.switchTopspinTargetGenerator.switchTopspinTargetEnumerator(controller);
 		}
 
 		[Serializable]
 		internal sealed partial class switchTopspinTargetEnumerator : global::Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, global::System.Collections.IEnumerator
 		{
-			internal global::mainScreenController xn;
+			internal global::mainScreenController controller;
 
 			public switchTopspinTargetEnumerator(global::mainScreenController self_)
 			{
-				xn = self_;
+				controller = self_;
 			}
 		}
 	}

@@ -24,19 +24,19 @@ public partial class mainScreenController : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        xn.targetTriggerred = false;
+                        controller.targetTriggerred = false;
                         return Yield(3, new WaitForSeconds((float)(2)));
                     case 3:
                         // Offsets are divided by the resolution factors. For example, -145 with a
                         // height factor of 2 gives -72.5 pixels.
-                        xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
+                        controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
                         // The remaining count is 4 minus numTargets. After 1 hit this shows "3
                         // targets remain." and after 3 hits "1 target remains.". At 4 or more
                         // neither branch runs, so the text already on screen stays.
-                        if (checked(4 - xn.numTargets) > 1) xn.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - xn.numTargets)), (object)(" targets remain.")).ToString(); else if (checked(4 - xn.numTargets) == 1) xn.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - xn.numTargets)), (object)(" target remains.")).ToString();
+                        if (checked(4 - controller.numTargets) > 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" targets remain.")).ToString(); else if (checked(4 - controller.numTargets) == 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" target remains.")).ToString();
                         return Yield(4, new WaitForSeconds(0.25f));
                     case 4:
-                        xn.targetTriggerred = false;
+                        controller.targetTriggerred = false;
                         YieldDefault(1);
                         return false;
                 }
@@ -44,86 +44,86 @@ public partial class mainScreenController : MonoBehaviour
                 // While a hit is still being handled, any further run ends here at once, so one
                 // hit is not counted twice. The flag is cleared 0.25 s after a hit in state 4. On
                 // the no-hit path it is cleared in state 2.
-                if (xn.targetTriggerred)
+                if (controller.targetTriggerred)
                 {
                     YieldDefault(1);
                     return false;
                 }
 
-                if (xn.wasTopspinHit)
+                if (controller.wasTopspinHit)
                 {
-                    xn.targetTriggerred = true;
-                    xn.numTargets = checked(xn.numTargets + 1);
+                    controller.targetTriggerred = true;
+                    controller.numTargets = checked(controller.numTargets + 1);
                     // Every hit swaps which of the two serve targets is active, so only one is
                     // shown at a time and they alternate.
-                    xn.toggleTargets = !xn.toggleTargets;
-                    if (xn.toggleTargets)
+                    controller.toggleTargets = !controller.toggleTargets;
+                    if (controller.toggleTargets)
                     {
-                        xn.serveTarget1.SetActiveRecursively(false);
-                        xn.serveTarget2.SetActiveRecursively(true);
+                        controller.serveTarget1.SetActiveRecursively(false);
+                        controller.serveTarget2.SetActiveRecursively(true);
                     }
                     else
                     {
-                        xn.serveTarget1.SetActiveRecursively(true);
-                        xn.serveTarget2.SetActiveRecursively(false);
+                        controller.serveTarget1.SetActiveRecursively(true);
+                        controller.serveTarget2.SetActiveRecursively(false);
                     }
 
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
                     // This is the same count as in state 3, shown as soon as the hit lands. When
                     // numTargets reaches 4, the text is left as it was and the success routine
                     // below replaces the messages.
-                    if (checked(4 - xn.numTargets) > 1) xn.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - xn.numTargets)), (object)(" targets remain.")).ToString();
-                    if (checked(4 - xn.numTargets) == 1) xn.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - xn.numTargets)), (object)(" target remains.")).ToString();
-                    xn.audio.pitch = (float)(1);
-                    xn.audio.volume = (float)(0.5);
-                    xn.audio.PlayOneShot((AudioClip)Resources.Load("success_playful_01"));
+                    if (checked(4 - controller.numTargets) > 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" targets remain.")).ToString();
+                    if (checked(4 - controller.numTargets) == 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" target remains.")).ToString();
+                    controller.audio.pitch = (float)(1);
+                    controller.audio.volume = (float)(0.5);
+                    controller.audio.PlayOneShot((AudioClip)Resources.Load("success_playful_01"));
                     // The fourth hit starts the success routine as its own coroutine. This run
                     // still goes on to state 4 and clears the flag.
-                    if (xn.numTargets >= 4) xn.StartCoroutine_Auto(xn.topspinTrainingSuccess());
+                    if (controller.numTargets >= 4) controller.StartCoroutine_Auto(controller.topspinTrainingSuccess());
                     return Yield(4, new WaitForSeconds(0.25f));
                 }
 
                 // With no hit, the prompt is shown in the current language. Languages 0 and 3
                 // write the GUIText. Languages 1, 2 and 4 blank the GUIText and instantiate a
                 // prefab in its place, so the two do not overlap.
-                if (xn.languageIndex == 0)
+                if (controller.languageIndex == 0)
                 {
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
-                    xn.messageToUser3.guiText.text = (string)("Use a Topspin shot for this training.");
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = (string)("Use a Topspin shot for this training.");
                 }
-                else if (xn.languageIndex == 1)
+                else if (controller.languageIndex == 1)
                 {
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
-                    xn.messageToUser3.guiText.text = string.Empty;
-                    xn.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextJapanese"), new Vector3(xn.GUIcamera.transform.localPosition.x - (xn.screenAspectFactor * 0.11f * xn.screenWidth), xn.GUIcamera.transform.localPosition.y - (0.9f * xn.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = string.Empty;
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.9f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
                     // The prefab scale follows the screen width: a screenWidth of 1000 gives 0.45,
                     // and 2000 gives 0.9.
-                    xn.useTopspinText.transform.localScale = new Vector3(0.45f * xn.screenWidth / 1000, 0.45f * xn.screenWidth / 1000, (float)(1));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, (float)(1));
                 }
-                else if (xn.languageIndex == 2)
+                else if (controller.languageIndex == 2)
                 {
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
-                    xn.messageToUser3.guiText.text = string.Empty;
-                    xn.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextKorean"), new Vector3(xn.GUIcamera.transform.localPosition.x - (xn.screenAspectFactor * 0.11f * xn.screenWidth), xn.GUIcamera.transform.localPosition.y - (0.88f * xn.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    xn.useTopspinText.transform.localScale = new Vector3(0.5f * xn.screenWidth / 1000, 0.5f * xn.screenWidth / 1000, (float)(1));
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = string.Empty;
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.88f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.5f * controller.screenWidth / 1000, 0.5f * controller.screenWidth / 1000, (float)(1));
                 }
 
                 // This is a separate if, not part of the chain above. Index 3 matches none of
                 // those branches, so exactly one branch still runs for indices 0 to 4.
-                if (xn.languageIndex == 3)
+                if (controller.languageIndex == 3)
                 {
                     // The French prompt spans two lines, so it gets tighter line spacing and sits
                     // at -138 instead of -145.
-                    xn.messageToUser3.guiText.lineSpacing = (float)(0.5);
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-138)) / xn.resolutionFactorHeight);
-                    xn.messageToUser3.guiText.text = (string)("Pour cet entra�nement, \nutilisez un coup lifte.");
+                    controller.messageToUser3.guiText.lineSpacing = (float)(0.5);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-138)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = (string)("Pour cet entra�nement, \nutilisez un coup lifte.");
                 }
-                else if (xn.languageIndex == 4)
+                else if (controller.languageIndex == 4)
                 {
-                    xn.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / xn.resolutionFactorWidth, ((float)(-145)) / xn.resolutionFactorHeight);
-                    xn.messageToUser3.guiText.text = string.Empty;
-                    xn.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextChinese"), new Vector3(xn.GUIcamera.transform.localPosition.x - (xn.screenAspectFactor * 0.11f * xn.screenWidth), xn.GUIcamera.transform.localPosition.y - (0.86f * xn.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    xn.useTopspinText.transform.localScale = new Vector3(0.6f * xn.screenWidth / 1000, 0.6f * xn.screenWidth / 1000, (float)(1));
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = string.Empty;
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.86f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, (float)(1));
                 }
 
                 // After the prompt there is a 0.25 s wait. State 2 then clears the flag and waits
