@@ -57,15 +57,15 @@ public partial class mainScreenController : MonoBehaviour
 						// The offset is scaled down by the resolution factors. For example, a
 						// height factor of 2 gives a vertical offset of 50.
 						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
-						controller.messageToUser.guiText.text = ((object)"Level Up!").ToString();
+						controller.messageToUser.guiText.text = "Level Up!".ToString();
 					}
 					else if (controller.languageIndex == 1)
 					{
 						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
-						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
+						controller.messageToUser.guiText.text = string.Empty.ToString();
 						// The prefab is placed relative to the GUI camera, 0.8 screen widths up,
 						// at depth 10.
-						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.01f * controller.screenWidth, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
 						// The multiply comes before the divide by 1000, so the result stays a
 						// float. For example, a screenWidth of 1000 gives a scale of 0.45.
 						controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
@@ -73,20 +73,20 @@ public partial class mainScreenController : MonoBehaviour
 					else if (controller.languageIndex == 2)
 					{
 						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
-						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
-						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.messageToUser.guiText.text = string.Empty.ToString();
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.01f * controller.screenWidth, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
 						controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
 					}
 					else if (controller.languageIndex == 3)
 					{
 						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
-						controller.messageToUser.guiText.text = ((object)"Passez au niveau superieur!").ToString();
+						controller.messageToUser.guiText.text = "Passez au niveau superieur!".ToString();
 					}
 					else if (controller.languageIndex == 4)
 					{
 						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
-						controller.messageToUser.guiText.text = ((object)string.Empty).ToString();
-						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(((float)controller.GUIcamera.transform.localPosition.x) - controller.screenAspectFactor * 0.01f * controller.screenWidth, ((float)controller.GUIcamera.transform.localPosition.y) + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
+						controller.messageToUser.guiText.text = string.Empty.ToString();
+						controller.levelUpText = (GameObject)global::UnityEngine.Object.Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - controller.screenAspectFactor * 0.01f * controller.screenWidth, controller.GUIcamera.transform.localPosition.y + 0.8f * controller.screenWidth, 10), Quaternion.Euler(0, 0, 0));
 						controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, 1);
 					}
 					controller.speedTimerEnabled = false;

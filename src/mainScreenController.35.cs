@@ -25,11 +25,11 @@ public partial class mainScreenController : MonoBehaviour
                         return false;
                     case 2:
                         controller.targetTriggerred = false;
-                        return Yield(3, new WaitForSeconds((float)(2)));
+                        return Yield(3, new WaitForSeconds(2));
                     case 3:
                         // Offsets are divided by the resolution factors. For example, -145 with a
                         // height factor of 2 gives -72.5 pixels.
-                        controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                        controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
                         // The remaining count is 4 minus numTargets. After 1 hit this shows "3
                         // targets remain." and after 3 hits "1 target remains.". At 4 or more
                         // neither branch runs, so the text already on screen stays.
@@ -68,14 +68,14 @@ public partial class mainScreenController : MonoBehaviour
                         controller.serveTarget2.SetActiveRecursively(false);
                     }
 
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
                     // This is the same count as in state 3, shown as soon as the hit lands. When
                     // numTargets reaches 4, the text is left as it was and the success routine
                     // below replaces the messages.
                     if (checked(4 - controller.numTargets) > 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" targets remain.")).ToString();
                     if (checked(4 - controller.numTargets) == 1) controller.messageToUser3.guiText.text = RuntimeServices.op_Addition((object)(checked(4 - controller.numTargets)), (object)(" target remains.")).ToString();
-                    controller.audio.pitch = (float)(1);
-                    controller.audio.volume = (float)(0.5);
+                    controller.audio.pitch = 1;
+                    controller.audio.volume = 0.5f;
                     controller.audio.PlayOneShot((AudioClip)Resources.Load("success_playful_01"));
                     // The fourth hit starts the success routine as its own coroutine. This run
                     // still goes on to state 4 and clears the flag.
@@ -88,24 +88,24 @@ public partial class mainScreenController : MonoBehaviour
                 // prefab in its place, so the two do not overlap.
                 if (controller.languageIndex == 0)
                 {
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
-                    controller.messageToUser3.guiText.text = (string)("Use a Topspin shot for this training.");
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = "Use a Topspin shot for this training.";
                 }
                 else if (controller.languageIndex == 1)
                 {
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
                     controller.messageToUser3.guiText.text = string.Empty;
-                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.9f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.9f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
                     // The prefab scale follows the screen width: a screenWidth of 1000 gives 0.45,
                     // and 2000 gives 0.9.
-                    controller.useTopspinText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, (float)(1));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 2)
                 {
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
                     controller.messageToUser3.guiText.text = string.Empty;
-                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.88f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.useTopspinText.transform.localScale = new Vector3(0.5f * controller.screenWidth / 1000, 0.5f * controller.screenWidth / 1000, (float)(1));
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.88f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.5f * controller.screenWidth / 1000, 0.5f * controller.screenWidth / 1000, 1);
                 }
 
                 // This is a separate if, not part of the chain above. Index 3 matches none of
@@ -114,16 +114,16 @@ public partial class mainScreenController : MonoBehaviour
                 {
                     // The French prompt spans two lines, so it gets tighter line spacing and sits
                     // at -138 instead of -145.
-                    controller.messageToUser3.guiText.lineSpacing = (float)(0.5);
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-138)) / controller.resolutionFactorHeight);
-                    controller.messageToUser3.guiText.text = (string)("Pour cet entra�nement, \nutilisez un coup lifte.");
+                    controller.messageToUser3.guiText.lineSpacing = 0.5f;
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -138 / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.text = "Pour cet entra�nement, \nutilisez un coup lifte.";
                 }
                 else if (controller.languageIndex == 4)
                 {
-                    controller.messageToUser3.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(-145)) / controller.resolutionFactorHeight);
+                    controller.messageToUser3.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -145 / controller.resolutionFactorHeight);
                     controller.messageToUser3.guiText.text = string.Empty;
-                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.86f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.useTopspinText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, (float)(1));
+                    controller.useTopspinText = (GameObject)Instantiate(Resources.Load("useTopspinTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y - (0.86f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.useTopspinText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
                 }
 
                 // After the prompt there is a 0.25 s wait. State 2 then clears the flag and waits
@@ -168,7 +168,7 @@ public partial class mainScreenController : MonoBehaviour
                         controller.audio.pitch = 1.1f;
                         controller.audio.volume = 0.4f;
                         controller.audio.PlayOneShot((AudioClip)Resources.Load("yeah"));
-                        return Yield(3, new WaitForSeconds((float)(2)));
+                        return Yield(3, new WaitForSeconds(2));
                     case 3:
                         controller.trainingNoFunction();
                         YieldDefault(1);
@@ -208,48 +208,48 @@ public partial class mainScreenController : MonoBehaviour
                 controller.clearText();
                 if (controller.languageIndex == 0)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
-                    controller.messageToUser.guiText.text = (string)("Level Up!");
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.text = "Level Up!";
                 }
                 else if (controller.languageIndex == 1)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
                     // The level-up prefab sits above the camera centre by 0.8 of the screen width.
                     // Its x shift is small (0.01 times the aspect factor and the width).
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 2)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 3)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
-                    controller.messageToUser.guiText.text = (string)("Passez au niveau superieur!");
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.text = "Passez au niveau superieur!";
                 }
                 else if (controller.languageIndex == 4)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, 1);
                 }
 
                 controller.speedTimerEnabled = false;
                 controller.playerLevelUp.layer = 2;
                 controller.playerLevelUp.speed = 0.8f;
                 // The level-up state is rewound to its start and plays at 0.8 speed on layer 2.
-                controller.playerLevelUp.time = (float)(0);
+                controller.playerLevelUp.time = 0;
                 // The crossfade to the rallying clip takes 0.4 s. StopSameLayer stops the other
                 // clips on that layer.
                 controller.animationTarget.CrossFade("rallying_1", 0.4f, PlayMode.StopSameLayer);
                 // After 1 s, state 2 plays the second cheer. 2 s later, state 3 leaves the drill.
-                return Yield(2, new WaitForSeconds((float)(1)));
+                return Yield(2, new WaitForSeconds(1));
             }
         }
     }
@@ -281,8 +281,8 @@ public partial class mainScreenController : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
-                        controller.messageToUser.guiText.text = (string)("Ready!");
+                        controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+                        controller.messageToUser.guiText.text = "Ready!";
                         // The countdown starts from timer 0 with countdownTime 4. gameOver is
                         // cleared only here, after the 3 s wait.
                         controller.countdownToStart = true;
@@ -302,44 +302,44 @@ public partial class mainScreenController : MonoBehaviour
                 controller.playerStrokeComplete = true;
                 if (controller.languageIndex == 0)
                 {
-                    controller.messageToUser2.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(145)) / controller.resolutionFactorHeight);
-                    controller.messageToUser2.guiText.text = (string)("Keep the ball in play for 15 hits.");
+                    controller.messageToUser2.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 145 / controller.resolutionFactorHeight);
+                    controller.messageToUser2.guiText.text = "Keep the ball in play for 15 hits.";
                 }
                 else if (controller.languageIndex == 1)
                 {
                     // For image-based languages the GUIText is blanked and moved to (-25, 130).
                     // The prefab carries the goal text instead.
-                    controller.messageToUser2.guiText.pixelOffset = new Vector2(((float)(-25)) / controller.resolutionFactorWidth, ((float)(130)) / controller.resolutionFactorHeight);
+                    controller.messageToUser2.guiText.pixelOffset = new Vector2(-25 / controller.resolutionFactorWidth, 130 / controller.resolutionFactorHeight);
                     controller.messageToUser2.guiText.text = string.Empty;
-                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.94f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.keepBallInText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, (float)(1));
+                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.94f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.keepBallInText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 2)
                 {
-                    controller.messageToUser2.guiText.pixelOffset = new Vector2(((float)(-25)) / controller.resolutionFactorWidth, ((float)(130)) / controller.resolutionFactorHeight);
+                    controller.messageToUser2.guiText.pixelOffset = new Vector2(-25 / controller.resolutionFactorWidth, 130 / controller.resolutionFactorHeight);
                     controller.messageToUser2.guiText.text = string.Empty;
-                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.94f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.keepBallInText.transform.localScale = new Vector3(0.5f * controller.screenWidth / 1000, 0.5f * controller.screenWidth / 1000, (float)(1));
+                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.94f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.keepBallInText.transform.localScale = new Vector3(0.5f * controller.screenWidth / 1000, 0.5f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 3)
                 {
                     // The French goal spans two lines, so it gets tighter line spacing and sits
                     // higher, at 152.
                     controller.messageToUser2.guiText.lineSpacing = 0.5f;
-                    controller.messageToUser2.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(152)) / controller.resolutionFactorHeight);
-                    controller.messageToUser2.guiText.text = (string)("Maintenez la balle en jeu \npendant 15�frappes.");
+                    controller.messageToUser2.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 152 / controller.resolutionFactorHeight);
+                    controller.messageToUser2.guiText.text = "Maintenez la balle en jeu \npendant 15�frappes.";
                 }
                 else if (controller.languageIndex == 4)
                 {
-                    controller.messageToUser2.guiText.pixelOffset = new Vector2(((float)(-25)) / controller.resolutionFactorWidth, ((float)(130)) / controller.resolutionFactorHeight);
+                    controller.messageToUser2.guiText.pixelOffset = new Vector2(-25 / controller.resolutionFactorWidth, 130 / controller.resolutionFactorHeight);
                     controller.messageToUser2.guiText.text = string.Empty;
                     // The Chinese prefab sits at 0.925 of the screen width, not the 0.94 used for
                     // the other languages.
-                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.925f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.keepBallInText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, (float)(1));
+                    controller.keepBallInText = (GameObject)Instantiate(Resources.Load("keepBallInTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.11f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.925f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.keepBallInText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
                 }
 
-                return Yield(2, new WaitForSeconds((float)(3)));
+                return Yield(2, new WaitForSeconds(3));
             }
         }
     }
@@ -375,12 +375,12 @@ public partial class mainScreenController : MonoBehaviour
                         controller.audio.pitch = 1.1f;
                         controller.audio.volume = 0.4f;
                         controller.audio.PlayOneShot((AudioClip)Resources.Load("yeah"));
-                        return Yield(3, new WaitForSeconds((float)(1)));
+                        return Yield(3, new WaitForSeconds(1));
                     case 3:
                         // This is cleared 1 s after the cheer, so the level-up pose is not
                         // replaced by idle during the last second.
                         controller.playerIdleAnimation = false;
-                        return Yield(4, new WaitForSeconds((float)(1)));
+                        return Yield(4, new WaitForSeconds(1));
                     case 4:
                         controller.trainingNoFunction();
                         YieldDefault(1);
@@ -412,42 +412,42 @@ public partial class mainScreenController : MonoBehaviour
                 controller.clearText();
                 if (controller.languageIndex == 0)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
-                    controller.messageToUser.guiText.text = (string)("Level Up!");
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.text = "Level Up!";
                 }
                 else if (controller.languageIndex == 1)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.45f * controller.screenWidth / 1000, 0.45f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 2)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.6f * controller.screenWidth / 1000, 0.6f * controller.screenWidth / 1000, 1);
                 }
                 else if (controller.languageIndex == 3)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
-                    controller.messageToUser.guiText.text = (string)("Passez au niveau superieur!");
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.text = "Passez au niveau superieur!";
                 }
                 else if (controller.languageIndex == 4)
                 {
-                    controller.messageToUser.guiText.pixelOffset = new Vector2(((float)(0)) / controller.resolutionFactorWidth, ((float)(100)) / controller.resolutionFactorHeight);
+                    controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, 100 / controller.resolutionFactorHeight);
                     controller.messageToUser.guiText.text = string.Empty;
-                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), (float)(10)), Quaternion.Euler((float)(0), (float)(0), (float)(0)));
-                    controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, (float)(1));
+                    controller.levelUpText = (GameObject)Instantiate(Resources.Load("levelUpTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x - (controller.screenAspectFactor * 0.01f * controller.screenWidth), controller.GUIcamera.transform.localPosition.y + (0.8f * controller.screenWidth), 10), Quaternion.Euler(0, 0, 0));
+                    controller.levelUpText.transform.localScale = new Vector3(0.65f * controller.screenWidth / 1000, 0.65f * controller.screenWidth / 1000, 1);
                 }
 
                 controller.speedTimerEnabled = false;
                 controller.playerLevelUp.layer = 2;
                 controller.playerLevelUp.speed = 0.8f;
-                controller.playerLevelUp.time = (float)(0);
+                controller.playerLevelUp.time = 0;
                 controller.animationTarget.CrossFade("rallying_1", 0.4f, PlayMode.StopSameLayer);
-                return Yield(2, new WaitForSeconds((float)(1)));
+                return Yield(2, new WaitForSeconds(1));
             }
         }
     }
