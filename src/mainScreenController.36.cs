@@ -4,9 +4,9 @@ using UnityEngine;
 
 public partial class mainScreenController : MonoBehaviour
 {
-	internal sealed partial class hm : GenericGenerator<WaitForSeconds>
+	internal sealed partial class launchInstantPlayGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class hn : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class launchInstantPlayEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal mainScreenController zl;
 
@@ -177,30 +177,30 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Generator for the options-screen opening; each enumeration starts a fresh hp bound to the
+	/// Generator for the options-screen opening; each enumeration starts a fresh loadOptionsScreenResourcesEnumerator bound to the
 	/// same controller.
 	/// </summary>
 	[Serializable]
-	internal sealed class ho : GenericGenerator<object>
+	internal sealed class loadOptionsScreenResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 
-		public ho(mainScreenController self_)
+		public loadOptionsScreenResourcesGenerator(mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new hp(controller);
+			return new loadOptionsScreenResourcesEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class hp : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class loadOptionsScreenResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal mainScreenController controller;
 
-			public hp(mainScreenController self_)
+			public loadOptionsScreenResourcesEnumerator(mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -281,26 +281,26 @@ public partial class mainScreenController : MonoBehaviour
 	/// Generator that closes the options screen and returns control to the transition manager.
 	/// </summary>
 	[Serializable]
-	internal sealed class hq : GenericGenerator<object>
+	internal sealed class removeOptionsScreenResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 
-		public hq(mainScreenController self_)
+		public removeOptionsScreenResourcesGenerator(mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new hr(controller);
+			return new removeOptionsScreenResourcesEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class hr : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class removeOptionsScreenResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal mainScreenController controller;
 
-			public hr(mainScreenController self_)
+			public removeOptionsScreenResourcesEnumerator(mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -346,22 +346,22 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class hs : GenericGenerator<WaitForSeconds>
+	internal sealed class launchOptionScreenGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal mainScreenController controller;
 
-		public hs(mainScreenController self_)
+		public launchOptionScreenGenerator(mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ht(controller);
+			return new launchOptionScreenEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class ht : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class launchOptionScreenEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject[] creditsTexts;
 
@@ -375,7 +375,7 @@ public partial class mainScreenController : MonoBehaviour
 
 			internal mainScreenController controller;
 
-			public ht(mainScreenController self_)
+			public launchOptionScreenEnumerator(mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -422,26 +422,26 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class hu : GenericGenerator<object>
+	internal sealed class loadHelpScreenResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 
-		public hu(mainScreenController self_)
+		public loadHelpScreenResourcesGenerator(mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new hv(controller);
+			return new loadHelpScreenResourcesEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class hv : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class loadHelpScreenResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal mainScreenController controller;
 
-			public hv(mainScreenController self_)
+			public loadHelpScreenResourcesEnumerator(mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -512,26 +512,26 @@ public partial class mainScreenController : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class hw : GenericGenerator<object>
+	internal sealed class removeHelpScreenResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 
-		public hw(mainScreenController self_)
+		public removeHelpScreenResourcesGenerator(mainScreenController self_)
 		{
 			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new hx(controller);
+			return new removeHelpScreenResourcesEnumerator(controller);
 		}
 
 		[Serializable]
-		internal sealed class hx : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class removeHelpScreenResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal mainScreenController controller;
 
-			public hx(mainScreenController self_)
+			public removeHelpScreenResourcesEnumerator(mainScreenController self_)
 			{
 				controller = self_;
 			}
@@ -583,29 +583,29 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator helpScreenStart() { return new hy(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator helpScreenStart() { return new helpScreenStartGenerator(this).GetEnumerator(); }
 
 	[Serializable]
-	internal sealed partial class hy : GenericGenerator<WaitForSeconds>
+	internal sealed partial class helpScreenStartGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal mainScreenController aab;
 
-		public hy(mainScreenController self_)
+		public helpScreenStartGenerator(mainScreenController self_)
 		{
 			aab = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new hz(aab);
+			return new helpScreenStartEnumerator(aab);
 		}
 
 		[Serializable]
-		internal sealed partial class hz : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class helpScreenStartEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal mainScreenController aac;
 
-			public hz(mainScreenController self_)
+			public helpScreenStartEnumerator(mainScreenController self_)
 			{
 				aac = self_;
 			}

@@ -3,8 +3,8 @@ using System.Collections;
 using Boo.Lang;
 
 public partial class mainScreenController : MonoBehaviour {
-	internal sealed partial class hy : GenericGenerator<WaitForSeconds> {
-		internal sealed partial class hz : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+	internal sealed partial class helpScreenStartGenerator : GenericGenerator<WaitForSeconds> {
+		internal sealed partial class helpScreenStartEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
 			/// <summary>
 			/// Steps the first help page (helpScreenStart) as a coroutine: first build the page,
 			/// then wait one second, then clear backToHelp1Selected and stop.
@@ -217,13 +217,13 @@ public partial class mainScreenController : MonoBehaviour {
 		}
 	}
 	[System.Serializable]
-	internal sealed partial class ia : GenericGenerator<System.Object> {
+	internal sealed partial class loadHelpScreen2ResourcesGenerator : GenericGenerator<System.Object> {
 		/// <summary>
 		/// Passed unchanged to every enumerator this generator creates.
 		/// </summary>
 		internal mainScreenController self_;
 		
-		public ia(mainScreenController self_) {
+		public loadHelpScreen2ResourcesGenerator(mainScreenController self_) {
 			this.self_ = self_;
 		}
 		
@@ -232,7 +232,7 @@ public partial class mainScreenController : MonoBehaviour {
 		/// enumerator object.
 		/// </summary>
 		public override System.Collections.Generic.IEnumerator<System.Object> GetEnumerator() {
-			return new ia.ib(self_);
+			return new loadHelpScreen2ResourcesGenerator.loadHelpScreen2ResourcesEnumerator(self_);
 		}
 	}
 }

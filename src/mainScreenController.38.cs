@@ -3,14 +3,14 @@ using UnityEngine;
 
 public partial class mainScreenController : MonoBehaviour
 {
-    internal sealed partial class ia : GenericGenerator<object>
+    internal sealed partial class loadHelpScreen2ResourcesGenerator : GenericGenerator<object>
     {
         [System.Serializable]
-        internal sealed class ib : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+        internal sealed class loadHelpScreen2ResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
         {
             internal mainScreenController self;
 
-            public ib(mainScreenController self_)
+            public loadHelpScreen2ResourcesEnumerator(mainScreenController self_)
             {
                 self = self_;
             }
@@ -95,11 +95,11 @@ public partial class mainScreenController : MonoBehaviour
     /// over to the transition manager.
     /// </summary>
     [System.Serializable]
-    internal sealed class ic : GenericGenerator<object>
+    internal sealed class removeHelpScreen2ResourcesGenerator : GenericGenerator<object>
     {
         internal mainScreenController self;
 
-        public ic(mainScreenController self_)
+        public removeHelpScreen2ResourcesGenerator(mainScreenController self_)
         {
             self = self_;
         }
@@ -110,15 +110,15 @@ public partial class mainScreenController : MonoBehaviour
         /// </summary>
         public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
         {
-            return new id(self);
+            return new removeHelpScreen2ResourcesEnumerator(self);
         }
 
         [System.Serializable]
-        internal sealed class id : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+        internal sealed class removeHelpScreen2ResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
         {
             internal mainScreenController self;
 
-            public id(mainScreenController self_)
+            public removeHelpScreen2ResourcesEnumerator(mainScreenController self_)
             {
                 self = self_;
             }
