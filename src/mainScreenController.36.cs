@@ -8,7 +8,7 @@ public partial class mainScreenController : MonoBehaviour
 	{
 		internal sealed partial class launchInstantPlayEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal mainScreenController zl;
+			internal mainScreenController controller;
 
 			/// <summary>
 			/// The first call runs the default branch and builds the menu; the next call, after the
@@ -26,148 +26,148 @@ public partial class mainScreenController : MonoBehaviour
 				case 2:
 					// The flag is cleared only after the one-second wait, so it stays set while
 					// the buttons and prompt are coming in.
-					zl.instantPlaySelected = false;
+					controller.instantPlaySelected = false;
 					YieldDefault(1);
 					return false;
 				default:
 					// The ad and the beginner button appear for every player; the intermediate and
 					// advanced buttons need fullGameUnlocked.
-					zl.bringInAd();
-					zl.instantBeginnerButtonHiRes.SetActiveRecursively(true);
+					controller.bringInAd();
+					controller.instantBeginnerButtonHiRes.SetActiveRecursively(true);
 					// When the full game is unlocked the pro-shop prompt is skipped; when it is
 					// locked and isFullGame is also false, the pro-shop button is shown instead of
 					// the higher levels.
-					if (zl.fullGameUnlocked)
+					if (controller.fullGameUnlocked)
 					{
-						zl.instantIntermediateButtonHiRes.SetActiveRecursively(true);
-						zl.instantAdvancedButtonHiRes.SetActiveRecursively(true);
+						controller.instantIntermediateButtonHiRes.SetActiveRecursively(true);
+						controller.instantAdvancedButtonHiRes.SetActiveRecursively(true);
 					}
-					else if (!zl.isFullGame)
+					else if (!controller.isFullGame)
 					{
 						// Index 0 uses the untranslated button at half the scale of the translated
 						// one, 1.1 against 2.2 thousandths of screenWidth.
-						if (zl.languageIndex == 0)
+						if (controller.languageIndex == 0)
 						{
-							zl.proShopButton.SetActiveRecursively(true);
+							controller.proShopButton.SetActiveRecursively(true);
 							// Scale follows screen width: on a 1000-unit width the factor is 1.1,
 							// on 2000 it is 2.2.
-							zl.proShopButton.transform.localScale = new Vector3(1.1f * zl.screenWidth / 1000f, 1.1f * zl.screenWidth / 1000f, 1f);
+							controller.proShopButton.transform.localScale = new Vector3(1.1f * controller.screenWidth / 1000f, 1.1f * controller.screenWidth / 1000f, 1f);
 							// Position is also a fraction of screenWidth, so with a width of 1000
 							// the button sits at (300, 50) with depth 5.
-							zl.proShopButton.transform.localPosition = new Vector3(0.3f * zl.screenWidth, 0.05f * zl.screenWidth, 5f);
+							controller.proShopButton.transform.localPosition = new Vector3(0.3f * controller.screenWidth, 0.05f * controller.screenWidth, 5f);
 						}
-						else if (zl.languageIndex == 1)
+						else if (controller.languageIndex == 1)
 						{
 							// Indexes 1 to 4 share one translated button with the same scale and
 							// position; its localized content is set by proShopButtonLanguage
 							// below.
-							zl.proShopButtonTranslated.SetActiveRecursively(true);
-							zl.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * zl.screenWidth / 1000f, 2.2f * zl.screenWidth / 1000f, 1f);
-							zl.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * zl.screenWidth, 0.05f * zl.screenWidth, 5f);
+							controller.proShopButtonTranslated.SetActiveRecursively(true);
+							controller.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * controller.screenWidth / 1000f, 2.2f * controller.screenWidth / 1000f, 1f);
+							controller.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * controller.screenWidth, 0.05f * controller.screenWidth, 5f);
 						}
-						else if (zl.languageIndex == 2)
+						else if (controller.languageIndex == 2)
 						{
-							zl.proShopButtonTranslated.SetActiveRecursively(true);
-							zl.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * zl.screenWidth / 1000f, 2.2f * zl.screenWidth / 1000f, 1f);
-							zl.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * zl.screenWidth, 0.05f * zl.screenWidth, 5f);
+							controller.proShopButtonTranslated.SetActiveRecursively(true);
+							controller.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * controller.screenWidth / 1000f, 2.2f * controller.screenWidth / 1000f, 1f);
+							controller.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * controller.screenWidth, 0.05f * controller.screenWidth, 5f);
 						}
-						else if (zl.languageIndex == 3)
+						else if (controller.languageIndex == 3)
 						{
-							zl.proShopButtonTranslated.SetActiveRecursively(true);
-							zl.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * zl.screenWidth / 1000f, 2.2f * zl.screenWidth / 1000f, 1f);
-							zl.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * zl.screenWidth, 0.05f * zl.screenWidth, 5f);
+							controller.proShopButtonTranslated.SetActiveRecursively(true);
+							controller.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * controller.screenWidth / 1000f, 2.2f * controller.screenWidth / 1000f, 1f);
+							controller.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * controller.screenWidth, 0.05f * controller.screenWidth, 5f);
 						}
-						else if (zl.languageIndex == 4)
+						else if (controller.languageIndex == 4)
 						{
-							zl.proShopButtonTranslated.SetActiveRecursively(true);
-							zl.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * zl.screenWidth / 1000f, 2.2f * zl.screenWidth / 1000f, 1f);
-							zl.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * zl.screenWidth, 0.05f * zl.screenWidth, 5f);
+							controller.proShopButtonTranslated.SetActiveRecursively(true);
+							controller.proShopButtonTranslated.transform.localScale = new Vector3(2.2f * controller.screenWidth / 1000f, 2.2f * controller.screenWidth / 1000f, 1f);
+							controller.proShopButtonTranslated.transform.localPosition = new Vector3(0.3f * controller.screenWidth, 0.05f * controller.screenWidth, 5f);
 						}
 						// Runs for every language index, including values outside 0 to 4 that
 						// match none of the branches above.
-						zl.proShopButtonLanguage();
+						controller.proShopButtonLanguage();
 					}
 					// The message depends on the same unlock flag: an unlocked game asks for a
 					// difficulty, a locked one points to the pro shop.
-					if (zl.fullGameUnlocked)
+					if (controller.fullGameUnlocked)
 					{
-						if (zl.languageIndex == 0)
+						if (controller.languageIndex == 0)
 						{
 							// The offset is divided by the resolution factors so the fixed -80
 							// pixels scales with the display; a factor of zero would give an
 							// infinite offset.
-							zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-							zl.messageToUser.guiText.text = "Choose Level of Difficulty.";
+							controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+							controller.messageToUser.guiText.text = "Choose Level of Difficulty.";
 						}
-						else if (zl.languageIndex == 1)
+						else if (controller.languageIndex == 1)
 						{
-							zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
+							controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
 							// For Japanese, Korean and Chinese the GUIText is blanked and the
 							// message is shown by an instantiated prefab.
-							zl.messageToUser.guiText.text = "";
+							controller.messageToUser.guiText.text = "";
 							// The prefab is placed half a screen width below the GUI camera at
 							// depth 10, and its reference replaces whatever chooseLevelText held.
-							zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextJapanese"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+							controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 						}
-						else if (zl.languageIndex == 2)
+						else if (controller.languageIndex == 2)
 						{
-							zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-							zl.messageToUser.guiText.text = "";
-							zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextKorean"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+							controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+							controller.messageToUser.guiText.text = "";
+							controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 						}
-						else if (zl.languageIndex == 3)
+						else if (controller.languageIndex == 3)
 						{
-							zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
+							controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
 							// French keeps the GUIText path with plain ASCII text.
-							zl.messageToUser.guiText.text = "Choisir le niveau de difficulte.";
+							controller.messageToUser.guiText.text = "Choisir le niveau de difficulte.";
 						}
-						else if (zl.languageIndex == 4)
+						else if (controller.languageIndex == 4)
 						{
-							zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-							zl.messageToUser.guiText.text = "";
-							zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextChinese"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+							controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+							controller.messageToUser.guiText.text = "";
+							controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("chooseLevelTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 						}
 					}
-					else if (zl.languageIndex == 0)
+					else if (controller.languageIndex == 0)
 					{
-						zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-						zl.messageToUser.guiText.text = "Unlock more matches at the Pro Shop.";
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = "Unlock more matches at the Pro Shop.";
 					}
-					else if (zl.languageIndex == 1)
+					else if (controller.languageIndex == 1)
 					{
-						zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-						zl.messageToUser.guiText.text = "";
-						zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextJapanese"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-						zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = "";
+						controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextJapanese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+						controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 					}
-					else if (zl.languageIndex == 2)
+					else if (controller.languageIndex == 2)
 					{
-						zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-						zl.messageToUser.guiText.text = "";
-						zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextKorean"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-						zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = "";
+						controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextKorean"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+						controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 					}
-					else if (zl.languageIndex == 3)
+					else if (controller.languageIndex == 3)
 					{
 						// The French pro-shop text wraps onto two lines, so the line spacing is
 						// tightened and the offset raised from -80 to -75 to keep it in place.
-						zl.messageToUser.guiText.lineSpacing = 0.5f;
-						zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -75 / zl.resolutionFactorHeight);
-						zl.messageToUser.guiText.text = "Deverrouillez d'autres matches\n sur la boutique pro.";
+						controller.messageToUser.guiText.lineSpacing = 0.5f;
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -75 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = "Deverrouillez d'autres matches\n sur la boutique pro.";
 					}
-					else if (zl.languageIndex == 4)
+					else if (controller.languageIndex == 4)
 					{
-						zl.messageToUser.guiText.pixelOffset = new Vector2(0 / zl.resolutionFactorWidth, -80 / zl.resolutionFactorHeight);
-						zl.messageToUser.guiText.text = "";
-						zl.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextChinese"), new Vector3(zl.GUIcamera.transform.localPosition.x, zl.GUIcamera.transform.localPosition.y - 0.5f * zl.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-						zl.chooseLevelText.transform.localScale = new Vector3(0.7f * zl.screenWidth / 1000f, 0.7f * zl.screenWidth / 1000f, 1f);
+						controller.messageToUser.guiText.pixelOffset = new Vector2(0 / controller.resolutionFactorWidth, -80 / controller.resolutionFactorHeight);
+						controller.messageToUser.guiText.text = "";
+						controller.chooseLevelText = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("unlockMoreTextChinese"), new Vector3(controller.GUIcamera.transform.localPosition.x, controller.GUIcamera.transform.localPosition.y - 0.5f * controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+						controller.chooseLevelText.transform.localScale = new Vector3(0.7f * controller.screenWidth / 1000f, 0.7f * controller.screenWidth / 1000f, 1f);
 					}
 					// Runs after the language branches so the difficulty buttons get the text for
 					// the current language.
-					zl.instantPlayButtonsLanguages();
+					controller.instantPlayButtonsLanguages();
 					// Hands a one-second WaitForSeconds to the coroutine runner and resumes in
 					// state 2.
 					return Yield(2, new WaitForSeconds(1f));
@@ -588,26 +588,26 @@ public partial class mainScreenController : MonoBehaviour
 	[Serializable]
 	internal sealed partial class helpScreenStartGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal mainScreenController aab;
+		internal mainScreenController controller;
 
 		public helpScreenStartGenerator(mainScreenController self_)
 		{
-			aab = self_;
+			controller = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new helpScreenStartEnumerator(aab);
+			return new helpScreenStartEnumerator(controller);
 		}
 
 		[Serializable]
 		internal sealed partial class helpScreenStartEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal mainScreenController aac;
+			internal mainScreenController controller;
 
 			public helpScreenStartEnumerator(mainScreenController self_)
 			{
-				aac = self_;
+				controller = self_;
 			}
 		}
 	}

@@ -176,11 +176,11 @@ public partial class mainScreenController : MonoBehaviour
     [System.Serializable]
     internal sealed partial class ie : GenericGenerator<WaitForSeconds>
     {
-        internal mainScreenController aah;
+        internal mainScreenController controller;
 
         public ie(mainScreenController self_)
         {
-            aah = self_;
+            controller = self_;
         }
 
         /// <summary>
@@ -188,17 +188,17 @@ public partial class mainScreenController : MonoBehaviour
         /// </summary>
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ig(aah);
+            return new ig(controller);
         }
 
         [System.Serializable]
         internal sealed partial class ig : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal mainScreenController aai;
+            internal mainScreenController controller;
 
             public ig(mainScreenController self_)
             {
-                aai = self_;
+                controller = self_;
             }
         }
     }
