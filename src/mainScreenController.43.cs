@@ -7,22 +7,22 @@ using Object = UnityEngine.Object;
 
 public partial class mainScreenController : MonoBehaviour {
 	[Serializable]
-	internal sealed class kj : GenericGenerator<object> {
+	internal sealed class checkSizeAndPositionSpritesGenerator : GenericGenerator<object> {
 		internal mainScreenController self;
 
-		public kj(mainScreenController self_) {
+		public checkSizeAndPositionSpritesGenerator(mainScreenController self_) {
 			self = self_;
 		}
 
 		public override IEnumerator<object> GetEnumerator() {
-			return new kk(self);
+			return new checkSizeAndPositionSpritesEnumerator(self);
 		}
 
 		[Serializable]
-		internal sealed class kk : GenericGeneratorEnumerator<object>, IEnumerator {
+		internal sealed class checkSizeAndPositionSpritesEnumerator : GenericGeneratorEnumerator<object>, IEnumerator {
 			internal mainScreenController self;
 
-			public kk(mainScreenController self_) {
+			public checkSizeAndPositionSpritesEnumerator(mainScreenController self_) {
 				self = self_;
 			}
 
@@ -72,19 +72,19 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 
 	[Serializable]
-	internal sealed class kl : GenericGenerator<WaitForSeconds> {
+	internal sealed class optimizeRoutineGenerator : GenericGenerator<WaitForSeconds> {
 		internal mainScreenController self;
 
-		public kl(mainScreenController self_) {
+		public optimizeRoutineGenerator(mainScreenController self_) {
 			self = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new km(self);
+			return new optimizeRoutineEnumerator(self);
 		}
 
 		[Serializable]
-		internal sealed class km : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+		internal sealed class optimizeRoutineEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
 			internal bool optimizing;
 
 			internal bool resetFlag;
@@ -103,7 +103,7 @@ public partial class mainScreenController : MonoBehaviour {
 
 			internal mainScreenController self;
 
-			public km(mainScreenController self_) {
+			public optimizeRoutineEnumerator(mainScreenController self_) {
 				self = self_;
 			}
 
@@ -237,22 +237,22 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 
 	[Serializable]
-	internal sealed class kn : GenericGenerator<object> {
+	internal sealed class loadProShopResourcesGenerator : GenericGenerator<object> {
 		internal mainScreenController self;
 
-		public kn(mainScreenController self_) {
+		public loadProShopResourcesGenerator(mainScreenController self_) {
 			self = self_;
 		}
 
 		public override IEnumerator<object> GetEnumerator() {
-			return new ko(self);
+			return new loadProShopResourcesEnumerator(self);
 		}
 
 		[Serializable]
-		internal sealed class ko : GenericGeneratorEnumerator<object>, IEnumerator {
+		internal sealed class loadProShopResourcesEnumerator : GenericGeneratorEnumerator<object>, IEnumerator {
 			internal mainScreenController self;
 
-			public ko(mainScreenController self_) {
+			public loadProShopResourcesEnumerator(mainScreenController self_) {
 				self = self_;
 			}
 
@@ -331,22 +331,22 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 
 	[Serializable]
-	internal sealed class kp : GenericGenerator<object> {
+	internal sealed class removeProShopResourcesGenerator : GenericGenerator<object> {
 		internal mainScreenController self;
 
-		public kp(mainScreenController self_) {
+		public removeProShopResourcesGenerator(mainScreenController self_) {
 			self = self_;
 		}
 
 		public override IEnumerator<object> GetEnumerator() {
-			return new kq(self);
+			return new removeProShopResourcesEnumerator(self);
 		}
 
 		[Serializable]
-		internal sealed class kq : GenericGeneratorEnumerator<object>, IEnumerator {
+		internal sealed class removeProShopResourcesEnumerator : GenericGeneratorEnumerator<object>, IEnumerator {
 			internal mainScreenController self;
 
-			public kq(mainScreenController self_) {
+			public removeProShopResourcesEnumerator(mainScreenController self_) {
 				self = self_;
 			}
 
@@ -410,22 +410,22 @@ public partial class mainScreenController : MonoBehaviour {
 	}
 
 	[Serializable]
-	internal sealed partial class kr : GenericGenerator<WaitForSeconds> {
+	internal sealed partial class launchProShopGenerator : GenericGenerator<WaitForSeconds> {
 		internal mainScreenController afb;
 
-		public kr(mainScreenController self_) {
+		public launchProShopGenerator(mainScreenController self_) {
 			afb = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new ks(afb);
+			return new launchProShopEnumerator(afb);
 		}
 
 		[Serializable]
-		internal sealed partial class ks : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+		internal sealed partial class launchProShopEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
 			internal mainScreenController afc;
 
-			public ks(mainScreenController self_) {
+			public launchProShopEnumerator(mainScreenController self_) {
 				afc = self_;
 			}
 		}

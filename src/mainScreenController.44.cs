@@ -2,9 +2,9 @@ using System;
 
 public partial class mainScreenController : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class kr : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class launchProShopGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class ks : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class launchProShopEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Generator body driven by _state. The first call builds the store screen and yields a
@@ -246,25 +246,25 @@ public partial class mainScreenController : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class kt : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class showInAppDetailsGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         /// <summary>
         /// Controller that enumerators from this generator are bound to.
         /// </summary>
         internal mainScreenController afd;
-        public kt(mainScreenController self_) => afd = self_;
+        public showInAppDetailsGenerator(mainScreenController self_) => afd = self_;
 
         /// <summary>
-        /// Each call builds a new ku bound to the same controller, so every enumeration gets its
+        /// Each call builds a new showInAppDetailsEnumerator bound to the same controller, so every enumeration gets its
         /// own object.
         /// </summary>
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new mainScreenController.kt.ku(afd);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new mainScreenController.showInAppDetailsGenerator.showInAppDetailsEnumerator(afd);
 
         [Serializable]
-        internal sealed partial class ku : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class showInAppDetailsEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal mainScreenController afe;
-            public ku(mainScreenController self_) => afe = self_;
+            public showInAppDetailsEnumerator(mainScreenController self_) => afe = self_;
         }
     }
 }

@@ -6,12 +6,12 @@ using Boo.Lang;
 
 public partial class mainScreenController : MonoBehaviour
 {
-	internal sealed partial class kt : GenericGenerator<WaitForSeconds>
+	internal sealed partial class showInAppDetailsGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class ku : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class showInAppDetailsEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
-			/// ku's MoveNext follows the generator state scheme. State 0 is the first call, 2
+			/// showInAppDetailsEnumerator's MoveNext follows the generator state scheme. State 0 is the first call, 2
 			/// resumes after the wait, and 1 means finished, so every later call returns false.
 			/// </summary>
 			public override bool MoveNext()
@@ -201,14 +201,14 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
-	public virtual System.Collections.IEnumerator dPadUpdate() { return new kv(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator dPadUpdate() { return new dPadUpdateGenerator(this).GetEnumerator(); }
 	
 	[Serializable]
-	internal sealed class kv : GenericGenerator<object>
+	internal sealed class dPadUpdateGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 		
-		public kv(mainScreenController self_)
+		public dPadUpdateGenerator(mainScreenController self_)
 		{
 			this.controller = self_;
 		}
@@ -219,7 +219,7 @@ public partial class mainScreenController : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.kv.dPadUpdateEnumerator(this.controller);
+			return new mainScreenController.dPadUpdateGenerator.dPadUpdateEnumerator(this.controller);
 		}
 		
 		[Serializable]
@@ -344,21 +344,21 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
-	public virtual System.Collections.IEnumerator swingInput() { return new kx(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator swingInput() { return new swingInputGenerator(this).GetEnumerator(); }
 	
 	[Serializable]
-	internal sealed class kx : GenericGenerator<object>
+	internal sealed class swingInputGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 		
-		public kx(mainScreenController self_)
+		public swingInputGenerator(mainScreenController self_)
 		{
 			this.controller = self_;
 		}
 		
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.kx.swingInputEnumerator(this.controller);
+			return new mainScreenController.swingInputGenerator.swingInputEnumerator(this.controller);
 		}
 		
 		[Serializable]
@@ -448,21 +448,21 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
-	public virtual System.Collections.IEnumerator loadLanguageSelectResources() { return new kz(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator loadLanguageSelectResources() { return new languageSelectGenerator(this).GetEnumerator(); }
 	
 	[Serializable]
-	internal sealed class kz : GenericGenerator<object>
+	internal sealed class languageSelectGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 		
-		public kz(mainScreenController self_)
+		public languageSelectGenerator(mainScreenController self_)
 		{
 			this.controller = self_;
 		}
 		
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.kz.languageSelectEnumerator(this.controller);
+			return new mainScreenController.languageSelectGenerator.languageSelectEnumerator(this.controller);
 		}
 		
 		[Serializable]
@@ -604,34 +604,34 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
-	public virtual System.Collections.IEnumerator removeLanguageSelectResources() { return new lb(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator removeLanguageSelectResources() { return new removeLanguageSelectResourcesGenerator(this).GetEnumerator(); }
 	
 	[Serializable]
-	internal sealed partial class lb : GenericGenerator<object>
+	internal sealed partial class removeLanguageSelectResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController afp;
 		
-		public lb(mainScreenController self_)
+		public removeLanguageSelectResourcesGenerator(mainScreenController self_)
 		{
 			this.afp = self_;
 		}
 		
 		/// <summary>
-		/// A new lc is created for each enumeration.
+		/// A new removeLanguageSelectResourcesEnumerator is created for each enumeration.
 		/// </summary>
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.lb.lc(this.afp);
+			return new mainScreenController.removeLanguageSelectResourcesGenerator.removeLanguageSelectResourcesEnumerator(this.afp);
 		}
 		
 		[Serializable]
-		internal sealed partial class lc : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed partial class removeLanguageSelectResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal bool afq;
 			
 			internal mainScreenController afr;
 			
-			public lc(mainScreenController self_)
+			public removeLanguageSelectResourcesEnumerator(mainScreenController self_)
 			{
 				this.afr = self_;
 			}

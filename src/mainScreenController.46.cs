@@ -3,8 +3,8 @@ using System.Collections;
 
 public partial class mainScreenController : MonoBehaviour
 {
-	internal sealed partial class lb : Boo.Lang.GenericGenerator<object> {
-		internal sealed partial class lc : Boo.Lang.GenericGeneratorEnumerator<object>, System.Collections.IEnumerator {
+	internal sealed partial class removeLanguageSelectResourcesGenerator : Boo.Lang.GenericGenerator<object> {
+		internal sealed partial class removeLanguageSelectResourcesEnumerator : Boo.Lang.GenericGeneratorEnumerator<object>, System.Collections.IEnumerator {
 			public override bool MoveNext() {
 				// Resuming at state 2 ends the coroutine, so it lives one frame past the handoff
 				// start; state 1 means it has already ended.
