@@ -411,22 +411,22 @@ public partial class mainScreenController : MonoBehaviour {
 
 	[Serializable]
 	internal sealed partial class launchProShopGenerator : GenericGenerator<WaitForSeconds> {
-		internal mainScreenController afb;
+		internal mainScreenController controller;
 
 		public launchProShopGenerator(mainScreenController self_) {
-			afb = self_;
+			controller = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new launchProShopEnumerator(afb);
+			return new launchProShopEnumerator(controller);
 		}
 
 		[Serializable]
 		internal sealed partial class launchProShopEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
-			internal mainScreenController afc;
+			internal mainScreenController controller;
 
 			public launchProShopEnumerator(mainScreenController self_) {
-				afc = self_;
+				controller = self_;
 			}
 		}
 	}

@@ -31,7 +31,7 @@ public partial class mainScreenController : MonoBehaviour
 						// The pro shop list appears only after a 5 second wait. When isProShop is
 						// false at the start there is no wait: control falls through, the body
 						// below is skipped, and the routine ends.
-						if (this.afe.isProShop)
+						if (this.controller.isProShop)
 						{
 							return this.Yield(2, new WaitForSeconds(5f));
 						}
@@ -40,105 +40,105 @@ public partial class mainScreenController : MonoBehaviour
 				}
 				// isProShop is checked again after the wait. If the shop was left during those 5
 				// seconds, nothing is drawn.
-				if (this.afe.isProShop)
+				if (this.controller.isProShop)
 				{
 					// Index 0 writes the list into textBoxText and index 3 does the same in
 					// French. Indexes 1, 2 and 4 draw the list from prefabs instead. Any other
 					// index leaves the text box and the sprites as they were.
-					if (this.afe.languageIndex == 0)
+					if (this.controller.languageIndex == 0)
 					{
-						this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
-						this.afe.textBoxText.guiText.text = "Features:\n-Unlock Career\n-Instant Replay\n-More Training\n-35 Opponents\n-No Ads\n-More Tournaments!".ToString();
+						this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
+						this.controller.textBoxText.guiText.text = "Features:\n-Unlock Career\n-Instant Replay\n-More Training\n-35 Opponents\n-No Ads\n-More Tournaments!".ToString();
 					}
 					else
 					{
-						if (this.afe.languageIndex == 1)
+						if (this.controller.languageIndex == 1)
 						{
-							this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
+							this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
 							// For sprite languages the text box is blanked so its old contents do
 							// not show under the seven prefabs.
-							this.afe.textBoxText.guiText.text = string.Empty.ToString();
-							this.afe.clearProShopSpriteText();
+							this.controller.textBoxText.guiText.text = string.Empty.ToString();
+							this.controller.clearProShopSpriteText();
 							// Every position and scale here is a fraction of screenWidth, so the
 							// layout keeps its proportions across widths. At width 1000 the rows
 							// sit 650, 530, 400, 280, 160 and 40 units above the camera's y and 80
 							// below it, with a scale of 0.5.
-							this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-							this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-							this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-							this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-							this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-							this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
 							// Row G is the only one placed below the camera's y, because its
 							// offset is subtracted.
-							this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
 						}
 						else
 						{
-							if (this.afe.languageIndex == 2)
+							if (this.controller.languageIndex == 2)
 							{
-								this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
-								this.afe.textBoxText.guiText.text = string.Empty.ToString();
-								this.afe.clearProShopSpriteText();
-								this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
-								this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
+								this.controller.textBoxText.guiText.text = string.Empty.ToString();
+								this.controller.clearProShopSpriteText();
+								this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
 							}
 							else
 							{
-								if (this.afe.languageIndex == 3)
+								if (this.controller.languageIndex == 3)
 								{
 									// Only the French list sets lineSpacing. The other branches
 									// keep whatever spacing the text box already has.
-									this.afe.textBoxText.guiText.lineSpacing = 0.45f;
+									this.controller.textBoxText.guiText.lineSpacing = 0.45f;
 									// The French list is split over 13 lines, so it starts higher
 									// than the others: 120 instead of 80 before the resolution
 									// factor.
-									this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 120 / this.afe.resolutionFactorHeight);
-									this.afe.textBoxText.guiText.text = "Fonctionnalites: \n-deverrouillage \n de la \n competition, \n-relecture \n instantanee, \n-entrainements \n supplementaires, \n-35 adversaires, \n-pas de \n publicites \n-et plus \n de tournois!".ToString();
+									this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 120 / this.controller.resolutionFactorHeight);
+									this.controller.textBoxText.guiText.text = "Fonctionnalites: \n-deverrouillage \n de la \n competition, \n-relecture \n instantanee, \n-entrainements \n supplementaires, \n-35 adversaires, \n-pas de \n publicites \n-et plus \n de tournois!".ToString();
 								}
 								else
 								{
-									if (this.afe.languageIndex == 4)
+									if (this.controller.languageIndex == 4)
 									{
-										this.afe.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.afe.resolutionFactorWidth, 80 / this.afe.resolutionFactorHeight);
-										this.afe.textBoxText.guiText.text = string.Empty.ToString();
-										this.afe.clearProShopSpriteText();
-										this.afe.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.65f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
+										this.controller.textBoxText.guiText.text = string.Empty.ToString();
+										this.controller.clearProShopSpriteText();
+										this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
 										// The Chinese prefabs use a scale of 0.55 instead of 0.5,
 										// which is 550/1000 at width 1000. The restore hint below
 										// uses the same scale.
-										this.afe.featuresText.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.53f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextB.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.4f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextC.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.28f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextD.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.16f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextE.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y + 0.04f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextF.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
-										this.afe.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.58f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.08f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.featuresTextG.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.controller.featuresText.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextB.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextC.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextD.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextE.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextF.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextG.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
 									}
 								}
 							}
@@ -146,47 +146,47 @@ public partial class mainScreenController : MonoBehaviour
 					}
 					// The "already purchased" hint uses its own language chain with the same index
 					// meanings. As above, indexes outside 0–4 set nothing.
-					if (this.afe.languageIndex == 0)
+					if (this.controller.languageIndex == 0)
 					{
-						this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
-						this.afe.messageToUser.guiText.text = "Purchased Already?  Press Restore.".ToString();
+						this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
+						this.controller.messageToUser.guiText.text = "Purchased Already?  Press Restore.".ToString();
 					}
 					else
 					{
-						if (this.afe.languageIndex == 1)
+						if (this.controller.languageIndex == 1)
 						{
-							this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
-							this.afe.messageToUser.guiText.text = string.Empty.ToString();
+							this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
+							this.controller.messageToUser.guiText.text = string.Empty.ToString();
 							// The hint sits just left of the camera's x and 0.22 screen widths
 							// below its y. At width 1000 and an aspect factor of 1 that is 10
 							// units left and 220 units down.
-							this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextJapanese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+							this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
 						}
 						else
 						{
-							if (this.afe.languageIndex == 2)
+							if (this.controller.languageIndex == 2)
 							{
-								this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
-								this.afe.messageToUser.guiText.text = string.Empty.ToString();
-								this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextKorean"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.afe.screenWidth / 1000f, 0.5f * (float)this.afe.screenWidth / 1000f, 1f);
+								this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
+								this.controller.messageToUser.guiText.text = string.Empty.ToString();
+								this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
 							}
 							else
 							{
-								if (this.afe.languageIndex == 3)
+								if (this.controller.languageIndex == 3)
 								{
-									this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
-									this.afe.messageToUser.guiText.text = "Deja achete? Appuyez sur Restaurer.".ToString();
+									this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
+									this.controller.messageToUser.guiText.text = "Deja achete? Appuyez sur Restaurer.".ToString();
 								}
 								else
 								{
-									if (this.afe.languageIndex == 4)
+									if (this.controller.languageIndex == 4)
 									{
-										this.afe.messageToUser.guiText.pixelOffset = new Vector2(0 / this.afe.resolutionFactorWidth, -37 / this.afe.resolutionFactorHeight);
-										this.afe.messageToUser.guiText.text = string.Empty.ToString();
-										this.afe.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextChinese"), new Vector3(this.afe.GUIcamera.transform.localPosition.x - this.afe.screenAspectFactor * 0.01f * (float)this.afe.screenWidth, this.afe.GUIcamera.transform.localPosition.y - 0.22f * (float)this.afe.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.afe.purchasedAlreadyText.transform.localScale = new Vector3(0.55f * (float)this.afe.screenWidth / 1000f, 0.55f * (float)this.afe.screenWidth / 1000f, 1f);
+										this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
+										this.controller.messageToUser.guiText.text = string.Empty.ToString();
+										this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
 									}
 								}
 							}
@@ -609,11 +609,11 @@ public partial class mainScreenController : MonoBehaviour
 	[Serializable]
 	internal sealed partial class removeLanguageSelectResourcesGenerator : GenericGenerator<object>
 	{
-		internal mainScreenController afp;
+		internal mainScreenController controller;
 		
 		public removeLanguageSelectResourcesGenerator(mainScreenController self_)
 		{
-			this.afp = self_;
+			this.controller = self_;
 		}
 		
 		/// <summary>
@@ -621,19 +621,19 @@ public partial class mainScreenController : MonoBehaviour
 		/// </summary>
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.removeLanguageSelectResourcesGenerator.removeLanguageSelectResourcesEnumerator(this.afp);
+			return new mainScreenController.removeLanguageSelectResourcesGenerator.removeLanguageSelectResourcesEnumerator(this.controller);
 		}
 		
 		[Serializable]
 		internal sealed partial class removeLanguageSelectResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
-			internal bool afq;
+			internal bool isLanguageSelect;
 			
-			internal mainScreenController afr;
+			internal mainScreenController controller;
 			
 			public removeLanguageSelectResourcesEnumerator(mainScreenController self_)
 			{
-				this.afr = self_;
+				this.controller = self_;
 			}
 		}
 	}

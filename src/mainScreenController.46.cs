@@ -18,32 +18,32 @@ public partial class mainScreenController : MonoBehaviour
 				}
 				// First run only: hide the language UI, destroy the flag and background objects,
 				// then unload assets nothing references.
-				afr.languageSelectSelected = false;
-				afq = false;
-				afr.directLight.SetActiveRecursively(false);
-				afr.clearText();
-				afr.goBackSpriteHiRes.SetActiveRecursively(false);
-				afr.englishButton.SetActiveRecursively(false);
-				afr.japaneseButton.SetActiveRecursively(false);
-				afr.koreanButton.SetActiveRecursively(false);
-				afr.frenchButton.SetActiveRecursively(false);
-				afr.chineseButton.SetActiveRecursively(false);
-				afr.spanishButton.SetActiveRecursively(false);
-				afr.germanButton.SetActiveRecursively(false);
-				afr.selectedOneLanguage = false;
-				UnityEngine.Object.Destroy(afr.backgroundSprite);
-				UnityEngine.Object.Destroy(afr.languageSelectText);
-				UnityEngine.Object.Destroy(afr.englishFlag);
-				UnityEngine.Object.Destroy(afr.japaneseFlag);
-				UnityEngine.Object.Destroy(afr.koreanFlag);
-				UnityEngine.Object.Destroy(afr.frenchFlag);
-				UnityEngine.Object.Destroy(afr.chineseFlag);
-				UnityEngine.Object.Destroy(afr.spanishFlag);
-				UnityEngine.Object.Destroy(afr.germanFlag);
+				controller.languageSelectSelected = false;
+				isLanguageSelect = false;
+				controller.directLight.SetActiveRecursively(false);
+				controller.clearText();
+				controller.goBackSpriteHiRes.SetActiveRecursively(false);
+				controller.englishButton.SetActiveRecursively(false);
+				controller.japaneseButton.SetActiveRecursively(false);
+				controller.koreanButton.SetActiveRecursively(false);
+				controller.frenchButton.SetActiveRecursively(false);
+				controller.chineseButton.SetActiveRecursively(false);
+				controller.spanishButton.SetActiveRecursively(false);
+				controller.germanButton.SetActiveRecursively(false);
+				controller.selectedOneLanguage = false;
+				UnityEngine.Object.Destroy(controller.backgroundSprite);
+				UnityEngine.Object.Destroy(controller.languageSelectText);
+				UnityEngine.Object.Destroy(controller.englishFlag);
+				UnityEngine.Object.Destroy(controller.japaneseFlag);
+				UnityEngine.Object.Destroy(controller.koreanFlag);
+				UnityEngine.Object.Destroy(controller.frenchFlag);
+				UnityEngine.Object.Destroy(controller.chineseFlag);
+				UnityEngine.Object.Destroy(controller.spanishFlag);
+				UnityEngine.Object.Destroy(controller.germanFlag);
 				UnityEngine.Resources.UnloadUnusedAssets();
-				// The handoff runs as its own coroutine on afr, separate from this one.
-				afr.StartCoroutine_Auto(
-					afr.transitionManagerHandoff()
+				// The handoff runs as its own coroutine on controller, separate from this one.
+				controller.StartCoroutine_Auto(
+					controller.transitionManagerHandoff()
 				);
 				return YieldDefault(2);
 			}
