@@ -63,22 +63,22 @@ public partial class mainScreenController : MonoBehaviour
 							// layout keeps its proportions across widths. At width 1000 the rows
 							// sit 650, 530, 400, 280, 160 and 40 units above the camera's y and 80
 							// below it, with a scale of 0.5.
-							this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-							this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-							this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-							this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-							this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-							this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresText.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
 							// Row G is the only one placed below the camera's y, because its
 							// offset is subtracted.
-							this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
 						}
 						else
 						{
@@ -87,20 +87,20 @@ public partial class mainScreenController : MonoBehaviour
 								this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
 								this.controller.textBoxText.guiText.text = string.Empty.ToString();
 								this.controller.clearProShopSpriteText();
-								this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
-								this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresText.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextB.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextC.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextD.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextE.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextF.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
+								this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.featuresTextG.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
 							}
 							else
 							{
@@ -122,23 +122,23 @@ public partial class mainScreenController : MonoBehaviour
 										this.controller.textBoxText.guiText.pixelOffset = new Vector2(-85 / this.controller.resolutionFactorWidth, 80 / this.controller.resolutionFactorHeight);
 										this.controller.textBoxText.guiText.text = string.Empty.ToString();
 										this.controller.clearProShopSpriteText();
-										this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresText = (GameObject)Object.Instantiate(Resources.Load("featuresTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.65f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
 										// The Chinese prefabs use a scale of 0.55 instead of 0.5,
 										// which is 550/1000 at width 1000. The restore hint below
 										// uses the same scale.
-										this.controller.featuresText.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextB.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextC.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextD.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextE.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextF.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
-										this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.featuresTextG.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresText.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextB = (GameObject)Object.Instantiate(Resources.Load("featuresTextBChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.53f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextB.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextC = (GameObject)Object.Instantiate(Resources.Load("featuresTextCChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.4f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextC.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextD = (GameObject)Object.Instantiate(Resources.Load("featuresTextDChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.28f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextD.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextE = (GameObject)Object.Instantiate(Resources.Load("featuresTextEChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.16f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextE.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextF = (GameObject)Object.Instantiate(Resources.Load("featuresTextFChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 0.04f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextF.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
+										this.controller.featuresTextG = (GameObject)Object.Instantiate(Resources.Load("featuresTextGChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.58f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.08f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.featuresTextG.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
 									}
 								}
 							}
@@ -160,8 +160,8 @@ public partial class mainScreenController : MonoBehaviour
 							// The hint sits just left of the camera's x and 0.22 screen widths
 							// below its y. At width 1000 and an aspect factor of 1 that is 10
 							// units left and 220 units down.
-							this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-							this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+							this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextJapanese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+							this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
 						}
 						else
 						{
@@ -169,8 +169,8 @@ public partial class mainScreenController : MonoBehaviour
 							{
 								this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
 								this.controller.messageToUser.guiText.text = string.Empty.ToString();
-								this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-								this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * (float)this.controller.screenWidth / 1000f, 0.5f * (float)this.controller.screenWidth / 1000f, 1f);
+								this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextKorean"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+								this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.5f * this.controller.screenWidth / 1000f, 0.5f * this.controller.screenWidth / 1000f, 1f);
 							}
 							else
 							{
@@ -185,8 +185,8 @@ public partial class mainScreenController : MonoBehaviour
 									{
 										this.controller.messageToUser.guiText.pixelOffset = new Vector2(0 / this.controller.resolutionFactorWidth, -37 / this.controller.resolutionFactorHeight);
 										this.controller.messageToUser.guiText.text = string.Empty.ToString();
-										this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-										this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.55f * (float)this.controller.screenWidth / 1000f, 0.55f * (float)this.controller.screenWidth / 1000f, 1f);
+										this.controller.purchasedAlreadyText = (GameObject)Object.Instantiate(Resources.Load("purchasedAlreadyTextChinese"), new Vector3(this.controller.GUIcamera.transform.localPosition.x - this.controller.screenAspectFactor * 0.01f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y - 0.22f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+										this.controller.purchasedAlreadyText.transform.localScale = new Vector3(0.55f * this.controller.screenWidth / 1000f, 0.55f * this.controller.screenWidth / 1000f, 1f);
 									}
 								}
 							}
@@ -265,7 +265,7 @@ public partial class mainScreenController : MonoBehaviour
 				this.dPadOffsetY = this.controller.dPadTransform.localPosition.y - this.controller.dPadBaseTransform.localPosition.y;
 				// The pad offset is normalised by screen width. At width 1000, a knob 80 px right
 				// of its base gives x 0.08.
-				this.controller.dPadDirVector = new Vector2(this.dPadOffsetX / (float)this.controller.screenWidth, this.dPadOffsetY / (float)this.controller.screenWidth);
+				this.controller.dPadDirVector = new Vector2(this.dPadOffsetX / this.controller.screenWidth, this.dPadOffsetY / this.controller.screenWidth);
 				if (this.controller.playerPositionsIndex == 0 || this.controller.playerPositionsIndex == 1)
 				{
 					// Sideways stepping works only before a rally: when no point is in play, no
@@ -275,13 +275,13 @@ public partial class mainScreenController : MonoBehaviour
 					{
 						// A dead zone of 5% of screen width: at width 1000 the player moves only
 						// once the knob is more than 50 px left or right of its base.
-						if (!(this.dPadOffsetX <= 0.05f * (float)this.controller.screenWidth))
+						if (!(this.dPadOffsetX <= 0.05f * this.controller.screenWidth))
 						{
 							this.controller.moveRight();
 						}
 						else
 						{
-							if (!(this.dPadOffsetX >= -0.05f * (float)this.controller.screenWidth))
+							if (!(this.dPadOffsetX >= -0.05f * this.controller.screenWidth))
 							{
 								this.controller.moveLeft();
 							}
@@ -508,14 +508,14 @@ public partial class mainScreenController : MonoBehaviour
 				// Existing text is cleared before the background and title are created, so only
 				// the selection screen shows.
 				this.controller.clearText();
-				this.controller.backgroundSprite = (GameObject)Object.Instantiate(Resources.Load("blueGradientBackground"), new Vector3(this.controller.screenAspectFactor * -1.1f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * (float)this.controller.screenWidth, 210f), Quaternion.Euler(0f, 0f, 0f));
-				this.controller.backgroundSprite.transform.position = new Vector3(this.controller.screenAspectFactor * -1.1f * (float)this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * (float)this.controller.screenWidth, 210f);
+				this.controller.backgroundSprite = (GameObject)Object.Instantiate(Resources.Load("blueGradientBackground"), new Vector3(this.controller.screenAspectFactor * -1.1f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * this.controller.screenWidth, 210f), Quaternion.Euler(0f, 0f, 0f));
+				this.controller.backgroundSprite.transform.position = new Vector3(this.controller.screenAspectFactor * -1.1f * this.controller.screenWidth, this.controller.GUIcamera.transform.localPosition.y + 1.75f * this.controller.screenWidth, 210f);
 				// Because screenWidth is integral, this scale is computed in integers and
 				// truncates. At width 1080, 133 × 1080 / 1000 gives 143, not 143.64. Multiplying
 				// before dividing keeps the loss below one unit.
 				this.controller.backgroundSprite.transform.localScale = new Vector3(133 * this.controller.screenWidth / 1000, 90 * this.controller.screenWidth / 1000, 1f);
-				this.controller.languageSelectText = (GameObject)Object.Instantiate(Resources.Load("LanguageSelectText"), new Vector3(this.controller.GUIcamera.transform.localPosition.x, this.controller.GUIcamera.transform.localPosition.y + 0.9f * (float)this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
-				this.controller.languageSelectText.transform.localScale = new Vector3(1.01f * (float)this.controller.screenWidth / 1000f, 1.01f * (float)this.controller.screenWidth / 1000f, 1f);
+				this.controller.languageSelectText = (GameObject)Object.Instantiate(Resources.Load("LanguageSelectText"), new Vector3(this.controller.GUIcamera.transform.localPosition.x, this.controller.GUIcamera.transform.localPosition.y + 0.9f * this.controller.screenWidth, 10f), Quaternion.Euler(0f, 0f, 0f));
+				this.controller.languageSelectText.transform.localScale = new Vector3(1.01f * this.controller.screenWidth / 1000f, 1.01f * this.controller.screenWidth / 1000f, 1f);
 				// The selection logic starts only after the background and title exist.
 				this.controller.StartCoroutine_Auto(this.controller.launchLanguageSelect());
 				return this.YieldDefault(2);
