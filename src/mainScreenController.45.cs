@@ -448,29 +448,29 @@ public partial class mainScreenController : MonoBehaviour
 		}
 	}
 	
-	public virtual System.Collections.IEnumerator loadLanguageSelectResources() { return new languageSelectGenerator(this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator loadLanguageSelectResources() { return new loadLanguageSelectResourcesGenerator(this).GetEnumerator(); }
 	
 	[Serializable]
-	internal sealed class languageSelectGenerator : GenericGenerator<object>
+	internal sealed class loadLanguageSelectResourcesGenerator : GenericGenerator<object>
 	{
 		internal mainScreenController controller;
 		
-		public languageSelectGenerator(mainScreenController self_)
+		public loadLanguageSelectResourcesGenerator(mainScreenController self_)
 		{
 			this.controller = self_;
 		}
 		
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new mainScreenController.languageSelectGenerator.languageSelectEnumerator(this.controller);
+			return new mainScreenController.loadLanguageSelectResourcesGenerator.loadLanguageSelectResourcesEnumerator(this.controller);
 		}
 		
 		[Serializable]
-		internal sealed class languageSelectEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class loadLanguageSelectResourcesEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal mainScreenController controller;
 			
-			public languageSelectEnumerator(mainScreenController self_)
+			public loadLanguageSelectResourcesEnumerator(mainScreenController self_)
 			{
 				this.controller = self_;
 			}
