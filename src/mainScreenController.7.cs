@@ -10,7 +10,7 @@ public partial class mainScreenController:  MonoBehaviour
     /// The ad-side version mirrors this at z 2.6 with index 1, and everything else must stay the
     /// same between the two.
     /// </summary>
-    public virtual void playerServeTrainingDuece() //ticket 42
+    public virtual void playerServeTrainingDuece()
     {
         serveTrainingBounced = false;
         playerPositionsIndex = 0;
@@ -53,7 +53,7 @@ public partial class mainScreenController:  MonoBehaviour
 		// rally remains.
 		playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3(0, 0.5f, 0);
 		playerCoarseMoveTarget = playerCharacterTransform.position + new Vector3(0, 0.5f, 0);
-		courtTapLocation = playerCharacterTransform.position; //TICKET # 87 see above, important to have courtTapLocation == playerCoarseMoveTarget so that the bounce of the ball goes on the landing marker
+		courtTapLocation = playerCharacterTransform.position; //important to have courtTapLocation == playerCoarseMoveTarget so that the bounce of the ball goes on the landing marker
 		ballLandingTransform.position = simpleAItransform.position + new Vector3(0, 0.5f, 0);
 		aiCoarseMoveTarget = ballLandingTransform.position;
     }
@@ -62,7 +62,7 @@ public partial class mainScreenController:  MonoBehaviour
     /// Ad-side serve setup. It must mirror the deuce version above, with only the index and the z
     /// sign differing.
     /// </summary>
-    public virtual void  playerServeTrainingAd()//ticket 42
+    public virtual void  playerServeTrainingAd()
     {
     	serveTrainingBounced = false;
         playerPositionsIndex = 1;
@@ -100,7 +100,7 @@ public partial class mainScreenController:  MonoBehaviour
 		playerStrokeComplete = false;
 		playerBallLandingTransform.position = playerCharacterTransform.position + new Vector3(0, 0.5f, 0);
 		playerCoarseMoveTarget = playerCharacterTransform.position + new Vector3(0, 0.5f, 0);
-		courtTapLocation = playerCharacterTransform.position; //TICKET # 87 see above, important to have courtTapLocation == playerCoarseMoveTarget so that the bounce of the ball goes on the landing marker
+		courtTapLocation = playerCharacterTransform.position; //important to have courtTapLocation == playerCoarseMoveTarget so that the bounce of the ball goes on the landing marker
 		ballLandingTransform.position = simpleAItransform.position + new Vector3(0, 0.5f, 0);
 		aiCoarseMoveTarget = ballLandingTransform.position;
     }
@@ -110,7 +110,7 @@ public partial class mainScreenController:  MonoBehaviour
     /// so overlapping hits on the same serve count once. A call after the ball has already bounced
     /// does nothing.
     /// </summary>
-    public virtual IEnumerator  switchServeTarget() //ticket #42
+    public virtual IEnumerator  switchServeTarget()
     {
         
         if ((targetTriggerred == false) && (serveTrainingBounced == false))
@@ -272,7 +272,7 @@ public partial class mainScreenController:  MonoBehaviour
         playerLevelUp.layer = 2; //for when dialog responses spam the animations, it's more natural for the player taking a swing to override the idle character
 		playerLevelUp.speed = 0.8f; //as long as playerLevelUp.layer = 2 is set, there will never be a tiny fraction of a bicep flex and the player's hand back to jogging, instead the bicep flex will only be ever cross faded out to another heavier index 2 animation like "attainingResetToServePos_03"
 		// Restarting at time 0 makes each level-up play the whole flex, not a leftover tail.
-		playerLevelUp.time = 0; //ticket # 134/post_display_v4 2_19 num#9 the level up bicep flex got mistaken for actual serving because it was playing at the same time as the ball tossing out automatically in the drill
+		playerLevelUp.time = 0; //the level up bicep flex got mistaken for actual serving because it was playing at the same time as the ball tossing out automatically in the drill
         animationTarget.CrossFade("rallying_1", 0.4f, PlayMode.StopSameLayer); 
 		// The player hears the cheer 1 s in, and the drill closes 3 s after the win.
 		yield return new WaitForSeconds(1);
@@ -385,8 +385,8 @@ public partial class mainScreenController:  MonoBehaviour
 			semifinalSlot4AI = PlayerPrefs.GetInt("semifinalSlot4AI");
 			finalSlot2AI = PlayerPrefs.GetInt("finalSlot2AI");
 			tournamentIndex = PlayerPrefs.GetInt("tournamentIndex");
-			lastTournamentIndex = PlayerPrefs.GetInt("lastTournamentIndex"); //ticket # 98
-			playedCareerYetIndex = PlayerPrefs.GetInt("playedCareerYetIndex"); //ticket # 98
+			lastTournamentIndex = PlayerPrefs.GetInt("lastTournamentIndex");
+			playedCareerYetIndex = PlayerPrefs.GetInt("playedCareerYetIndex");
 			gamesPerSet = PlayerPrefs.GetInt("gamesPerSet");
 			tournamentRound = PlayerPrefs.GetInt("tournamentRound");
 			tiersIndex = PlayerPrefs.GetInt("tiersIndex");
@@ -409,7 +409,7 @@ public partial class mainScreenController:  MonoBehaviour
 		bounceMarkerIndex = PlayerPrefs.GetInt("bounceMarkerIndex");
 		if ((bounceMarkerIndex != 0) & (bounceMarkerIndex != 1)) bounceMarkerIndex = 0; 
 		runModeIndex = PlayerPrefs.GetInt("runModeIndex");
-		if ((runModeIndex != 0) & (runModeIndex != 1)) runModeIndex = 0; //ticket # 165
+		if ((runModeIndex != 0) & (runModeIndex != 1)) runModeIndex = 0;
 		difficultyIndex = PlayerPrefs.GetInt("difficultyIndex");
 		if ((difficultyIndex != 1) & (difficultyIndex != 2) & (difficultyIndex != 3)) difficultyIndex = 2;
 		cameraAngleIndex = PlayerPrefs.GetInt("cameraAngleIndex");
@@ -457,8 +457,8 @@ public partial class mainScreenController:  MonoBehaviour
 			PlayerPrefs.SetInt("semifinalSlot4AI", semifinalSlot4AI );
 			PlayerPrefs.SetInt("finalSlot2AI", finalSlot2AI );
 			PlayerPrefs.SetInt("tournamentIndex", tournamentIndex );
-			PlayerPrefs.SetInt("lastTournamentIndex", lastTournamentIndex ); //ticket # 98
-			PlayerPrefs.SetInt("playedCareerYetIndex", playedCareerYetIndex ); //ticket # 98
+			PlayerPrefs.SetInt("lastTournamentIndex", lastTournamentIndex );
+			PlayerPrefs.SetInt("playedCareerYetIndex", playedCareerYetIndex );
 			PlayerPrefs.SetInt("gamesPerSet", gamesPerSet );
 			PlayerPrefs.SetInt("tournamentRound", tournamentRound );
 			PlayerPrefs.SetInt("tiersIndex", tiersIndex );
@@ -479,7 +479,7 @@ public partial class mainScreenController:  MonoBehaviour
 		PlayerPrefs.SetInt("revealChallengesIndex", revealChallengesIndex );//the user likes/deslikes the challenge system every time he swipes the ball regardless of the career/tourney game they are in
 		
 		PlayerPrefs.SetInt("bounceMarkerIndex", bounceMarkerIndex);
-		PlayerPrefs.SetInt("runModeIndex", runModeIndex); //ticket # 165
+		PlayerPrefs.SetInt("runModeIndex", runModeIndex);
 		PlayerPrefs.SetInt("difficultyIndex", difficultyIndex);
 		PlayerPrefs.SetInt("cameraAngleIndex", cameraAngleIndex);
 		PlayerPrefs.SetInt("adsEnabledIndex", adsEnabledIndex); //3/27/12 above for 'Now showing' ads
@@ -518,8 +518,8 @@ public partial class mainScreenController:  MonoBehaviour
         semifinalSlot4AI = 0;
         finalSlot2AI = 0;
         tournamentIndex = 0;
-        lastTournamentIndex = 0; //ticket # 98
-        playedCareerYetIndex = 0; //ticket # 98
+        lastTournamentIndex = 0;
+        playedCareerYetIndex = 0;
         // Fresh careers start with 4 games per set, 2 training credits and 3 challenges.
         gamesPerSet = 4;
         tournamentRound = 0;
