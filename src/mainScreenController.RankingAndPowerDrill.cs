@@ -220,11 +220,11 @@ public partial class mainScreenController : MonoBehaviour
 				}
 			} else if (tournamentRound == 3) {
 				if (tiersIndex < 11) {
-					tiersIndex = 10;
+					tiersIndex = 11;
 				}
 			} else if (tournamentRound == 4) {
 				if (tiersIndex < 12) {
-					tiersIndex = 11;
+					tiersIndex = 12;
 				}
 			}			
 		}
